@@ -74,9 +74,15 @@ namespace cyriZa.Tests
             string result = suppliers.GetMysqlExecuteProc("GetNumber", new[] { "out_str,1", "Table_setName,lt_Suppliers", "Table_cln,SL" });
             string[] parts = result.Split(',');
             Assert.Equal(2, parts.Length);
-            int next = Convert.ToInt32(parts[0]);
-            Assert.Equal(Convert.ToInt32(suppliers.GetScalar("select IFNULL(MAX(Luid),0)+1 from lt_Suppliers")), next);
             Assert.StartsWith("SL" + DateTime.Now.ToString("yyyyMMdd"), parts[1]);
+            // the id is the one the next insert gets, also after the last row was deleted
+            string name = "DAL-" + Guid.NewGuid().ToString("N");
+            suppliers.GetInsert(new MSuppliers { Lname = name });
+            MSuppliers row = suppliers.GetEntity("select * from lt_Suppliers where Lname='" + name + "'");
+            Assert.Equal(Convert.ToInt32(parts[0]), row.Luid);
+            suppliers.GetDelete(row, "Luid");
+            string after = suppliers.GetMysqlExecuteProc("GetNumber", new[] { "out_str,1", "Table_setName,lt_Suppliers", "Table_cln,SL" });
+            Assert.Equal(row.Luid + 1, Convert.ToInt32(after.Split(',')[0]));
         }
     }
 }

@@ -51,7 +51,7 @@ namespace cyriZa.DLL
 
                 for (int i = 0; i < roses.Count; i++)
                 {
-                    string sql = $"insert into lt_User_Character_Sub values ({getmCharacters.Luid},'{roses[i].Lcuid}',{roses[i].Lqx_in},{roses[i].Lqx_up},{roses[i].Lqx_de},{roses[i].Lqx_cx},{roses[i].Lqx_sh},{roses[i].Lqx_fsh})";
+                    string sql = $"insert into lt_User_Character_Sub values ({getmCharacters.Luid},'{roses[i].LnameUid}',{roses[i].Lqx_in},{roses[i].Lqx_up},{roses[i].Lqx_de},{roses[i].Lqx_cx},{roses[i].Lqx_sh},{roses[i].Lqx_fsh})";
 
                     sqllist.Add(sql);
                 }

@@ -20,7 +20,7 @@ namespace cyriZa.DLL
         /// </summary>
         public string GetLno()
         {
-            string[] no = Classes.AppCommon.GetNumber("lt_Inventory", "PD").Split(',');
+            string[] no = AppCommon.GetNumber("lt_Inventory", "PD").Split(',');
             return no[1];
         }
 
@@ -180,10 +180,10 @@ namespace cyriZa.DLL
         {
             string msg = "";
             string id = IdList(Luid);
-            string wherestr = string.Format(@"delete from lt_inventory where  Luid = {0}", id);
+            string wherestr = string.Format(@"delete from lt_inventory where  Luid in ({0})", id);
             if (warehouseBase.UpdateSql(wherestr) > 0)
             {
-                wherestr = "delete from lt_inventory_sub where LSuid = " + id;
+                wherestr = "delete from lt_inventory_sub where LSuid in (" + id + ")";
                 warehouseBase.UpdateSql(wherestr);
             }
             return msg;

@@ -1,4 +1,3 @@
-using Classes;
 using cyriZa.Common;
 using cyriZa.DAL;
 using cyriZa.Model;

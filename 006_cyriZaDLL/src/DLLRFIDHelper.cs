@@ -198,7 +198,7 @@ namespace cyriZa.DLL
                         // A frame is located by its address byte in hex followed by "EE00". The
                         // length byte sits just before that pattern, which is why the cut below
                         // starts two characters earlier.
-                        string Address = Convert.ToString(ComAddr, 16).PadLeft(2, '0') + "EE00";
+                        string Address = Convert.ToString(ComAddr, 16).PadLeft(2, '0').ToUpper() + "EE00";
                         int istrat = tempString.IndexOf(Address);
                         // A match at index 0 or 1 leaves no room for the length byte, and no match
                         // gives -1. In each of these cases one byte is dropped and the scan

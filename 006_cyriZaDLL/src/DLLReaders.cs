@@ -12,7 +12,7 @@ namespace cyriZa.DLL
 
         public string GetLno(string QZ)
         {
-            string[] no = Classes.AppCommon.GetNumber("lt_users", QZ).Split(',');
+            string[] no = AppCommon.GetNumber("lt_users", QZ).Split(',');
             return no[1];
         }
 
