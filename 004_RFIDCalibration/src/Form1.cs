@@ -8,6 +8,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
+using LannoVel;
 
 namespace RFIDCalibration
 {
@@ -232,7 +233,7 @@ namespace RFIDCalibration
 			int num = PrinterInterop.ZM_Get_DectAD(1, 5, stringBuilder, 20000);
 			if (num == 0)
 			{
-				string text = stringBuilder.ToString().Replace("\n", "").Replace("\r", "")
+				string text = stringBuilder.ToString()
 					.Replace("ZMSDK ", "");
 				strlvl = text;
 				if (text.IndexOf("rn\r\n") != -1)
@@ -339,7 +340,7 @@ namespace RFIDCalibration
 				num = PrinterInterop.ZM_GetUHFRfidState(1, 7, stringBuilder, 5000);
 				if (num == 0)
 				{
-					string text2 = stringBuilder.ToString().Replace("\n", "").Replace("\r", "")
+					string text2 = stringBuilder.ToString()
 						.Replace("ZMSDK ", "");
 					if (text2.IndexOf("rn\r\n") != -1)
 					{
@@ -565,7 +566,7 @@ namespace RFIDCalibration
 				int num = PrinterInterop.ZM_GetUHFRfidState(1, 1, stringBuilder, 5000);
 				if (num == 0)
 				{
-					string text = stringBuilder.ToString().Replace("\n", "").Replace("\r", "")
+					string text = stringBuilder.ToString()
 						.Replace("ZMSDK ", "");
 					if (text.IndexOf("rn\r\n") != -1)
 					{
@@ -638,7 +639,7 @@ namespace RFIDCalibration
 				num = PrinterInterop.ZM_GetUHFRfidState(1, 2, stringBuilder, 5000);
 				if (num == 0)
 				{
-					string text3 = stringBuilder.ToString().Replace("\n", "").Replace("\r", "")
+					string text3 = stringBuilder.ToString()
 						.Replace("ZMSDK ", "");
 					if (text3.IndexOf("rn\r\n") != -1)
 					{
@@ -670,7 +671,7 @@ namespace RFIDCalibration
 				num = PrinterInterop.ZM_GetUHFRfidState(1, 5, stringBuilder, 5000);
 				if (num == 0)
 				{
-					string text4 = stringBuilder.ToString().Replace("\n", "").Replace("\r", "")
+					string text4 = stringBuilder.ToString()
 						.Replace("ZMSDK ", "");
 					if (text4.IndexOf("rn\r\n") != -1)
 					{
@@ -699,7 +700,7 @@ namespace RFIDCalibration
 							num = PrinterInterop.ZM_GetUHFRfidState(1, 7, stringBuilder, 5000);
 							if (num == 0)
 							{
-								text4 = stringBuilder.ToString().Replace("\n", "").Replace("\r", "")
+								text4 = stringBuilder.ToString()
 									.Replace("ZMSDK ", "");
 								if (text4.IndexOf("rn\r\n") != -1)
 								{
@@ -1365,7 +1366,7 @@ namespace RFIDCalibration
 			txtredcenter.Name = "txtredcenter";
 			resources.ApplyResources(label8, "label8");
 			label8.Name = "label8";
-			resources.ApplyResources(btCSVsave, "btCSVsave");
+			resources.ApplyResources(btCSVsave, "btsavecsv");
 			btCSVsave.Name = "btCSVsave";
 			btCSVsave.UseVisualStyleBackColor = true;
 			btCSVsave.Click += btCSVsave_Click;

@@ -66,7 +66,7 @@ namespace LannoVel
                     }
                 }
 
-                c6Wf7dU8Ti();
+                UpdateVariable();
             }
         }
 
@@ -143,7 +143,7 @@ namespace LannoVel
 
                             CommonClass.Variable shared = new CommonClass.Variable();
                             shared.type = this.H36N7SNkQo.SelectedIndex;
-                            shared.id = DYRfR9AMPS();
+                            shared.id = NewVariableId();
                             shared.status = 0;
                             shared.sharename = this.QNgN89fE2u.Text;
                             shared.sharetimes = 1;
@@ -183,7 +183,7 @@ namespace LannoVel
                             this.Pt7NqeVXfD[index] = current;
                         }
 
-                        index = this.Pt7NqeVXfD.FindIndex(new Predicate<CommonClass.Variable>(n4lfdAeiLH));
+                        index = this.Pt7NqeVXfD.FindIndex(new Predicate<CommonClass.Variable>(EqualByName));
                         if (index > -1)
                         {
                             current = this.Pt7NqeVXfD[index];
@@ -259,7 +259,7 @@ namespace LannoVel
                     // so later edits no longer reach the other rows.
                     CommonClass.Variable unshared = new CommonClass.Variable();
                     unshared.type = this.H36N7SNkQo.SelectedIndex;
-                    unshared.id = DYRfR9AMPS();
+                    unshared.id = NewVariableId();
                     unshared.status = 0;
                     unshared.sharename = "";
                     unshared.sharetimes = 0;
@@ -298,7 +298,7 @@ namespace LannoVel
                     this.Pt7NqeVXfD[index] = current;
                 }
 
-                index = this.Pt7NqeVXfD.FindIndex(new Predicate<CommonClass.Variable>(E88fzrNI5a));
+                index = this.Pt7NqeVXfD.FindIndex(new Predicate<CommonClass.Variable>(EqualByNameU));
                 if (index > -1)
                 {
                     current = this.Pt7NqeVXfD[index];

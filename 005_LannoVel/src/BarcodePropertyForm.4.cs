@@ -70,11 +70,10 @@ namespace LannoVel
 					}
 				}
 			}
-			// The match is case-sensitive. Any kind whose name lacks "REAL" takes this BarcodeLib
-			// path, so the QRCode, MaxiCode and DataMatrix branches below run only for names
-			// containing "REAL". A "REAL" name that matches none of the three prefixes skips test
-			// encoding entirely.
-			if(comboBox1.Text.IndexOf("REAL")==-1)
+			// The match is case-sensitive. Every kind but the 2D ones takes this BarcodeLib path;
+			// QRCode, MaxiCode and DataMatrix are test-encoded by their branches below, and PDF417
+			// matches none of them, so it skips test encoding entirely.
+			if(!comboBox1.Text.StartsWith("QRCode")&&!comboBox1.Text.StartsWith("MaxiCode")&&!comboBox1.Text.StartsWith("DataMatrix")&&!comboBox1.Text.StartsWith("PDF417"))
 			{
 				BarcodeLib.Barcode bar = new BarcodeLib.Barcode();
 				BarcodeLib.TYPE type = BarcodeLib.TYPE.UNSPECIFIED;
@@ -437,14 +436,14 @@ namespace LannoVel
 			{
 				BarcodeObject.enable = true;
 			}
-			// Builds "id|id|" from the list view tags. Tags 3 and 7 give "3|7|", and the split
-			// drops the trailing empty entry to give ["3","7"].
+			// Builds "id,sep,id,sep" from the list view tags, sep being the table separator that Load
+			// splits on. Tags 3 and 7 give ["3","7"] after the split drops the trailing empty entry.
 			string variable = "";
 			foreach (ListViewItem lv in listView1.Items)
 			{
-				variable += lv.Tag + "|";
+				variable += lv.Tag + LannoVelLanguage.StartsResources(4158);
 			}
-			string [] vars = variable.Split(new string[]{"|"}, 
+			string [] vars = variable.Split(new string[]{LannoVelLanguage.StartsResources(4158)}, 
 				StringSplitOptions.RemoveEmptyEntries);
 			// Runs backwards because Remove shifts later items down. Variables whose id is no
 			// longer in the list view are dropped.
@@ -498,7 +497,7 @@ namespace LannoVel
 			// From here on the settings are written. Each Parse needs its text box to hold a
 			// number in the current culture's format, or it throws.
 			BarcodeObject.Variables = Variable;
-			// The stored string keeps its trailing "|", as built above.
+			// The stored string keeps its trailing separator, as built above.
 			BarcodeObject.datachild_IDs = variable;
 			BarcodeObject.barcodekind = comboBox1.Text;
 			BarcodeObject.barcodescale = float.Parse(textBox18.Text);

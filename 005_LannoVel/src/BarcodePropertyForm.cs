@@ -171,7 +171,7 @@ namespace LannoVel
 
             // This replaces the list built in the constructor. All later edits in the dialog work
             // on variablelist, not on BarcodeObject.Variables.
-            variablelist = DeepClone<List<CommonClass.Variable>>(BarcodeObject.Variables);
+            variablelist = CloneObject<List<CommonClass.Variable>>(BarcodeObject.Variables);
             foreach (CommonClass.Variable v in variablelist)
             {
                 // Keeps variableid at least as large as every existing id. For example, ids 1, 4

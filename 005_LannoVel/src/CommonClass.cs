@@ -18,7 +18,7 @@ using lsfacilitate;
 
 namespace LannoVel
 {
-    public class CommonClass
+    public partial class CommonClass
     {
         #region 公共变量
         /// <summary>
@@ -661,7 +661,7 @@ namespace LannoVel
                     }
 
                     //读取重要的产品序列号(产品序列号/设备路径)
-                    IntPtr pDevicePathName = (IntPtr)((int)detailIface + 4);
+                    IntPtr pDevicePathName = (IntPtr)((long)detailIface + 4);
                     // The device path text starts 4 bytes into the detail buffer, right after its
                     // cbSize field.
                     string x = Marshal.PtrToStringAuto(pDevicePathName);
@@ -731,7 +731,7 @@ namespace LannoVel
             if (PrinterClass.EnumPrinters(PrinterClass.PrinterEnumFlags.PRINTER_ENUM_LOCAL | PrinterClass.PrinterEnumFlags.PRINTER_ENUM_CONNECTIONS, null, 2, pAddr, cbNeeded, ref cbNeeded, ref cReturned))
             {
                 php = new PrinterClass.PRINTER_INFO_2[cReturned];
-                int offset = pAddr.ToInt32();
+                long offset = pAddr.ToInt64();
                 for (int i = 0; i < cReturned; i++)
                 {
                     php[i] = (PrinterClass.PRINTER_INFO_2)Marshal.PtrToStructure(new IntPtr(offset), typeof(PrinterClass.PRINTER_INFO_2));
@@ -800,7 +800,7 @@ namespace LannoVel
                     }
 
                     //读取重要的产品序列号(产品序列号/设备路径)
-                    IntPtr pDevicePathName = (IntPtr)((int)detailIface + 4);
+                    IntPtr pDevicePathName = (IntPtr)((long)detailIface + 4);
                     string devicepathname = Marshal.PtrToStringAuto(pDevicePathName);
                     if ((devicepathname.IndexOf("" )!= -1) || (devicepathname.IndexOf("" )!= -1))
                     {
@@ -879,7 +879,7 @@ namespace LannoVel
                     // The entries lie back to back, so each is read by stepping the address by the
                     // marshalled struct size. PtrToStructure copies the string fields into managed
                     // strings, so the buffer can be freed after the loop.
-                    int offset = pAddr.ToInt32();
+                    long offset = pAddr.ToInt64();
                     for (int i = 0; i < cReturned; i++)
                     {
                         php[i] = (PrinterClass.PRINTER_INFO_2)Marshal.PtrToStructure(new IntPtr(offset), typeof(PrinterClass.PRINTER_INFO_2));
@@ -1018,7 +1018,7 @@ namespace LannoVel
                 if (PrinterClass.EnumPrinters(PrinterClass.PrinterEnumFlags.PRINTER_ENUM_LOCAL | PrinterClass.PrinterEnumFlags.PRINTER_ENUM_CONNECTIONS, null, 2, pAddr, cbNeeded, ref cbNeeded, ref cReturned))
                 {
                     php = new PrinterClass.PRINTER_INFO_2[cReturned];
-                    int offset = pAddr.ToInt32();
+                    long offset = pAddr.ToInt64();
                     for (int i = 0; i < cReturned; i++)
                     {
                         php[i] = (PrinterClass.PRINTER_INFO_2)Marshal.PtrToStructure(new IntPtr(offset), typeof(PrinterClass.PRINTER_INFO_2));

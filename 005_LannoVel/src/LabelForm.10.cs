@@ -14,10 +14,8 @@ using System.Threading;
 using System.Data.Odbc;
 using System.Data.OleDb;
 using System.Data;
-using System.ServiceProcess;
 
 using System.Media;
-using CaptureImageTool;
 using System.Runtime.CompilerServices;
 
 namespace LannoVel

@@ -6,7 +6,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
-using mainForm;
+using static LannoVel.mainForm;
 using zlib;
 
 namespace LannoVel

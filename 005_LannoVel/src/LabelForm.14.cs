@@ -1,5 +1,4 @@
 using System;
-using System.ServiceProcess;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Collections.Generic;
@@ -11,13 +10,7 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Timers;
 using System.Net.Sockets;
-using LannoVel.PrintUtilities;
-using LannoVel.Classes;
 using ZXing;
-using LSExtensionWindow;
-using LannoVel.Entity;
-using LannoVel.BarcodeCommon;
-using CaptureImageTool;
 using zlib;
 
 

@@ -19,7 +19,6 @@ using System.Net.Sockets;
 using System.IO.Compression;
 using System.Globalization;
 using System.Threading;
-using System.ServiceProcess;
 using System.Data;
 using System.Media;
 

@@ -1,8 +1,6 @@
-using CommonUtility;
-using CommonUtility.Controls;
 using DataMatrix.net;
 using lsfacilitate;
-using mainForm;
+using static LannoVel.mainForm;
 using Microsoft.Win32;
 using System;
 using System.Data;
@@ -15,10 +13,7 @@ using System.IO.Ports;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Text;
-using System.Web;
 using System.Windows.Forms;
-using XmlDataAccess;
-using ZKWeb;
 
 namespace LannoVel
 {

@@ -1,15 +1,6 @@
-using LannoVel.DataMatrix;
-using LannoVel.mainForm;
-using LannoVel.McCore.StreamEntry;
-using LannoVel.McCore.Zpl;
-using LannoVel.Permision;
+using static LannoVel.mainForm;
 using LannoVel.Properties;
-using LannoVel.Tools;
-using LannoVel.Tools.AssPrint;
-using LannoVel.ZXing;
 using Microsoft.Win32;
-using NPOI.SS.UserModel;
-using NPOI.XSSF.UserModel;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -23,10 +14,7 @@ using System.IO.Compression;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Web;
 using System.Windows.Forms;
-using zxing;
-using zxing.common;
 
 namespace LannoVel
 {

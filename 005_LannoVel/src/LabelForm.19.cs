@@ -24,10 +24,6 @@ using ZXing.OneD;
 using ZXing.Rendering;
 using Microsoft.Win32;
 using System.Net.Sockets;
-using NPOI.XSSF.UserModel;
-using NPOI.SS.UserModel;
-using NPOI.HSSF.UserModel;
-using System.ServiceProcess;
 
 namespace LannoVel
 {

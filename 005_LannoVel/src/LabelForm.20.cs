@@ -6,7 +6,7 @@ using System.Windows.Forms.Layout;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 using lsfacilitate;
-using mainForm;
+using static LannoVel.mainForm;
 
 
 namespace LannoVel

@@ -7,11 +7,8 @@ using System.Drawing.Imaging;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
-using mainForm;
+using static LannoVel.mainForm;
 using lsfacilitate;
-using NPOI.HSSF.Util;
-using NPOI.SS.Util;
-using NPOI.XSSF.Streaming;
 
 namespace LannoVel
 {

@@ -1,23 +1,13 @@
 namespace LannoVel
 {
-    using CommonClass;
-    using CommonSourceClass;
-    using dataMatrixEncoder;
-    using dataMatrixEncoder.encoding;
+    using static LannoVel.CommonClass;
     using DataMatrix.net;
     using LannoVel.Properties;
-    using LannoVel.TYPE;
-    using mainForm;
-    using NPOI.HSSF.UserModel;
-    using NPOI.SS.UserModel;
-    using NPOI.XSSF.UserModel;
+    using static LannoVel.mainForm;
     using System.Drawing;
     using System.Drawing.Imaging;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using zxing;
-    using zxing.common;
-    using zxing.oned;
 
     public partial class LabelForm : Form, IMergeToolStrip
     {

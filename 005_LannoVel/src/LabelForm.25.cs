@@ -11,7 +11,6 @@ using BarcodeLib;
 using ZXing;
 using ZXing.Common;
 using System.Drawing.Imaging;
-using lsglobal;
 
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;//DllImport

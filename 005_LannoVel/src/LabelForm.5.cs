@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using BarcodeLib;
 using ZXing.Common;
 
-using LannoVel.mainForm;
+using static LannoVel.mainForm;
 
 namespace LannoVel
 {

@@ -1,6 +1,5 @@
 using DataMatrix.net;
-using mainForm;
-using QRCodeApp.QRScan;
+using static LannoVel.mainForm;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

@@ -11,13 +11,11 @@ using System.Threading;
 using System.IO;
 using System.IO.Ports;
 
-using System.ServiceProcess;
 using System.Runtime.Remoting;
 using ZXing.Aztec;
 using ZXing.Datamatrix.Encoder;
 using ZXing.IMB;
 using System.Xml.Linq;
-using CaptureImageTool;
 
 namespace LannoVel
 {
@@ -931,7 +929,7 @@ namespace LannoVel
         /// </summary>
         /// <param name="action"></param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void UpdateFormUI(ZXing.Action action)
+        public void UpdateFormUI(System.Action action)
         {
             // Runs the action on the UI thread. Invoke waits for it to finish.
             if (this.InvokeRequired)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using mainForm;
+using static LannoVel.mainForm;
 namespace LannoVel
 {
 	public partial class LabelForm : Form, IMergeToolStrip

@@ -12,9 +12,8 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 
 
-using CommonClass;
-using LannoVel.mainForm;
-using LannoVel.Log;
+using static LannoVel.CommonClass;
+using static LannoVel.mainForm;
 
 
 namespace LannoVel

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.ComponentModel;
-using LsFacilitate;
+
 
 namespace LannoVel
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CommonClass;
+using static LannoVel.CommonClass;
 
 namespace LannoVel
 {
@@ -53,7 +53,7 @@ namespace LannoVel
                     }
                 }
 
-                ListViewSyncToVariable();
+                FillCurrentDatas();
             }
         }
 
@@ -139,7 +139,7 @@ namespace LannoVel
                         // type, value, format and field from the current controls.
                         CommonClass.Variable shared = default(CommonClass.Variable);
                         shared.type = this.YrT6L0qcc9.SelectedIndex;
-                        shared.id = GetNextVariableId();
+                        shared.id = NextVariableId();
                         shared.status = 0;
                         shared.sharename = this.UCv6vawwVZ.Text;
                         shared.sharetimes = 1;
@@ -268,7 +268,7 @@ namespace LannoVel
                 // never counts it.
                 CommonClass.Variable standalone = default(CommonClass.Variable);
                 standalone.type = this.YrT6L0qcc9.SelectedIndex;
-                standalone.id = GetNextVariableId();
+                standalone.id = NextVariableId();
                 standalone.status = 0;
                 standalone.sharename = "";
                 standalone.sharetimes = 0;

@@ -358,11 +358,6 @@ namespace LannoVel
 
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void RFIDPropertyForm_Load(object sender, System.EventArgs e)
-        {
-
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void checkBoxOnlyRFID_CheckedChanged(object sender, System.EventArgs e)
         {
             if (lWLkFnaOYq.Checked)

@@ -306,7 +306,7 @@ namespace LannoVel
 			this.ComboBox8.SelectedIndex = -1;
 			// All edits in this form act on the list returned by DeepCopy, not on
 			// RFIDObject.Variables.
-			this.Variables_p = this.DeepCopy<List<CommonClass.Variable>>(this.RFIDObject.Variables);
+			this.Variables_p = this.DeepClone<List<CommonClass.Variable>>(this.RFIDObject.Variables);
 			CommonClass.Variable tmpvar;
 			foreach (CommonClass.Variable item in this.Variables_p)
 			{
@@ -334,7 +334,7 @@ namespace LannoVel
 						if (tmpvar.sharename.Length > 0 && !this.ComboBox8.Items.Contains(tmpvar.sharename))
 						{
 							this.ComboBox8.Items.Add(tmpvar.sharename);
-							CommonClass.Variable item = (CommonClass.Variable)this.DeepCopyObject(tmpvar);
+							CommonClass.Variable item = (CommonClass.Variable)this.DeepCloneObject(tmpvar);
 							item.id = NextVariableId();
 							this.Variables_p.Add(item);
 						}

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
-using IWshRuntimeLibrary;
 
 namespace LannoVel
 {

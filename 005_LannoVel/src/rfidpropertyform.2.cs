@@ -49,12 +49,12 @@ namespace LannoVel
                     GpT6XCmNMS.SelectedItems[0].SubItems[0].Text = CommonClass.LannoVelLanguage.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(21082)) ? agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(23494) : agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(23494);
                 }
                 // The Tag holds the id that links the list item to its Variable through
-                // QfrRtCd2Da.
+                // its id.
                 nID = Convert.ToInt32(GpT6XCmNMS.SelectedItems[0].Tag);
                 int nIndex;
                 nIndex = DW065PQdIj.FindIndex(delegate(CommonClass.Variable variable)
                 {
-                    return variable.QfrRtCd2Da == nID;
+                    return variable.id == nID;
                 });
                 // When no Variable has this id, a message is shown and nothing is stored. The list
                 // item text set above is left as changed.
@@ -274,7 +274,7 @@ namespace LannoVel
             int nIndex;
             nIndex = DW065PQdIj.FindIndex(delegate(CommonClass.Variable variable)
             {
-                return variable.QfrRtCd2Da == nID;
+                return variable.id == nID;
             });
             if (nIndex == -1)
             {
