@@ -90,12 +90,7 @@ namespace cyriZa.Tests
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
-            Assert(done());
-        }
-
-        static void Assert(bool condition)
-        {
-            Xunit.Assert.True(condition, "timed out waiting for the form");
+            Xunit.Assert.True(done(), "timed out waiting for the form");
         }
 
         public void Dispose()

@@ -899,7 +899,7 @@ namespace cyriZa
 
         private void buttonItem11_Click(object sender, EventArgs e)
         {
-            this.NewForm(new FrmBorrow());
+            this.NewForm(new FrmOutboundrecord());
         }
 
         private void buttonItem12_Click(object sender, EventArgs e)

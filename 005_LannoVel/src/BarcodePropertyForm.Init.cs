@@ -139,6 +139,7 @@ namespace LannoVel
 			this.columnHeader2});
 			this.listview1.FullRowSelect = true;
 			this.listview1.HideSelection = false;
+			this.listview1.MultiSelect = false;
 			resources.ApplyResources(this.listview1, "listview1");
 			this.listview1.Name = "listview1";
 			this.listview1.View = System.Windows.Forms.View.Details;

@@ -169,6 +169,7 @@ namespace LannoVel
 			this.ColumnHeader2});
 			this.ListView1.FullRowSelect = true;
 			this.ListView1.HideSelection = false;
+			this.ListView1.MultiSelect = false;
 			this.ListView1.View = System.Windows.Forms.View.Details;
 			this.ListView1.SelectedIndexChanged += new System.EventHandler(this.ListView1_SelectedIndexChanged);
 			this.ListView1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ListView1_MouseDown);
