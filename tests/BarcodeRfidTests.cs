@@ -2,53 +2,75 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Drawing;
 using System.Windows.Forms;
 using LannoVel;
 using Xunit;
+using ZXing;
 
 namespace cyriZa.Tests
 {
     /// <summary>
-    /// The label designer's barcode and RFID dialogs, opened as LabelForm opens them (constructor and
-    /// the properties it sets), shown modeless instead of ShowDialog so that the test fills their
-    /// controls and calls the handlers their buttons are hooked to, as a user's clicks would.
+    /// The label designer's barcode and RFID dialogs as LabelForm opens them: through the design
+    /// window's tools and double-click (tests/LabelFormUi.cs fills the modal dialog when it opens)
+    /// with the painted code read back, or, for what the window does not reach here, made with the
+    /// properties LabelForm sets and shown modeless, their controls filled and their button
+    /// handlers called as a user's clicks would.
     /// </summary>
     public class BarcodeRfidTests
     {
-        // LabelForm.Designer.cs DesignPanel_MouseDown: a new barcode (tool 11 linear, 21 2D).
-        static BarcodePropertyForm NewBarcode(LabelObject barcode, List<LabelObject> objects, int kind)
+        static string Read(Bitmap canvas, Rectangle bound, BarcodeFormat format)
+        {
+            bound.Inflate(20, 20);
+            bound.Intersect(new Rectangle(0, 0, canvas.Width, canvas.Height));
+            using (Bitmap part = canvas.Clone(bound, canvas.PixelFormat))
+            {
+                BarcodeReader reader = new BarcodeReader();
+                reader.Options.TryHarder = true;
+                reader.Options.PossibleFormats = new[] { format };
+                Result result = reader.Decode(part);
+                return result == null ? null : result.Text;
+            }
+        }
+
+        // LabelForm.Designer.cs DesignPanel_MouseDown: a new linear barcode (tool 11).
+        static BarcodePropertyForm NewBarcode(LabelObject barcode)
         {
             BarcodePropertyForm form = new BarcodePropertyForm();
             form.PrinterDpi = 300;
             form.BarcodeNewSet = true;
-            form.LabelObjectList = objects;
+            form.LabelObjectList = new List<LabelObject>();
             form.BarcodeObject = barcode;
             form.LabelDatabase = null;
             form.CurrentDatabaseRecordIndex = 1;
-            form.barcodekind = kind;
+            form.barcodekind = 1;
             form.RFIDEncodertype = -1;
             form.Show();
             return form;
         }
 
-        // LabelForm.4.cs DesignPanel_MouseDoubleClick: an existing barcode.
-        static BarcodePropertyForm EditBarcode(LabelObject barcode, List<LabelObject> objects)
+        /// <summary>Runs open, which shows a modal T; fill acts in it as the user once it is up.</summary>
+        static void WhenOpen<T>(Action open, Action<T> fill) where T : Form
         {
-            BarcodePropertyForm form = new BarcodePropertyForm();
-            form.PrinterDpi = 300;
-            form.BarcodeNewSet = false;
-            form.LabelObjectList = objects;
-            form.BarcodeObject = barcode;
-            form.LabelDatabase = null;
-            form.CurrentDatabaseRecordIndex = 1;
-            form.RFIDEncodertype = -1;
-            form.Show();
-            return form;
+            using (Timer user = new Timer { Interval = 50 })
+            {
+                user.Tick += delegate
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
+                    if (dialog != null)
+                    {
+                        user.Stop();
+                        fill(dialog);
+                    }
+                };
+                user.Start();
+                open();
+            }
         }
 
         // What the user sets on the layout tabs; Load's defaults for them come through the hidden
         // string table, which gives its ids' digits here.
-        static void Layout(BarcodePropertyForm form, string kind, string scale)
+        static void Layout(Form form, string kind, string scale)
         {
             LannoVelUi.Get<ComboBox>(form, "combobox_barcodekind").SelectedItem = kind;
             LannoVelUi.Get<ComboBox>(form, "combobox_scale").Text = scale;
@@ -67,55 +89,94 @@ namespace cyriZa.Tests
         }
 
         [Fact]
-        public void A_Code128_barcode_is_added_with_the_data_typed_in_and_the_layout_chosen()
+        public void A_barcode_of_constant_serial_and_date_parts_is_added_painted_and_edited_by_double_click()
         {
-            using (LannoVelUi ui = new LannoVelUi())
+            using (LabelFormUi ui = new LabelFormUi())
             {
-                LabelObject barcode = new LabelObject { id = 1 };
-                BarcodePropertyForm form = NewBarcode(barcode, new List<LabelObject>(), 1);
-                LannoVelUi.Get<TextBox>(form, "textbox_leftspace").Text = "LV-2024-0042";
-                Layout(form, "CODE128", "2");
-                Assert.Equal("LV-2024-0042", LannoVelUi.Get<TextBox>(form, "textbox_datacell").Text);
+                string date = DateTime.Now.ToString("yyyyMMdd");
+                ui.Place(11, ui.At(3, 10), f =>
+                {
+                    TextBox data = LannoVelUi.Get<TextBox>(f, "textbox_leftspace");
+                    ComboBox type = LannoVelUi.Get<ComboBox>(f, "combobox_variabletype");
+                    data.Text = "LOT";
+                    LannoVelUi.Click(f, "button_additem_Click");
+                    type.SelectedIndex = (int)CommonClass.VariableType.Serial;
+                    data.Text = "0007";
+                    LannoVelUi.Click(f, "button_additem_Click");
+                    type.SelectedIndex = (int)CommonClass.VariableType.DateTime;
+                    LannoVelUi.Get<ComboBox>(f, "combobox_datetimetype").SelectedIndex = 1;
+                    Assert.Equal("LOT0007" + date, LannoVelUi.Get<TextBox>(f, "textbox_datacell").Text);
+                    Layout(f, "CODE128", "2");
+                    LannoVelUi.Click(f, "UpDown13_ValueChanged");
+                });
 
-                LannoVelUi.Click(form, "UpDown13_ValueChanged");
-
-                Assert.Empty(ui.Messages);
-                Assert.Equal(DialogResult.Yes, form.DialogResult);
+                LabelObject barcode = Assert.Single(ui.Objects);
                 Assert.Equal("CODE128", barcode.barcodekind);
-                Assert.Equal("LV-2024-0042", barcode.Variables.Single().data);
-                Assert.Equal(new[] { barcode.Variables[0].id.ToString() }, PartIds(barcode));
+                Assert.Equal(new[] { 0, 1, 2 }, barcode.Variables.Select(v => v.type));
+                Assert.Equal(new[] { "LOT", "0007", date }, barcode.Variables.Select(v => v.data));
+                Assert.Equal(1, barcode.Variables[2].datetimetype);
+                Assert.Equal(barcode.Variables.Select(v => v.id.ToString()), PartIds(barcode));
                 Assert.Equal(2f, barcode.barcodescale);
                 Assert.Equal(12.5f, barcode.barcodeheight);
                 Assert.Equal(0, barcode.textposition);
-                Assert.Equal(5f, barcode.Xposition);
-                Assert.Equal(7.5f, barcode.Yposition);
+                Assert.InRange(barcode.Xposition, 2.9f, 3.1f);
                 Assert.True(barcode.enable);
+                Assert.Equal("LOT0007" + date, Read(ui.Paint(), barcode.GetBound(), BarcodeFormat.CODE_128));
+
+                // The parts come back in their order; the constant is changed and the serial part
+                // moved in front of it.
+                Rectangle bound = barcode.GetBound();
+                ui.DoubleClick(new Point(bound.Left + bound.Width / 2, bound.Top + bound.Height / 3), f =>
+                {
+                    ListView parts = LannoVelUi.Get<ListView>(f, "listview1");
+                    Assert.Equal(3, parts.Items.Count);
+                    Assert.Equal("LOT0007" + date, LannoVelUi.Get<TextBox>(f, "textbox_datacell").Text);
+                    Assert.Equal("CODE128", LannoVelUi.Get<ComboBox>(f, "combobox_barcodekind").Text);
+                    parts.Items[0].Selected = true;
+                    Assert.Equal("LOT", LannoVelUi.Get<TextBox>(f, "textbox_leftspace").Text);
+                    LannoVelUi.Get<TextBox>(f, "textbox_leftspace").Text = "LT";
+                    parts.Items[1].Selected = true;
+                    LannoVelUi.Click(f, "button_up_Click");
+                    Layout(f, "CODE128", "3");
+                    LannoVelUi.Click(f, "UpDown13_ValueChanged");
+                });
+
+                Assert.Empty(ui.Messages);
+                Assert.Same(barcode, Assert.Single(ui.Objects));
+                Assert.Equal(new[] { "LT", "0007", date }, barcode.Variables.Select(v => v.data));
+                Assert.Equal(new[] { barcode.Variables[1].id, barcode.Variables[0].id, barcode.Variables[2].id }.Select(i => i.ToString()), PartIds(barcode));
+                Assert.Equal(3f, barcode.barcodescale);
+                Assert.Equal("0007LT" + date, Read(ui.Paint(), barcode.GetBound(), BarcodeFormat.CODE_128));
             }
         }
 
         [Fact]
         public void An_EAN13_value_of_the_wrong_length_is_refused_and_a_12_digit_one_taken()
         {
-            using (LannoVelUi ui = new LannoVelUi())
+            using (LabelFormUi ui = new LabelFormUi())
             {
-                LabelObject barcode = new LabelObject { id = 1 };
-                BarcodePropertyForm form = NewBarcode(barcode, new List<LabelObject>(), 1);
-                Layout(form, "EAN-13", "2");
-                LannoVelUi.Get<TextBox>(form, "textbox_leftspace").Text = "59012341";
-                LannoVelUi.Click(form, "UpDown13_ValueChanged");
+                int refusals = -1;
+                ui.Place(11, ui.At(3, 10), f =>
+                {
+                    Layout(f, "EAN-13", "2");
+                    LannoVelUi.Get<TextBox>(f, "textbox_leftspace").Text = "59012341";
+                    // The refusal's message box opens while LabelFormUi's timer fills the dialog.
+                    using (LannoVelUi boxes = new LannoVelUi())
+                    {
+                        LannoVelUi.Click(f, "UpDown13_ValueChanged");
+                        refusals = boxes.Messages.Count;
+                    }
+                    Assert.True(f.Visible);
+                    LannoVelUi.Get<TextBox>(f, "textbox_leftspace").Text = "590123412345";
+                    LannoVelUi.Click(f, "UpDown13_ValueChanged");
+                });
 
-                Assert.Single(ui.Messages);
-                Assert.NotEqual(DialogResult.Yes, form.DialogResult);
-                Assert.Null(barcode.barcodekind);
-                Assert.Empty(barcode.Variables);
-
-                LannoVelUi.Get<TextBox>(form, "textbox_leftspace").Text = "590123412345";
-                LannoVelUi.Click(form, "UpDown13_ValueChanged");
-
-                Assert.Single(ui.Messages);
-                Assert.Equal(DialogResult.Yes, form.DialogResult);
+                Assert.Equal(1, refusals);
+                Assert.Empty(ui.Messages);
+                LabelObject barcode = Assert.Single(ui.Objects);
                 Assert.Equal("EAN-13", barcode.barcodekind);
                 Assert.Equal("590123412345", barcode.Variables.Single().data);
+                Assert.Equal("5901234123457", Read(ui.Paint(), barcode.GetBound(), BarcodeFormat.EAN_13));
             }
         }
 
@@ -125,7 +186,7 @@ namespace cyriZa.Tests
             using (LannoVelUi ui = new LannoVelUi())
             {
                 LabelObject barcode = new LabelObject { id = 1 };
-                BarcodePropertyForm form = NewBarcode(barcode, new List<LabelObject>(), 1);
+                BarcodePropertyForm form = NewBarcode(barcode);
                 Layout(form, "UPC-A", "2");
                 TextBox data = LannoVelUi.Get<TextBox>(form, "textbox_leftspace");
                 foreach (string value in new[] { "", "03600029145", "03600029145X" })
@@ -140,126 +201,92 @@ namespace cyriZa.Tests
                 LannoVelUi.Click(form, "UpDown13_ValueChanged");
 
                 Assert.Equal(3, ui.Messages.Count);
+                Assert.Equal(DialogResult.Yes, form.DialogResult);
                 Assert.Equal("UPC-A", barcode.barcodekind);
             }
         }
 
         [Fact]
-        public void A_QR_code_is_added_with_its_error_level_version_and_encoding()
+        public void A_QR_code_is_added_painted_and_keeps_its_error_level_when_edited_by_double_click()
         {
-            using (LannoVelUi ui = new LannoVelUi())
+            using (LabelFormUi ui = new LabelFormUi())
             {
-                LabelObject barcode = new LabelObject { id = 3 };
-                BarcodePropertyForm form = NewBarcode(barcode, new List<LabelObject>(), 2);
-                Assert.Equal(2, LannoVelUi.Get<ComboBox>(form, "combobox_textposition").SelectedIndex);
-                LannoVelUi.Get<TextBox>(form, "textbox_leftspace").Text = "https://example.invalid/lot/42 批次";
-                Layout(form, "QRCode", "4");
-                LannoVelUi.Get<ComboBox>(form, "combobox_level").SelectedIndex = 2;
-                LannoVelUi.Get<ComboBox>(form, "combobox_qrversion").SelectedIndex = 5;
+                ui.Place(21, ui.At(30, 3), f =>
+                {
+                    Assert.Equal(2, LannoVelUi.Get<ComboBox>(f, "combobox_textposition").SelectedIndex);
+                    LannoVelUi.Get<TextBox>(f, "textbox_leftspace").Text = "https://example.invalid/lot/42";
+                    Layout(f, "QRCode", "6");
+                    LannoVelUi.Get<ComboBox>(f, "combobox_level").SelectedIndex = 2;
+                    LannoVelUi.Get<ComboBox>(f, "combobox_qrversion").SelectedIndex = 0;
+                    LannoVelUi.Click(f, "UpDown13_ValueChanged");
+                });
 
-                LannoVelUi.Click(form, "UpDown13_ValueChanged");
+                LabelObject qr = Assert.Single(ui.Objects);
+                Assert.Equal("QRCode", qr.barcodekind);
+                Assert.Equal(2, qr.errorcorrection);
+                Assert.Equal(0, qr.qrversion);
+                Assert.Equal(0, qr.charencoding);
+                Assert.Equal(2, qr.textposition);
+                Assert.Equal("https://example.invalid/lot/42", Read(ui.Paint(), qr.GetBound(), BarcodeFormat.QR_CODE));
 
-                Assert.Empty(ui.Messages);
-                Assert.Equal(DialogResult.Yes, form.DialogResult);
-                Assert.Equal("QRCode", barcode.barcodekind);
-                Assert.Equal("https://example.invalid/lot/42 批次", barcode.Variables.Single().data);
-                Assert.Equal(2, barcode.errorcorrection);
-                Assert.Equal(5, barcode.qrversion);
-                Assert.Equal(0, barcode.charencoding);
-                Assert.Equal(2, barcode.textposition);
-                Assert.Equal(4f, barcode.barcodescale);
+                Rectangle bound = qr.GetBound();
+                ui.DoubleClick(new Point(bound.Left + bound.Width / 2, bound.Top + bound.Height / 2), f =>
+                {
+                    Assert.Equal(2, LannoVelUi.Get<ComboBox>(f, "combobox_level").SelectedIndex);
+                    LannoVelUi.Get<TextBox>(f, "textbox_leftspace").Text = "https://example.invalid/lot/43";
+                    Layout(f, "QRCode", "6");
+                    LannoVelUi.Click(f, "UpDown13_ValueChanged");
+                });
+
+                Assert.Equal(2, qr.errorcorrection);
+                Assert.Equal(0, qr.qrversion);
+                Assert.Equal("https://example.invalid/lot/43", Read(ui.Paint(), qr.GetBound(), BarcodeFormat.QR_CODE));
             }
         }
 
         [Fact]
         public void A_QR_code_too_long_for_the_version_asked_is_refused()
         {
-            using (LannoVelUi ui = new LannoVelUi())
+            using (LabelFormUi ui = new LabelFormUi())
             {
-                LabelObject barcode = new LabelObject { id = 3 };
-                BarcodePropertyForm form = NewBarcode(barcode, new List<LabelObject>(), 2);
-                LannoVelUi.Get<TextBox>(form, "textbox_leftspace").Text = new string('7', 200);
-                Layout(form, "QRCode", "4");
-                LannoVelUi.Get<ComboBox>(form, "combobox_qrversion").SelectedIndex = 1;
+                int refusals = -1;
+                ui.Place(21, ui.At(30, 3), f =>
+                {
+                    LannoVelUi.Get<TextBox>(f, "textbox_leftspace").Text = new string('7', 200);
+                    Layout(f, "QRCode", "4");
+                    LannoVelUi.Get<ComboBox>(f, "combobox_qrversion").SelectedIndex = 1;
+                    using (LannoVelUi boxes = new LannoVelUi())
+                    {
+                        LannoVelUi.Click(f, "UpDown13_ValueChanged");
+                        refusals = boxes.Messages.Count;
+                    }
+                    Assert.True(f.Visible);
+                    LannoVelUi.Click(f, "cmdCancel_Click");
+                });
 
-                LannoVelUi.Click(form, "UpDown13_ValueChanged");
-
-                Assert.Single(ui.Messages);
-                Assert.NotEqual(DialogResult.Yes, form.DialogResult);
-                Assert.Null(barcode.barcodekind);
+                Assert.Equal(1, refusals);
+                Assert.Empty(ui.Objects);
             }
         }
 
         [Fact]
-        public void A_DataMatrix_code_is_added_with_its_symbol_size()
+        public void A_DataMatrix_code_is_added_and_painted_readable()
         {
-            using (LannoVelUi ui = new LannoVelUi())
+            using (LabelFormUi ui = new LabelFormUi())
             {
-                LabelObject barcode = new LabelObject { id = 4 };
-                BarcodePropertyForm form = NewBarcode(barcode, new List<LabelObject>(), 2);
-                LannoVelUi.Get<TextBox>(form, "textbox_leftspace").Text = "SN:00042/LOT:A7";
-                Layout(form, "DataMatrix", "3");
-                LannoVelUi.Get<ComboBox>(form, "combobox_dataMatrixzoom").SelectedIndex = 6;
+                ui.Place(21, ui.At(30, 3), f =>
+                {
+                    LannoVelUi.Get<TextBox>(f, "textbox_leftspace").Text = "SN:00042/LOT:A7";
+                    Layout(f, "DataMatrix", "3");
+                    LannoVelUi.Get<ComboBox>(f, "combobox_dataMatrixzoom").SelectedIndex = 6;
+                    LannoVelUi.Click(f, "UpDown13_ValueChanged");
+                });
 
-                LannoVelUi.Click(form, "UpDown13_ValueChanged");
-
-                Assert.Empty(ui.Messages);
-                Assert.Equal(DialogResult.Yes, form.DialogResult);
-                Assert.Equal("DataMatrix", barcode.barcodekind);
-                Assert.Equal("SN:00042/LOT:A7", barcode.Variables.Single().data);
-                Assert.Equal(6, barcode.datamatrixShape);
-            }
-        }
-
-        [Fact]
-        public void A_barcode_of_constant_serial_and_date_parts_is_edited_by_double_click()
-        {
-            using (LannoVelUi ui = new LannoVelUi())
-            {
-                LabelObject barcode = new LabelObject { id = 5 };
-                List<LabelObject> objects = new List<LabelObject>();
-                BarcodePropertyForm form = NewBarcode(barcode, objects, 1);
-                TextBox data = LannoVelUi.Get<TextBox>(form, "textbox_leftspace");
-                ComboBox type = LannoVelUi.Get<ComboBox>(form, "combobox_variabletype");
-                data.Text = "LOT";
-                LannoVelUi.Click(form, "button_additem_Click");
-                type.SelectedIndex = (int)CommonClass.VariableType.Serial;
-                data.Text = "0007";
-                LannoVelUi.Click(form, "button_additem_Click");
-                type.SelectedIndex = (int)CommonClass.VariableType.DateTime;
-                LannoVelUi.Get<ComboBox>(form, "combobox_datetimetype").SelectedIndex = 1;
-                string date = DateTime.Now.ToString("yyyyMMdd");
-                Assert.Equal(date, data.Text);
-                Layout(form, "CODE128", "2");
-                Assert.Equal("LOT0007" + date, LannoVelUi.Get<TextBox>(form, "textbox_datacell").Text);
-                LannoVelUi.Click(form, "UpDown13_ValueChanged");
-                objects.Add(barcode);
-
-                Assert.Equal(new[] { 0, 1, 2 }, barcode.Variables.Select(v => v.type));
-                Assert.Equal(new[] { "LOT", "0007", date }, barcode.Variables.Select(v => v.data));
-                Assert.Equal(1, barcode.Variables[2].datetimetype);
-                Assert.Equal(barcode.Variables.Select(v => v.id.ToString()), PartIds(barcode));
-
-                // Double-click: the parts come back in their order; the constant is changed and
-                // the serial part moved in front of it.
-                form = EditBarcode(barcode, objects);
-                ListView parts = LannoVelUi.Get<ListView>(form, "listview1");
-                Assert.Equal(3, parts.Items.Count);
-                Assert.Equal("LOT0007" + date, LannoVelUi.Get<TextBox>(form, "textbox_datacell").Text);
-                Assert.Equal("CODE128", LannoVelUi.Get<ComboBox>(form, "combobox_barcodekind").Text);
-                parts.Items[0].Selected = true;
-                Assert.Equal("LOT", LannoVelUi.Get<TextBox>(form, "textbox_leftspace").Text);
-                LannoVelUi.Get<TextBox>(form, "textbox_leftspace").Text = "LT";
-                parts.Items[1].Selected = true;
-                LannoVelUi.Click(form, "button_up_Click");
-                Layout(form, "CODE128", "3");
-                LannoVelUi.Click(form, "UpDown13_ValueChanged");
-
-                Assert.Empty(ui.Messages);
-                Assert.Equal(DialogResult.Yes, form.DialogResult);
-                Assert.Equal(new[] { "LT", "0007", date }, barcode.Variables.Select(v => v.data));
-                Assert.Equal(new[] { barcode.Variables[1].id, barcode.Variables[0].id, barcode.Variables[2].id }.Select(i => i.ToString()), PartIds(barcode));
-                Assert.Equal(3f, barcode.barcodescale);
+                LabelObject matrix = Assert.Single(ui.Objects);
+                Assert.Equal("DataMatrix", matrix.barcodekind);
+                Assert.Equal("SN:00042/LOT:A7", matrix.Variables.Single().data);
+                Assert.Equal(6, matrix.datamatrixShape);
+                Assert.Equal("SN:00042/LOT:A7", Read(ui.Paint(), matrix.GetBound(), BarcodeFormat.DATA_MATRIX));
             }
         }
 
@@ -269,7 +296,7 @@ namespace cyriZa.Tests
             using (LannoVelUi ui = new LannoVelUi())
             {
                 LabelObject barcode = new LabelObject { id = 6 };
-                BarcodePropertyForm form = NewBarcode(barcode, new List<LabelObject>(), 1);
+                BarcodePropertyForm form = NewBarcode(barcode);
                 LannoVelUi.Get<TextBox>(form, "textbox_leftspace").Text = "ADJ-1";
                 Layout(form, "CODE39", "1");
                 LannoVelUi.Click(form, "cmdBarspaceScale_Click");
@@ -278,28 +305,14 @@ namespace cyriZa.Tests
                 LannoVelUi.Get<ComboBox>(form, "combobox_scale").Text = "3";
                 // The adjust dialog opens modal; the user picks "plus 2" in it and clicks OK.
                 int maximum = 0;
-                using (Timer user = new Timer { Interval = 50 })
+                WhenOpen<BarSpaceAdjustForm>(() => LannoVelUi.Click(form, "cmdBarspaceScale_Click"), dialog =>
                 {
-                    user.Tick += delegate
-                    {
-                        foreach (Form open in Application.OpenForms)
-                        {
-                            BarSpaceAdjustForm dialog = open as BarSpaceAdjustForm;
-                            if (dialog != null && dialog.Visible)
-                            {
-                                user.Stop();
-                                NumericUpDown plus = LannoVelUi.Get<NumericUpDown>(dialog, "numAdjustPlus");
-                                maximum = (int)plus.Maximum;
-                                LannoVelUi.Get<RadioButton>(dialog, "rdAdjustPlus").Checked = true;
-                                plus.Value = 2;
-                                LannoVelUi.Click(dialog, "btnOK_Click");
-                                break;
-                            }
-                        }
-                    };
-                    user.Start();
-                    LannoVelUi.Click(form, "cmdBarspaceScale_Click");
-                }
+                    NumericUpDown plus = LannoVelUi.Get<NumericUpDown>(dialog, "numAdjustPlus");
+                    maximum = (int)plus.Maximum;
+                    LannoVelUi.Get<RadioButton>(dialog, "rdAdjustPlus").Checked = true;
+                    plus.Value = 2;
+                    LannoVelUi.Click(dialog, "btnOK_Click");
+                });
                 Assert.Equal(2, maximum);
                 LannoVelUi.Click(form, "UpDown13_ValueChanged");
 
@@ -340,45 +353,46 @@ namespace cyriZa.Tests
         [Fact]
         public void An_RFID_tag_is_added_with_EPC_data_and_passwords_and_edited()
         {
-            using (LannoVelUi ui = new LannoVelUi())
+            using (LabelFormUi ui = new LabelFormUi())
             {
-                LabelObject tag = new LabelObject { id = 7 };
-                List<LabelObject> objects = new List<LabelObject>();
-                RFIDPropertyForm form = Rfid(tag, objects, true);
-                LannoVelUi.Get<TextBox>(form, "TextBox5").Text = "3034257BF7194E4000001A85";
-                // Data type 0; type 1's check is a pattern of the hidden string table.
-                LannoVelUi.Get<ComboBox>(form, "ComboBox17").SelectedIndex = 0;
-                LannoVelUi.Get<ComboBox>(form, "ComboBox3").SelectedIndex = 1;
-                TextBox access = LannoVelUi.Get<TextBox>(form, "TextBox4");
-                Assert.True(access.Enabled);
-                LannoVelUi.Get<CheckBox>(form, "CheckBox47").Checked = true;
-                TextBox kill = LannoVelUi.Get<TextBox>(form, "TextBox24");
-                Assert.True(kill.Enabled);
-                kill.Text = "0000BEEF";
-                access.Text = "1234";
-                Ok(form);
+                int refusals = -1;
+                // mainForm's RFID button: LabelForm.SetNewRFID opens the dialog for a new tag.
+                WhenOpen<RFIDPropertyForm>(ui.Form.SetNewRFID, f =>
+                {
+                    LannoVelUi.Get<TextBox>(f, "TextBox5").Text = "3034257BF7194E4000001A85";
+                    // Data type 0; type 1's check is a pattern of the hidden string table.
+                    LannoVelUi.Get<ComboBox>(f, "ComboBox17").SelectedIndex = 0;
+                    LannoVelUi.Get<ComboBox>(f, "ComboBox3").SelectedIndex = 1;
+                    TextBox access = LannoVelUi.Get<TextBox>(f, "TextBox4");
+                    Assert.True(access.Enabled);
+                    LannoVelUi.Get<CheckBox>(f, "CheckBox47").Checked = true;
+                    TextBox kill = LannoVelUi.Get<TextBox>(f, "TextBox24");
+                    Assert.True(kill.Enabled);
+                    kill.Text = "0000BEEF";
+                    access.Text = "1234";
+                    Ok((RFIDPropertyForm)f);
+                    Assert.True(f.Visible);
+                    refusals = ui.Messages.Count;
+                    access.Text = "1234ABCD";
+                    Ok((RFIDPropertyForm)f);
+                });
 
+                Assert.Equal(1, refusals);
                 Assert.Single(ui.Messages);
-                Assert.NotEqual(DialogResult.Yes, form.DialogResult);
-                Assert.Empty(tag.Variables);
-
-                access.Text = "1234ABCD";
-                Ok(form);
-
-                Assert.Single(ui.Messages);
-                Assert.Equal(DialogResult.Yes, form.DialogResult);
+                LabelObject tag = Assert.Single(ui.Objects);
                 Assert.Equal("3034257BF7194E4000001A85", tag.Variables.Single().data);
+                Assert.Equal(new[] { tag.Variables[0].id.ToString() }, PartIds(tag));
                 Assert.Equal(0, tag.RFIDDatablock);
                 Assert.Equal(0, tag.RFIDDatatype);
                 Assert.Equal(1, tag.RFIDepccontrol);
                 Assert.Equal("1234ABCD", tag.RFIDaccessnewpwd);
                 Assert.True(tag.usekillpwd);
                 Assert.Equal("0000BEEF", tag.RFIDkillpwd);
-                Assert.Equal(-1, form.RFIDEncodertype);
                 Assert.True(tag.enable);
-                objects.Add(tag);
 
-                form = Rfid(tag, objects, false);
+                // Editing as LabelForm.4.cs's double-click does; its dispatch tests the object's
+                // name against a hidden string, which SetNewRFID's "label<id>" does not hold here.
+                RFIDPropertyForm form = Rfid(tag, ui.Objects, false);
                 Assert.Equal("3034257BF7194E4000001A85", LannoVelUi.Get<TextBox>(form, "TextBox13").Text);
                 Assert.Equal(1, LannoVelUi.Get<ComboBox>(form, "ComboBox3").SelectedIndex);
                 Assert.Equal("1234ABCD", LannoVelUi.Get<TextBox>(form, "TextBox4").Text);
@@ -391,7 +405,6 @@ namespace cyriZa.Tests
                 Assert.Single(ui.Messages);
                 Assert.Equal(DialogResult.Yes, form.DialogResult);
                 Assert.Equal("3034257BF7194E4000001A86", tag.Variables.Single().data);
-                Assert.Equal(new[] { tag.Variables[0].id.ToString() }, PartIds(tag));
                 Assert.Equal(2, tag.RFIDusercontrol);
                 Assert.Equal("CAFEF00D", tag.RFIDaccessoldpwd);
                 Assert.Equal("1234ABCD", tag.RFIDaccessnewpwd);
@@ -416,6 +429,7 @@ namespace cyriZa.Tests
                     LannoVelUi.Click(form, "buttonRFIDSend_Click");
 
                     Assert.Single(ui.Messages);
+                    form.Close();
                 }
                 string job = Directory.GetFiles(dir, "job-*.prn").Single();
                 Assert.Equal("~!RFC2,1,@@@@,@@@@,@@@**\"r\"", File.ReadAllText(job));

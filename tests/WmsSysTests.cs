@@ -197,7 +197,17 @@ namespace cyriZa.Tests
                     Assert.Equal(new UsersComm().GetSerPath(), WmsFormsUi.Get<TextBox>(form, "txt_SerPath").Text);
                     WmsFormsUi.Get<TextBox>(form, "txt_LTitle").Text = title;
                     WmsFormsUi.Get<NumericUpDown>(form, "num_LDdays").Value = 45;
-                    ((BindingList<MReaders>)WmsFormsUi.Get<DataGridView>(form, "dataGridViewX1").DataSource).Add(new MReaders { Lip = "127.0.0.1", Lport = "6000", Ltype = 1, Lxlh = "R-01", Lwz = "大门" });
+                    // a network reader: 添加, then its cells typed in (IP地址 端口 类型 类别 序列号 位置)
+                    DataGridView grid = WmsFormsUi.Get<DataGridView>(form, "dataGridViewX1");
+                    WmsFormsUi.Click(form, "btn_AddReader_Click");
+                    string[] cells = { "127.0.0.1", "6000", "1", "0", "R-01", "大门" };
+                    for (int c = 0; c < cells.Length; c++)
+                    {
+                        grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[c];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = cells[c];
+                        grid.EndEdit();
+                    }
                     WmsFormsUi.Get<NumericUpDown>(form, "num_LCOM").Value = 3;
                     WmsFormsUi.Get<ComboBox>(form, "cbo_LfBaud").Text = "57600";
                     WmsFormsUi.Get<CheckBox>(form, "chk_LEnable").Checked = true;
@@ -258,9 +268,21 @@ namespace cyriZa.Tests
                 WmsFormsUi.Get<NumericUpDown>(form, "num_LWidth").Value = 60;
                 WmsFormsUi.Get<NumericUpDown>(form, "num_LHeight").Value = 40;
                 WmsFormsUi.Get<NumericUpDown>(form, "num_Lgap").Value = 2;
-                BindingList<MTemplate_Label> items = (BindingList<MTemplate_Label>)WmsFormsUi.Get<DataGridView>(form, "dataGridViewX1").DataSource;
-                items.Add(new MTemplate_Label { LType = 0, LX = 5, LY = 5, LWidth = 50, LHeight = 8, LWeight = 1, LCodePosition = "无", LPtrIndex = 1, LPtr = "Lname" });
-                items.Add(new MTemplate_Label { LType = 1, LX = 5, LY = 15, LWidth = 50, LHeight = 20, LWeight = 2, LCodePosition = "下", LPtrIndex = 2, LPtr = "Lepc" });
+                // two items: 添加项, then the cells typed in (类型 X Y 宽 高 粗细 码文位置 指针序号 指针)
+                DataGridView grid = WmsFormsUi.Get<DataGridView>(form, "dataGridViewX1");
+                string[][] cells = { new[] { "0", "5", "5", "50", "8", "1", "无", "1", "Lname" }, new[] { "1", "5", "15", "50", "20", "2", "下", "2", "Lepc" } };
+                for (int r = 0; r < cells.Length; r++)
+                {
+                    WmsFormsUi.Click(form, "tsb_AddItem_Click");
+                    for (int c = 0; c < cells[r].Length; c++)
+                    {
+                        grid.CurrentCell = grid.Rows[r].Cells[c];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = cells[r][c];
+                        grid.EndEdit();
+                    }
+                }
+                BindingList<MTemplate_Label> items;
                 WmsFormsUi.Click(form, "QXUP_Click");
                 Assert.Equal("新增成功！", ui.LastMessage);
 

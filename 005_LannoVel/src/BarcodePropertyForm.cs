@@ -299,6 +299,7 @@ namespace LannoVel
                 textbox_Texttemplate.Text = BarcodeObject.texttemplate;
 
                 combobox_charencoding.SelectedIndex= BarcodeObject.charencoding;
+                combobox_level.SelectedIndex = errorcorrection;
                 combobox_qrversion.SelectedIndex=BarcodeObject.qrversion;
                 combobox_dataMatrixzoom.SelectedIndex= BarcodeObject.datamatrixShape;
                 combobox_color.BackColor = BarcodeObject.barcodecolor;

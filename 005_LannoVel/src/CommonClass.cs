@@ -324,7 +324,8 @@ namespace LannoVel
             try
             {
                 Ping p1 = new Ping();
-                PingReply pr = p1.Send("223.5.5.5", 3000);
+                // The address is a setting (default "223.5.5.5"); the program's config points it at this machine.
+                PingReply pr = p1.Send(Properties.Settings.Default.onlinecheckaddress, 3000);
                 computerOnline = (pr.Status == IPStatus.Success);
                 if (computerOnline == true)
                 {

@@ -324,7 +324,7 @@ namespace LannoVel
                             }
                             // ObjectName is built from a prefix, the dimension, a separator and
                             // the id, so two barcodes with the same id get the same name.
-                            item.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73310) + codeDimension.ToString() + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + item.id.ToString();
+                            item.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73240) + codeDimension.ToString() + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + item.id.ToString();
                             this.LsLabel.Add(item);
                         }
                     }
@@ -455,7 +455,7 @@ namespace LannoVel
                             }
                         }
                         item.Variables = linkedVariables;
-                        item.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73330) + item.id.ToString();
+                        item.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(60826) + item.id.ToString();
                         this.LsLabel.Add(item);
                     }
                     else if (objectType == agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(77138))
@@ -527,7 +527,7 @@ namespace LannoVel
                             item.endXposition = float.Parse(element.Attributes[agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76654)].Value) / 100f;
                             item.endYposition = float.Parse(element.Attributes[agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(77158)].Value) / 100f;
                         }
-                        item.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73384) + lineKind.ToString() + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + item.id.ToString();
+                        item.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258) + lineKind.ToString() + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + item.id.ToString();
                         this.LsLabel.Add(item);
                     }
                     else if (objectType == agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(77206))
@@ -602,7 +602,7 @@ namespace LannoVel
                         item.LineWidth = (int)((((item.lineWidth * zoomFactor) / 25.4f) * dotsPerInch) + 0.5f);
                         item.LineStyle = DashStyle.Solid;
                         item.CornerRadius = (int)((((item.cornerRadius * zoomFactor) / 25.4f) * dotsPerInch) + 0.5f);
-                        item.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73360) + item.id.ToString();
+                        item.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270) + item.id.ToString();
                         this.LsLabel.Add(item);
                     }
                     else if (objectType == agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(77294))
@@ -695,7 +695,7 @@ namespace LannoVel
                         {
                             item.BWvalue = 180;
                             item.imagekind = 0;
-                            item.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73344) + item.id.ToString();
+                            item.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(22582) + item.id.ToString();
                             this.LsLabel.Add(item);
                         }
                     }

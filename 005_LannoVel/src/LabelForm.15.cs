@@ -128,7 +128,7 @@ namespace LannoVel
             }
             // In driverless mode the printer entry comes from the device list by index. Otherwise
             // it is looked up by driver name.
-            PrinterClass.PrinterLimition printerinfo = null;
+            CommonClass.PrinterDriverINFO printerinfo = default(CommonClass.PrinterDriverINFO);
             if (CommonClass.UsePrinterNoDriver)
             {
                 printerinfo = CommonClass.printerdriverlist[CommonClass.printerdriverlistindex];

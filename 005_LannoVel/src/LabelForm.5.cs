@@ -59,7 +59,7 @@ namespace LannoVel
 				string encoded = "";
 				// Kinds are matched by substring in this order, so the first name contained in
 				// barcodekind wins.
-				if (label.barcodekind.IndexOf("QR Code") != -1)
+				if (label.barcodekind.IndexOf("QRCode") != -1)
 				{
 					matrix = this.createQRcode(data, label.qrversion, label.errorcorrection, label.charencoding);
 				}
@@ -87,89 +87,88 @@ namespace LannoVel
 					TYPE barcodeType = TYPE.UNSPECIFIED;
 					switch (label.barcodekind)
 					{
-					case "UPC-A (11 digits)":
-					case "EAN-8 1 Digit Supplement":
+					case "UPC-A":
 						barcodeType = TYPE.UPCA;
 						break;
-					case "Standard 2 of 5":
+					case "UPC-E":
 						barcodeType = TYPE.UPCE;
 						break;
-					case "UPC-E (11 digits)":
+					case "UPC-A with supp. 2":
 						barcodeType = TYPE.UPC_SUPPLEMENTAL_2DIGIT;
 						break;
-					case "UPC-E (9 digits)":
+					case "UPC-A with supp. 5":
 						barcodeType = TYPE.UPC_SUPPLEMENTAL_5DIGIT;
 						break;
-					case "CODE-93":
+					case "EAN-13":
 						barcodeType = TYPE.EAN13;
 						break;
-					case "CODE-93 test":
+					case "EAN-13 JAN":
 						barcodeType = TYPE.JAN13;
 						break;
-					case "CODE93":
+					case "EAN-8":
 						barcodeType = TYPE.EAN8;
 						break;
-					case "JAN 13":
+					case "ITF-14":
 						barcodeType = TYPE.ITF14;
 						break;
-					case "UPC-A 2 Digit Addon":
+					case "Codabar":
 						barcodeType = TYPE.Codabar;
 						break;
-					case "CODE128":
+					case "POSTNET":
 						barcodeType = TYPE.PostNet;
 						break;
-					case "ITF-14":
+					case "BOOKLAND":
 						barcodeType = TYPE.BOOKLAND;
 						break;
-					case "CODE-39 test":
+					case "CODE11":
 						barcodeType = TYPE.CODE11;
 						break;
-					case "CODE-39":
+					case "CODE39":
 						barcodeType = TYPE.CODE39;
 						break;
-					case "UPC-E (8 digits)":
+					case "CODE39E":
 						barcodeType = TYPE.CODE39Extended;
 						break;
-					case "EAN-5 supplemental":
+					case "CODE93":
 						barcodeType = TYPE.CODE93;
 						break;
 					case "LOGMARS":
 						barcodeType = TYPE.LOGMARS;
 						break;
-					case "EAN-2 supplemental":
+					case "MSI_Mod10":
 						barcodeType = TYPE.MSI_Mod10;
 						break;
-					case "MSI_Mod11":
+					case "INT 2 of 5":
 						barcodeType = TYPE.Interleaved2of5;
 						break;
-					case "UPC-E 2 Digit Addon":
+					case "IND 2 of 5":
 						barcodeType = TYPE.Industrial2of5;
 						break;
-					case "UPC-E 2 Digit Supplement":
+					case "STD 2 of 5":
 						barcodeType = TYPE.Standard2of5;
 						break;
-					case "EAN-8":
+					case "CODE128":
 						barcodeType = TYPE.CODE128;
 						break;
-					case "EAN-128 Code 128A":
+					case "CODE128A":
 						barcodeType = TYPE.CODE128A;
 						break;
-					case "Interleaved 2 of 5":
+					case "CODE128B":
 						barcodeType = TYPE.CODE128B;
 						break;
-					case "Industrial 2 of 5":
+					case "CODE128C":
 						barcodeType = TYPE.CODE128C;
 						break;
-					case "MSI_Mod10_11":
+					case "UCC128":
 						barcodeType = TYPE.EAN128;
 						break;
-					case "CODE128A":
+					case "UCC128A":
 						barcodeType = TYPE.EAN128A;
 						break;
-					case "CODE11":
+					case "UCC128B":
 						barcodeType = TYPE.EAN128B;
 						break;
-					case "CODE128B":
+					case "UCC128C":
 						barcodeType = TYPE.EAN128C;
 						break;
 					default:
@@ -206,9 +205,9 @@ namespace LannoVel
 				}
 				string caption = data;
 				// This also matches "CODE-39 test", which gets the asterisks but keeps its case.
-				if (label.barcodekind.IndexOf("CODE-39") != -1)
+				if (label.barcodekind.IndexOf("CODE39") != -1)
 				{
-					if (label.barcodekind.IndexOf("CODE-39 test") == -1)
+					if (label.barcodekind.IndexOf("CODE39E") == -1)
 					{
 						caption = caption.ToUpper();
 					}
@@ -293,7 +292,7 @@ namespace LannoVel
 				// and the drawing advance below must use the same rule, or the bounds stop
 				// matching the drawn bars.
 				float barSpacing = 2.2f;
-				if (label.barcodekind.IndexOf("Aztec") != -1)
+				if (matrix != null || bitmap != null)
 				{
 					if (matrix != null)
 					{
@@ -313,7 +312,7 @@ namespace LannoVel
 					// One module per encoded character.
 					for (int j = 0; j != bars.Length; j++)
 					{
-						if (label.barcodekind.IndexOf("CODE128") != -1)
+						if (label.barcodekind.IndexOf("POSTNET") != -1)
 						{
 							sum += moduleWidth * barSpacing;
 						}
@@ -369,7 +368,7 @@ namespace LannoVel
 					textWidth = captionWidth + gapTotal;
 					textHeight = captionHeight;
 					textGap = label.textoffset * pixelsPerMm;
-					if (label.barcodekind.IndexOf("JAN 13") != -1)
+					if (label.barcodekind.IndexOf("ITF-14") != -1)
 					{
 						// The bearer frame adds its width to the text gap so the text clears the
 						// frame.
@@ -385,7 +384,7 @@ namespace LannoVel
 				}
 				// These kinds lay their digits out inside the bar width, so text never widens the
 				// symbol.
-				if (label.barcodekind.IndexOf("CODE-93") != -1)
+				if (label.barcodekind.IndexOf("EAN-13") != -1)
 				{
 					totalWidth = barWidth;
 					textWidth = barWidth;
@@ -487,7 +486,7 @@ namespace LannoVel
 					g.FillRectangle(new SolidBrush(backColor), new RectangleF(0f, 0f, totalWidth, totalHeight));
 				}
 				g.TranslateTransform(barOffset.X, barOffset.Y);
-				if (label.barcodekind.IndexOf("Aztec") != -1)
+				if (matrix != null || bitmap != null)
 				{
 					if (matrix != null)
 					{
@@ -499,7 +498,7 @@ namespace LannoVel
 								float cellY = row * moduleWidth;
 								if (matrix[col, row])
 								{
-									if (label.barcodekind.IndexOf("QR Code") != -1)
+									if (label.barcodekind.IndexOf("QRCode") != -1)
 									{
 										// The three 7x7 QR finder patterns in the corners stay
 										// solid squares. All other dark modules become dots two
@@ -537,7 +536,7 @@ namespace LannoVel
 					char[] bars = encoded.ToCharArray();
 					float x = 0f;
 					float height = barHeight;
-					if (label.barcodekind.IndexOf("JAN 13") != -1)
+					if (label.barcodekind.IndexOf("ITF-14") != -1)
 					{
 						using (Pen pen = new Pen(barColor, bearerWidth))
 						{
@@ -587,7 +586,7 @@ namespace LannoVel
 								moduleWidth = baseModuleWidth * (runLength * label.barcodescale - label.baradjustvalue) / (runLength * label.barcodescale);
 							}
 						}
-						if (label.barcodekind.IndexOf("CODE-93") != -1 && label.textposition != 2)
+						if (label.barcodekind.IndexOf("EAN-13") != -1 && label.textposition != 2)
 						{
 							// These bar indices are stretched by half the text height. They grow
 							// downward into the text when text is below, and upward (negative y)
@@ -623,7 +622,7 @@ namespace LannoVel
 								}
 							}
 						}
-						else if (label.barcodekind.IndexOf("CODE93") != -1 && label.textposition != 2)
+						else if (label.barcodekind.IndexOf("EAN-8") != -1 && label.textposition != 2)
 						{
 							if (index == 0 || index == 2 || index == 32 || index == 34 || index == 64 || index == 66)
 							{
@@ -656,7 +655,7 @@ namespace LannoVel
 								}
 							}
 						}
-						else if (label.barcodekind.IndexOf("UPC-A (11 digits)") != -1 && label.textposition != 2)
+						else if (label.barcodekind.IndexOf("UPC-A") != -1 && label.textposition != 2)
 						{
 							if ((index > 8 && index < 19) || (index > 53 && index < 58) || index > 93)
 							{
@@ -689,7 +688,7 @@ namespace LannoVel
 								}
 							}
 						}
-						else if (label.barcodekind.IndexOf("Standard 2 of 5") != -1 && label.textposition != 2)
+						else if (label.barcodekind.IndexOf("UPC-E") != -1 && label.textposition != 2)
 						{
 							if (index < 12 || index > 54)
 							{
@@ -722,7 +721,7 @@ namespace LannoVel
 								}
 							}
 						}
-						else if (label.barcodekind.IndexOf("CODE128") != -1)
+						else if (label.barcodekind.IndexOf("POSTNET") != -1)
 						{
 							if (bars[index] == '1')
 							{
@@ -742,7 +741,7 @@ namespace LannoVel
 							g.FillRectangle(new SolidBrush(backColor), new RectangleF(x, 0f, moduleWidth, height));
 						}
 						// Must match the width sum above.
-						if (label.barcodekind.IndexOf("CODE128") != -1)
+						if (label.barcodekind.IndexOf("POSTNET") != -1)
 						{
 							x += moduleWidth * barSpacing;
 						}
@@ -761,7 +760,7 @@ namespace LannoVel
 					// Example: moduleWidth 2 and glyphs totalling 54 px give a gap of (84-54)/5 =
 					// 6 px. Data shorter than 13 characters makes Substring throw, which ends in
 					// the error message below.
-					if (label.barcodekind.IndexOf("CODE-93") != -1)
+					if (label.barcodekind.IndexOf("EAN-13") != -1)
 					{
 						float textX = 0f;
 						float textY = 0f;
@@ -811,7 +810,7 @@ namespace LannoVel
 							at.X += glyphSize.Width + charGap;
 						}
 					}
-					else if (label.barcodekind.IndexOf("CODE93") != -1)
+					else if (label.barcodekind.IndexOf("EAN-8") != -1)
 					{
 						float textX = 0f;
 						float textY = 0f;
@@ -860,7 +859,7 @@ namespace LannoVel
 							at.X += glyphSize.Width + charGap;
 						}
 					}
-					else if (label.barcodekind.IndexOf("UPC-A (11 digits)") != -1)
+					else if (label.barcodekind.IndexOf("UPC-A") != -1)
 					{
 						// One leading character, two groups of five over 35 modules from modules
 						// 19 and 59, and one trailing character at module 104. Needs at least 12
@@ -913,7 +912,7 @@ namespace LannoVel
 						textX = 104f * moduleWidth;
 						g.DrawString(data.Substring(11, 1), font, new SolidBrush(barColor), textX, textY);
 					}
-					else if (label.barcodekind.IndexOf("Standard 2 of 5") != -1)
+					else if (label.barcodekind.IndexOf("UPC-E") != -1)
 					{
 						// One leading character, six over 42 modules from module 12, and one at
 						// module 60. Needs at least 8 characters.

@@ -16,6 +16,7 @@ using ZXing.Aztec;
 using ZXing.Datamatrix.Encoder;
 using ZXing.IMB;
 using System.Xml.Linq;
+using CaptureImageTool;
 
 namespace LannoVel
 {
@@ -913,6 +914,7 @@ namespace LannoVel
                     });
 
                 }
+                else workloopflag = true; // nothing read: the wait in ReadFromImage ends too
 
             });
             loopThread.IsBackground = true;

@@ -49,7 +49,7 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 				{
 					barcodeObject.Xposition = Convert.ToSingle(Math.Round((float)(e.X - nlUBig0ouQ.Left) / (float)nlUBig0ouQ.Width * IaBBLnYQ3F, 2));
 					barcodeObject.Yposition = Convert.ToSingle(Math.Round((float)(e.Y - nlUBig0ouQ.Top) / (float)nlUBig0ouQ.Height * woIBYZhcu7, 2));
-					barcodeObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73310) + barcodeForm.barcodekind.ToString() + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + barcodeObject.id.ToString();
+					barcodeObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73240) + barcodeForm.barcodekind.ToString() + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + barcodeObject.id.ToString();
 					G0o5erGebm();
 					BvyBMilNGe.Add(barcodeObject);
 				}
@@ -78,7 +78,7 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 				{
 					textObject.Xposition = Convert.ToSingle(Math.Round((float)(e.X - nlUBig0ouQ.Left) / (float)nlUBig0ouQ.Width * IaBBLnYQ3F, 2));
 					textObject.Yposition = Convert.ToSingle(Math.Round((float)(e.Y - nlUBig0ouQ.Top) / (float)nlUBig0ouQ.Height * woIBYZhcu7, 2));
-					textObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73330) + textObject.id.ToString();
+					textObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(60826) + textObject.id.ToString();
 					G0o5erGebm();
 					BvyBMilNGe.Add(textObject);
 				}
@@ -113,7 +113,7 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 				{
 					imageObject.Xposition = Convert.ToSingle(Math.Round((float)(e.X - nlUBig0ouQ.Left) / (float)nlUBig0ouQ.Width * IaBBLnYQ3F, 2));
 					imageObject.Yposition = Convert.ToSingle(Math.Round((float)(e.Y - nlUBig0ouQ.Top) / (float)nlUBig0ouQ.Height * woIBYZhcu7, 2));
-					imageObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73344) + imageObject.id.ToString();
+					imageObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(22582) + imageObject.id.ToString();
 					G0o5erGebm();
 					BvyBMilNGe.Add(imageObject);
 				}
@@ -159,7 +159,7 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 					tableFrame.LineStyle = DashStyle.Solid;
 					tableFrame.rectangleclass = 0;
 					tableFrame.CornerRadius = (int)(2f * ((float)shGB9UvSq3 / 25.4f) + 0.5f);
-					tableFrame.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73360) + tableFrame.id.ToString();
+					tableFrame.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270) + tableFrame.id.ToString();
 					G0o5erGebm();
 					BvyBMilNGe.Add(tableFrame);
 					if (rowCount > 1)
@@ -185,7 +185,7 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 							rowLine.lineclass = rowLineClass;
 							rowLine.LineWidth = lineWidthDots;
 							rowLine.LineStyle = DashStyle.Solid;
-							rowLine.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73384) + rowLineClass + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + rowLine.id;
+							rowLine.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258) + rowLineClass + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + rowLine.id;
 							G0o5erGebm();
 							BvyBMilNGe.Add(rowLine);
 						}
@@ -213,7 +213,7 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 							columnLine.lineclass = columnLineClass;
 							columnLine.LineWidth = lineWidthDots;
 							columnLine.LineStyle = DashStyle.Solid;
-							columnLine.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73384) + columnLineClass + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + columnLine.id;
+							columnLine.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258) + columnLineClass + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + columnLine.id;
 							G0o5erGebm();
 							BvyBMilNGe.Add(columnLine);
 						}
@@ -387,7 +387,7 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 					lineObject.lineclass = lineClass;
 					lineObject.LineWidth = lineWidthDots;
 					lineObject.LineStyle = DashStyle.Solid;
-					lineObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73384) + lineClass + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + lineObject.id;
+					lineObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258) + lineClass + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + lineObject.id;
 					G0o5erGebm();
 					BvyBMilNGe.Add(lineObject);
 					ro2BmtHVfh.Clear();
@@ -435,7 +435,7 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 					rectangleObject.LineStyle = DashStyle.Solid;
 					rectangleObject.rectangleclass = 0;
 					rectangleObject.CornerRadius = (int)(2f * ((float)shGB9UvSq3 / 25.4f) + 0.5f);
-					rectangleObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73360) + rectangleObject.id;
+					rectangleObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270) + rectangleObject.id;
 					G0o5erGebm();
 					BvyBMilNGe.Add(rectangleObject);
 					ro2BmtHVfh.Clear();

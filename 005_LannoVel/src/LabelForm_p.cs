@@ -219,7 +219,25 @@ namespace LannoVel
                     }
                     this.BvyBMilNGe[i].SetBound(objBounds);
                 }
-                else if (this.BvyBMilNGe[i].ObjectName.StartsWith("LINEOBJECT"))
+                else if (this.BvyBMilNGe[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73240)))
+                {
+                    Rectangle objBounds = new Rectangle();
+                    DrawBarcodes(e.Graphics, new PointF(this.nlUBig0ouQ.Left, this.nlUBig0ouQ.Top), this.BvyBMilNGe[i], this.YtEB8rrksU, out objBounds);
+                    this.BvyBMilNGe[i].SetBound(objBounds);
+                }
+                else if (this.BvyBMilNGe[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(60826)))
+                {
+                    Rectangle objBounds = new Rectangle();
+                    // texttype 0 is single-line, 1 multi-line in a fixed width, 2 text on an arc.
+                    if (this.BvyBMilNGe[i].texttype == 0)
+                        DrawTextObject(e.Graphics, new PointF(this.nlUBig0ouQ.Left, this.nlUBig0ouQ.Top), this.BvyBMilNGe[i], this.YtEB8rrksU, out objBounds);
+                    else if (this.BvyBMilNGe[i].texttype == 1)
+                        DrawTextObject2(e.Graphics, new PointF(this.nlUBig0ouQ.Left, this.nlUBig0ouQ.Top), this.BvyBMilNGe[i], this.YtEB8rrksU, out objBounds);
+                    else if (this.BvyBMilNGe[i].texttype == 2)
+                        DrawTextObject3(e.Graphics, new PointF(this.nlUBig0ouQ.Left, this.nlUBig0ouQ.Top), this.BvyBMilNGe[i], this.YtEB8rrksU, out objBounds);
+                    this.BvyBMilNGe[i].SetBound(objBounds);
+                }
+                else if (this.BvyBMilNGe[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258)))
                 {
                     // Millimetres become pixels as mm * DpiX / 25.4 * zoom. For example, 10 mm at
                     // 96 dpi and zoom 1 gives about 37.8 px.
@@ -259,7 +277,7 @@ namespace LannoVel
                     this.BvyBMilNGe[i].EndPoint = new Point((int)(endx + 0.5f), (int)(endy + 0.5f));
                     this.BvyBMilNGe[i].LineWidth = (int)(linewidth + 0.5f);
                 }
-                else if (this.BvyBMilNGe[i].ObjectName.StartsWith("RECTANGLEOBJECT"))
+                else if (this.BvyBMilNGe[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270)))
                 {
                     float startx = this.nlUBig0ouQ.Left +
                             this.BvyBMilNGe[i].startXposition * e.Graphics.DpiX / 25.4f * this.YtEB8rrksU;
@@ -371,7 +389,7 @@ namespace LannoVel
                     this.BvyBMilNGe[i].EndPoint = new Point((int)(endx + 0.5f), (int)(endy + 0.5f));
                     this.BvyBMilNGe[i].LineWidth = (int)(linewidth + 0.5f);
                 }                
-                else if (this.BvyBMilNGe[i].ObjectName.StartsWith("PICTUREOBJECT"))
+                else if (this.BvyBMilNGe[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(22582)))
                 {
                     Rectangle objBounds = new Rectangle();
                     DrawPicture(e.Graphics, new PointF(this.nlUBig0ouQ.Left,

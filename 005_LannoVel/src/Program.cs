@@ -19,7 +19,7 @@ namespace LannoVel
         private void mainForm_Load(object sender, EventArgs e)
         {
             // The path keeps its trailing backslash: "C:\Tools\app.exe" gives "C:\Tools\".
-            CommonClass.currentDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\") + 1);
+            CommonClass.currentDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
             // This has to be set before the licence block, which derives the expected symbol from
             // it.
             CommonClass.computerSymbol = lsfacilitate.GetComputerSymbol.symbol();

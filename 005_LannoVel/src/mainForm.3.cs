@@ -105,7 +105,7 @@ namespace LannoVel
                 // Only the part after the last backslash is shown, with every ".dny" removed, so
                 // "C:\labels\box.dny" shows as "box". A name without a backslash is used whole,
                 // since LastIndexOf returns -1.
-                ToolStripMenuItem item = new ToolStripMenuItem(filename.Substring(filename.LastIndexOf(@"\") + 1).Replace(".dny", ""));
+                ToolStripMenuItem item = new ToolStripMenuItem(filename.Substring(filename.LastIndexOf(Path.DirectorySeparatorChar) + 1).Replace(".dny", ""));
                 // The full path goes in Tag, and OpenFileHistoryEvent opens the file from it.
                 item.Tag = filename;
                 item.ToolTipText = filename;
@@ -308,7 +308,7 @@ namespace LannoVel
             {
                 // The title is the file name without its folder or ".dny". New labels use the
                 // numbered default title instead.
-                labelNewForm.Text = str.Substring(str.LastIndexOf(@"\") + 1).Replace(".dny", ""); //用画布标题代替文件名;
+                labelNewForm.Text = str.Substring(str.LastIndexOf(Path.DirectorySeparatorChar) + 1).Replace(".dny", ""); //用画布标题代替文件名;
             }
             labelNewForm.ShowMousePosition += new ShowMousePositionHandler(ShowMousePositionEvent);
             labelNewForm.ShowChildFormMessage += new ShowChildFormMessageHandler(ShowChildFormMessageEvent);
@@ -535,6 +535,7 @@ namespace LannoVel
             }
         }
 
+#if MAINFORM3_SECOND_COPIES // a second copy: .4/.5 hold the copy that is built (README)
         private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             LabelForm activeChild = (LabelForm)this.ActiveMdiChild;
@@ -543,6 +544,7 @@ namespace LannoVel
                 activeChild.SaveCommandAsLabel();
             }
         }
+#endif
 
         private void labelSetupToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -595,6 +597,7 @@ namespace LannoVel
 
 
         //绘图项：文字
+#if MAINFORM3_SECOND_COPIES // a second copy: .4/.5 hold the copy that is built (README)
         private void textToolStripButton_Click(object sender, EventArgs e)
         {
             LabelForm activeChild = (LabelForm)this.ActiveMdiChild;
@@ -618,6 +621,7 @@ namespace LannoVel
 
             }
         }
+#endif
 
         private void textFlowToolStripButton_Click(object sender, EventArgs e)
         {
@@ -671,6 +675,7 @@ namespace LannoVel
         /// Unlike the text and barcode tools, the line, image and rectangle tools do nothing and
         /// show no message when no label is open.
         /// </summary>
+#if MAINFORM3_SECOND_COPIES // a second copy: .4/.5 hold the copy that is built (README)
         private void lineToolStripButton_Click(object sender, EventArgs e)
         {
             LabelForm activeChild = (LabelForm)this.ActiveMdiChild;
@@ -681,6 +686,7 @@ namespace LannoVel
                 activeChild.LabelObjectModel = 41;
             }
         }
+#endif
 
         private void ImageToolStripButton_Click(object sender, EventArgs e)
         {

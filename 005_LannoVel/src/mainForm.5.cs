@@ -23,8 +23,8 @@ namespace LannoVel
 				// ComponentResourceManager picks the resource set by the current thread's UI
 				// culture.
 				SetLang("en-US", this, typeof(mainForm));
-				Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"LannoVel.Document\shell\Open\command", true);
-				key.SetValue("", "en-US");
+				Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("Software\\", true); // where mainForm_Load reads the language
+				key.SetValue("LannoVelLanguage", "en-US");
 				key.Close();
 				
 				// SetLang only re-texts this form. Open labels are closed and reopened from their
@@ -68,8 +68,8 @@ namespace LannoVel
 				// ComponentResourceManager picks the resource set by the current thread's UI
 				// culture.
 				SetLang("es-ES", this, typeof(mainForm));
-				Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"LannoVel.Document\shell\Open\command", true);
-				key.SetValue("", "es-ES");
+				Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("Software\\", true); // where mainForm_Load reads the language
+				key.SetValue("LannoVelLanguage", "es-ES");
 				key.Close();
 				
 				// Same close-and-reopen pass as for English. Only labels with a saved path come
@@ -135,7 +135,7 @@ namespace LannoVel
 	           	{
 		           	// Keeps the trailing backslash, so "C:\App\LannoVel.exe" gives "C:\App\" and
 		           	// the file name can be appended directly.
-		           	string assemblyDir = System.Windows.Forms.Application.ExecutablePath.Substring(0, System.Windows.Forms.Application.ExecutablePath.LastIndexOf(@"\") + 1);
+		           	string assemblyDir = System.Windows.Forms.Application.ExecutablePath.Substring(0, System.Windows.Forms.Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 		           	string programFilePath = "";
 					programFilePath = assemblyDir + "SecurityService.exe";
 					if(System.IO.File.Exists(programFilePath))
@@ -277,6 +277,8 @@ namespace LannoVel
 		{
 			// Undo the previous child's merge first. Otherwise its items would stay in toolStrip1
 			// and pile up on each switch.
+			// Mono's RevertMerge throws on a strip that holds no merge (.NET returns false); toolStrip1 holds items only while merged.
+			if (toolStrip1.Items.Count > 0)
 			ToolStripManager.RevertMerge(toolStrip1);
 			if (ActiveMdiChild == null)
 				return;

@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using System.ServiceProcess;
 using System.Threading;
 using System.Diagnostics;
+using CopyDataStruct = EaAhtSNIHEqDrKIpXg.SMrhTVTclbblvNLdZF.CopyDataStruct;
 
 
 namespace LannoVel

@@ -91,6 +91,22 @@ namespace cyriZa.Lableldesign
                 GetInfo(Convert.ToInt32(lst_Template.SelectedValue));
         }
 
+        /// <summary>
+        /// 添加一个标签项
+        /// </summary>
+        private void tsb_AddItem_Click(object sender, EventArgs e)
+        {
+            mTemplate_Labels.Add(new MTemplate_Label());
+        }
+        /// <summary>
+        /// 删除选中的标签项
+        /// </summary>
+        private void tsb_DelItem_Click(object sender, EventArgs e)
+        {
+            if (dataGridViewX1.CurrentRow != null)
+                mTemplate_Labels.RemoveAt(dataGridViewX1.CurrentRow.Index);
+        }
+
         private void QXIN_Click(object sender, EventArgs e)
         {
             Clear();

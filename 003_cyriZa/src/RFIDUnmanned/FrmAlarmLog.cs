@@ -99,10 +99,12 @@ namespace cyriZa.RFIDUnmanned
 		/// </summary>
 		private void toolStripButton2_Click(object sender, EventArgs e)
 		{
-			FrmExportcs frmExportcs = new FrmExportcs("报警记录", this.listviewitemPage1.GetListView());
-			if (frmExportcs.ShowDialog() == DialogResult.OK)
+			using (FrmExportcs frmExportcs = new FrmExportcs("报警记录", this.listviewitemPage1.GetListView()))
 			{
-				MessageBox.Show("导出成功！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				if (frmExportcs.ShowDialog() == DialogResult.OK)
+				{
+					MessageBox.Show("导出成功！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				}
 			}
 		}
 

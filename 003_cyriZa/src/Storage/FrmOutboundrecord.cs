@@ -99,9 +99,11 @@ namespace cyriZa.Storage
 			string str = this.listviewitemPage1.GetCheckedItems();
 			if (!string.IsNullOrEmpty(str))
 			{
-				FrmUserName frmUserName = new FrmUserName();
-				frmUserName.LUids = str;
-				frmUserName.ShowDialog();
+				using (FrmUserName frmUserName = new FrmUserName())
+				{
+					frmUserName.LUids = str;
+					frmUserName.ShowDialog();
+				}
 				this.Sel();
 			}
 		}
@@ -111,10 +113,12 @@ namespace cyriZa.Storage
 		/// </summary>
 		private void toolStripButton2_Click(object sender, EventArgs e)
 		{
-			FrmExportcs frmExportcs = new FrmExportcs("领用记录", this.listviewitemPage1.GetListView());
-			if (frmExportcs.ShowDialog() == DialogResult.OK)
+			using (FrmExportcs frmExportcs = new FrmExportcs("领用记录", this.listviewitemPage1.GetListView()))
 			{
-				MessageBox.Show("导出成功！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				if (frmExportcs.ShowDialog() == DialogResult.OK)
+				{
+					MessageBox.Show("导出成功！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				}
 			}
 		}
 

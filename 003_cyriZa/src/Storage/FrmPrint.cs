@@ -134,10 +134,10 @@ namespace cyriZa.Storage
 				foreach (ListViewItem item in this.lvdata.CheckedItems)
 				{
 					string lepc = item.Text;
-					msg = dLLRFIDWtiteEPCHelper.WriteEPC(lepc);
-					if (msg != "写入成功")
+					string ret = dLLRFIDWtiteEPCHelper.WriteEPC(lepc);
+					if (ret != "写入成功")
 					{
-						msg = lepc + "：" + msg;
+						msg = "\r\n" + lepc + "：" + ret;
 						break;
 					}
 					this.dLLStorages.UpdateTid(Convert.ToInt32(item.Tag), lepc);
@@ -152,7 +152,7 @@ namespace cyriZa.Storage
 			{
 				this.dLLStorages.LabelPrint(string.Join(",", epcs));
 			}
-			MessageBox.Show("已发卡：" + epcs.Count + "\r\n" + msg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show("已发卡：" + epcs.Count + msg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -3,7 +3,6 @@ using cyriZa.Common;
 using cyriZa.Controls;
 using cyriZa.DLL;
 using cyriZa.Model;
-using cyriZa.PublicFrm;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -29,8 +28,6 @@ namespace cyriZa.Storage
 		private ToolStrip toolStrip1;
 
 		private ToolStripButton QXDE;
-
-		private ToolStripButton toolStripButton2;
 
 		private ToolStripSeparator toolStripSeparator1;
 
@@ -179,18 +176,6 @@ namespace cyriZa.Storage
 			}
 		}
 
-		/// <summary>
-		/// 导出Excel
-		/// </summary>
-		private void toolStripButton2_Click(object sender, EventArgs e)
-		{
-			FrmExportcs frmExportcs = new FrmExportcs("即时库存", this.listviewitemPage1.GetListView());
-			if (frmExportcs.ShowDialog() == DialogResult.OK)
-			{
-				MessageBox.Show("导出成功！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-			}
-		}
-
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
@@ -204,7 +189,6 @@ namespace cyriZa.Storage
 		{
 			this.toolStrip1 = new ToolStrip();
 			this.QXDE = new ToolStripButton();
-			this.toolStripButton2 = new ToolStripButton();
 			this.toolStripSeparator1 = new ToolStripSeparator();
 			this.QXCX = new ToolStripButton();
 			this.groupBox1 = new GroupBox();
@@ -227,7 +211,6 @@ namespace cyriZa.Storage
 			this.toolStrip1.Items.AddRange(new ToolStripItem[]
 			{
 				this.QXDE,
-				this.toolStripButton2,
 				this.toolStripSeparator1,
 				this.QXCX
 			});
@@ -241,10 +224,6 @@ namespace cyriZa.Storage
 			this.QXDE.Size = new System.Drawing.Size(36, 46);
 			this.QXDE.Text = "报废";
 			this.QXDE.Click += new EventHandler(this.QXDE_Click);
-			this.toolStripButton2.Name = "toolStripButton2";
-			this.toolStripButton2.Size = new System.Drawing.Size(59, 46);
-			this.toolStripButton2.Text = "导出Exel";
-			this.toolStripButton2.Click += new EventHandler(this.toolStripButton2_Click);
 			this.toolStripSeparator1.Name = "toolStripSeparator1";
 			this.QXCX.Name = "QXCX";
 			this.QXCX.Size = new System.Drawing.Size(36, 46);

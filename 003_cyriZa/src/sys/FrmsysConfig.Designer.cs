@@ -47,6 +47,8 @@ namespace cyriZa.sys
             this.num_LGday = new System.Windows.Forms.NumericUpDown();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.dataGridViewX1 = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.btn_AddReader = new DevComponents.DotNetBar.ButtonX();
+            this.btn_DelReader = new DevComponents.DotNetBar.ButtonX();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.num_LCOM = new System.Windows.Forms.NumericUpDown();
             this.cbo_LfBaud = new DevComponents.DotNetBar.Controls.ComboBoxEx();
@@ -113,8 +115,22 @@ namespace cyriZa.sys
             this.groupBox2.Size = new System.Drawing.Size(860, 56);
             this.groupBox2.Text = "天数设置";
             // 
-            // groupBox3：网络读写器（可增删行）
+            // groupBox3：网络读写器（由 添加/删除 增删）
             // 
+            this.btn_AddReader.Location = new System.Drawing.Point(10, 20);
+            this.btn_AddReader.Name = "btn_AddReader";
+            this.btn_AddReader.Size = new System.Drawing.Size(75, 25);
+            this.btn_AddReader.Text = "添加";
+            this.btn_AddReader.Click += new System.EventHandler(this.btn_AddReader_Click);
+            this.btn_DelReader.Location = new System.Drawing.Point(95, 20);
+            this.btn_DelReader.Name = "btn_DelReader";
+            this.btn_DelReader.Size = new System.Drawing.Size(75, 25);
+            this.btn_DelReader.Text = "删除";
+            this.btn_DelReader.Click += new System.EventHandler(this.btn_DelReader_Click);
+            this.groupBox3.Controls.Add(this.btn_AddReader);
+            this.groupBox3.Controls.Add(this.btn_DelReader);
+            this.dataGridViewX1.AllowUserToAddRows = false;
+            this.dataGridViewX1.AllowUserToDeleteRows = false;
             this.dataGridViewX1.AutoGenerateColumns = false;
             string[] props = { "Lip", "Lport", "Ltype", "Ltypes", "Lxlh", "Lwz" };
             string[] headers = { "IP地址", "端口", "类型", "类别", "序列号", "位置" };
@@ -122,7 +138,9 @@ namespace cyriZa.sys
             {
                 this.dataGridViewX1.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { DataPropertyName = props[i], HeaderText = headers[i], Name = props[i], Width = 120 });
             }
-            this.dataGridViewX1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridViewX1.Location = new System.Drawing.Point(10, 50);
+            this.dataGridViewX1.RowHeadersVisible = false;
+            this.dataGridViewX1.Size = new System.Drawing.Size(840, 120);
             this.dataGridViewX1.Name = "dataGridViewX1";
             this.groupBox3.Controls.Add(this.dataGridViewX1);
             this.groupBox3.Location = new System.Drawing.Point(6, 148);
@@ -205,6 +223,8 @@ namespace cyriZa.sys
         private System.Windows.Forms.NumericUpDown num_LGday;
         private System.Windows.Forms.GroupBox groupBox3;
         private DevComponents.DotNetBar.Controls.DataGridViewX dataGridViewX1;
+        private DevComponents.DotNetBar.ButtonX btn_AddReader;
+        private DevComponents.DotNetBar.ButtonX btn_DelReader;
         private System.Windows.Forms.GroupBox groupBox4;
         private System.Windows.Forms.NumericUpDown num_LCOM;
         private DevComponents.DotNetBar.Controls.ComboBoxEx cbo_LfBaud;

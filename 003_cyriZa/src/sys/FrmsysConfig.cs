@@ -61,6 +61,21 @@ namespace cyriZa.sys
             }
         }
         /// <summary>
+        /// 添加一个网络读写器
+        /// </summary>
+        private void btn_AddReader_Click(object sender, EventArgs e)
+        {
+            mReaders.Add(new MReaders());
+        }
+        /// <summary>
+        /// 删除选中的网络读写器
+        /// </summary>
+        private void btn_DelReader_Click(object sender, EventArgs e)
+        {
+            if (dataGridViewX1.CurrentRow != null)
+                mReaders.RemoveAt(dataGridViewX1.CurrentRow.Index);
+        }
+        /// <summary>
         /// 保存全部配置
         /// </summary>
         private void QXUP_Click(object sender, EventArgs e)

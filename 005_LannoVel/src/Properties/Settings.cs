@@ -202,6 +202,15 @@ namespace LannoVel.Properties {
             }
         }
         
+        /// <summary>The address CommonClass.CheckOnLine pings (App.config points runs at this machine).</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("223.5.5.5")]
+        public string onlinecheckaddress {
+            get {
+                return ((string)(this["onlinecheckaddress"]));
+            }
+        }
+        
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool UsePrinterNoDriver {

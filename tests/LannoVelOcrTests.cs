@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using CaptureImageTool;
+using LannoVel;
+using Xunit;
+using ZXing;
+using ZXing.Common;
+
+namespace cyriZa.Tests
+{
+    /// <summary>
+    /// Reading a label from an image (LabelForm.ReadFromImage, mainForm's "read from file"): the
+    /// dialogs are answered as a user would (Ocr_Form's buttons, the file dialog's name and Open,
+    /// a drag over the capture window).
+    /// </summary>
+    public class LannoVelOcrTests
+    {
+        static Bitmap Code(BarcodeFormat format, string value, int width, int height)
+        {
+            BarcodeWriter writer = new BarcodeWriter { Format = format, Options = new EncodingOptions { Width = width, Height = height, Margin = 4 } };
+            return writer.Write(value);
+        }
+
+        /// <summary>A white picture with the given codes drawn on it, as a .png file.</summary>
+        static string ImageFile(params Bitmap[] codes)
+        {
+            using (Bitmap image = new Bitmap(900, 400))
+            {
+                using (Graphics g = Graphics.FromImage(image))
+                {
+                    g.Clear(Color.White);
+                    int x = 40;
+                    foreach (Bitmap code in codes)
+                    {
+                        g.DrawImage(code, x, 60);
+                        x += code.Width + 60;
+                    }
+                }
+                string path = Path.Combine(Path.GetTempPath(), "lannovel-ocr-" + Guid.NewGuid().ToString("N") + ".png");
+                image.Save(path, ImageFormat.Png);
+                return path;
+            }
+        }
+
+        static List<LabelObject> Objects(LabelForm label)
+        {
+            return LannoVelUi.Get<List<LabelObject>>(label, "_labelObjects");
+        }
+
+        /// <summary>
+        /// Answers what ReadFromImage opens: Ocr_Form (Yes = from a file, No = screen capture),
+        /// the file dialog (types the file name, clicks Open), the capture window (drags over
+        /// region). If the wait behind ProcessTextOcrForm lasts over 20 s it is recorded as hung
+        /// and ended, so a failing test does not block the run.
+        /// </summary>
+        sealed class Answers : IDisposable
+        {
+            public bool Hung;
+            public bool CaptureOpened;
+            readonly Timer timer = new Timer { Interval = 50 };
+            DateTime? waitingSince;
+
+            public Answers(LabelForm label, bool fromFile, string file, Rectangle region)
+            {
+                OpenFileDialog dialog = LannoVelUi.Get<OpenFileDialog>(label, "openFileDialog1");
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f is Ocr_Form && f.Visible)
+                        {
+                            LannoVelUi.Click(f, fromFile ? "OK_ButtonClick" : "Cancel_ButtonClick");
+                            return;
+                        }
+                        if (f is ScreenCaptureForm && f.Visible)
+                        {
+                            CaptureOpened = true;
+                            Mouse(f, "OnMouseDown", region.Location);
+                            Mouse(f, "OnMouseMove", new Point(region.Right - 1, region.Bottom - 1));
+                            Mouse(f, "OnMouseUp", new Point(region.Right, region.Bottom));
+                            return;
+                        }
+                        if (f is ProcessTextOcrForm && f.Visible)
+                        {
+                            waitingSince = waitingSince ?? DateTime.Now;
+                            if (DateTime.Now - waitingSince.Value > TimeSpan.FromSeconds(20))
+                            {
+                                Hung = true;
+                                label.GetType().GetField("workloopflag", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(label, true);
+                            }
+                            return;
+                        }
+                    }
+                    Form fileForm = (Form)typeof(CommonDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                    if (fileForm != null && fileForm.Visible)
+                    {
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                    }
+                };
+                timer.Start();
+            }
+
+            static void Mouse(Form f, string handler, Point p)
+            {
+                typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(f, new object[] { new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
+            }
+
+            public void Dispose()
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Starts the label designer (a new label window, as its start makes one) and reads an image
+        /// through Draw, Read from Image: Ocr_Form gets fromFile, the file dialog file, the capture
+        /// window a drag over the region that show (run once the designer is up) gives.
+        /// </summary>
+        static LabelForm ReadThroughTheMenu(bool fromFile, string file, out Answers answers, Func<Rectangle> show = null)
+        {
+            LannoVelMainUi ui = new LannoVelMainUi();
+            try
+            {
+                ui.Start();
+                LabelForm label = ui.Active;
+                Rectangle region = show == null ? Rectangle.Empty : show();
+                using (answers = new Answers(label, fromFile, file, region))
+                {
+                    ui.Menu("Draw", "Read from Image...");
+                }
+                return label;
+            }
+            finally
+            {
+                // Closing leaves the label's objects readable.
+                ui.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Reading_an_image_file_adds_the_values_of_its_QR_code_and_Code_128()
+        {
+            string file = ImageFile(Code(BarcodeFormat.QR_CODE, "QR-LOT-4711", 220, 220), Code(BarcodeFormat.CODE_128, "C128-0815", 420, 120));
+            Answers answers;
+            LabelForm label = ReadThroughTheMenu(true, file, out answers);
+            File.Delete(file);
+
+            Assert.False(answers.Hung);
+            LabelObject read = Assert.Single(Objects(label));
+            Assert.Contains("QR-LOT-4711", read.text);
+            Assert.Contains("C128-0815", read.text);
+            Assert.Equal(read.text, read.DISPALYFORMAT);
+        }
+
+        [Fact]
+        public void Reading_an_image_file_without_a_code_ends_the_wait_and_adds_nothing()
+        {
+            string file = ImageFile();
+            Answers answers;
+            LabelForm label = ReadThroughTheMenu(true, file, out answers);
+            File.Delete(file);
+
+            Assert.False(answers.Hung);
+            Assert.Empty(Objects(label));
+        }
+
+        [Fact]
+        public void Screen_capture_reads_the_code_in_the_region_dragged_over()
+        {
+            // Something on the screen (over the designer) holding a QR code.
+            using (Form picture = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(600, 500), ClientSize = new Size(240, 240) })
+            {
+                picture.BackgroundImage = Code(BarcodeFormat.QR_CODE, "CAPTURED-77", 220, 220);
+                Answers answers;
+                LabelForm label = ReadThroughTheMenu(false, null, out answers, delegate
+                {
+                    picture.Show();
+                    LannoVelMainUi.Pump();
+                    return new Rectangle(picture.PointToScreen(Point.Empty), picture.ClientSize);
+                });
+
+                Assert.True(answers.CaptureOpened);
+                Assert.False(answers.Hung);
+                Assert.Equal("CAPTURED-77", Assert.Single(Objects(label)).text);
+            }
+        }
+    }
+}
