@@ -20,7 +20,6 @@ namespace LannoVel
         {
             try
             {
-                path = path.ToLower();
                 // The object block is the only variable-sized section before the fixed-size ones,
                 // so its length goes into head.LabelObjectListLength. A null or empty result
                 // aborts the save before anything is written.

@@ -128,13 +128,13 @@ namespace LannoVel
                 if (!this.labelObjects[index].disallowprint)
                 {
 
-                    if (this.labelObjects[index].ObjectName.StartsWith("lRCjtSS94qi"))
+                    if (this.labelObjects[index].ObjectName.StartsWith(StringPool.Strings.Get(73240)))
                     {
                         Rectangle bounds;
                         this.DrawBarcodeObject(drawGraphics, drawOrigin, this.labelObjects[index], 1f, out bounds);
                     }
 
-                    else if (this.labelObjects[index].ObjectName.StartsWith("Lhdjo32wOMQ"))
+                    else if (this.labelObjects[index].ObjectName.StartsWith(StringPool.Strings.Get(60826)))
                     {
                         Rectangle bounds;
 
@@ -153,7 +153,7 @@ namespace LannoVel
                         }
 
                     }
-                    else if (this.labelObjects[index].ObjectName.StartsWith("ksdfqI4T8Tz6"))
+                    else if (this.labelObjects[index].ObjectName.StartsWith(StringPool.Strings.Get(73258)))
                     {
 
                         PointF lineStart = new PointF(drawOrigin.X + this.labelObjects[index].startXposition * drawGraphics.DpiX / 25.4f, drawOrigin.Y + this.labelObjects[index].startYposition * drawGraphics.DpiX / 25.4f);
@@ -185,7 +185,7 @@ namespace LannoVel
                             drawGraphics.DrawLine(linePen, lineStart, lineEnd);
                         }
                     }
-                    else if (this.labelObjects[index].ObjectName.StartsWith("cfqJ22XLaNk"))
+                    else if (this.labelObjects[index].ObjectName.StartsWith(StringPool.Strings.Get(73270)))
                     {
 
                         float left = drawOrigin.X + this.labelObjects[index].startXposition * drawGraphics.DpiX / 25.4f;
@@ -309,12 +309,12 @@ namespace LannoVel
                         }
 
                     }
-                    else if (this.labelObjects[index].ObjectName.StartsWith("SfpI70wiuq4"))
+                    else if (this.labelObjects[index].ObjectName.StartsWith(StringPool.Strings.Get(22582)))
                     {
                         Rectangle bounds;
                         this.DrawImageObject(drawGraphics, drawOrigin, this.labelObjects[index], drawGraphics.DpiX, 1f, out bounds);
                     }
-                    else if (this.labelObjects[index].ObjectName.StartsWith("KJAjNE7DGWz"))
+                    else if (this.labelObjects[index].ObjectName.StartsWith(StringPool.Strings.Get(73292)))
                     {
 
                         // With ReadIDOnly set no write instructions are built, but the label still

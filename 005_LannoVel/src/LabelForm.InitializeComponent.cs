@@ -221,6 +221,10 @@ namespace LannoVel
             this.openFileDialog1.FileName = "";
             this.saveFileDialog1.FileName = "";
             // 
+            // printDocument1
+            // 
+            this.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.PrintDocument1_PrintPage);
+            // 
             // LabelForm
             // 
             this.AutoScaleMode = AutoScaleMode.Font;

@@ -811,54 +811,6 @@ namespace LannoVel
             return StringToHex(text, encodingName, withSeparator);
         }
 
-        private byte[] CreatePrintCommand(CommonClass.PrinterDriverINFO printer, out bool reload)
-        {
-            return singlePrintCmd(printer, out reload);
-        }
-
-        private byte[] XPScreateBitmapMergePrintCommand(CommonClass.PrinterDriverINFO printer, out bool reload)
-        {
-            return simpleSinglePrintCmd(printer, out reload);
-        }
-
-        private byte[] C2hjBawjV9(CommonClass.PrinterDriverINFO printer)
-        {
-            return pdfPrintCmd(printer);
-        }
-
-        private byte[] GeneratePtouchCommand(CommonClass.PrinterDriverINFO printer)
-        {
-            return pdfPrintCmd(printer);
-        }
-
-        /// <summary>Draws every label cell of one page; false with the message when a cell fails.</summary>
-        private bool validateAndDrawing(Graphics g, out string errorMessage)
-        {
-            errorMessage = "";
-            try
-            {
-                for (int row = 0; row < rowCount; row++)
-                {
-                    for (int column = 0; column < columnCount; column++)
-                    {
-                        DrawLabelCell(column, row, g);
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                errorMessage = ex.Message;
-                return false;
-            }
-            return true;
-        }
-
-        private bool drawLabels(Graphics g)
-        {
-            string errorMessage;
-            return validateAndDrawing(g, out errorMessage);
-        }
-
         /// <summary>Frees what a long print run piles up between records.</summary>
         private void clearMemory()
         {
@@ -866,32 +818,7 @@ namespace LannoVel
             GC.WaitForPendingFinalizers();
         }
 
-        /// <summary>Labels per printer batch (one row across) and per page; counted by BuildLabelCommands and DrawLabelCell.</summary>
-        private int labelsInBatch;
-        private int labelsPerBatch = 1;
-        private int batchCount;
-        private int labelsOnPage;
-        private int labelsPerPage = 1;
-        private int printedPageCount;
-        private ref int emI41cV4qX => ref printedPageCount;
-
-        private void BeginBatch()
-        {
-            labelsPerBatch = Math.Max(1, columnCount);
-        }
-
-        private void EndBatch()
-        {
-        }
-
-        private void BeginLabelPage()
-        {
-            labelsPerPage = Math.Max(1, columnCount * rowCount);
-        }
-
-        private void EndLabelPage()
-        {
-        }
+        // CreatePrintCommand and the other print-page members: LabelForm.Print.cs.
 
         // The state of one print run (PrintLabel and the command builders).
         private bool printtofile;

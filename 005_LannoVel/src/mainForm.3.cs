@@ -330,9 +330,9 @@ namespace LannoVel
 
         void OpenOldFile(string str)
         {
-            // The lowercased path is used for the existence check, the open-window match and
-            // OpenLabel. NewFile gets the original str, so the window title keeps its case.
-            string str2 = str.ToLower();
+            // The path is used as given (Linux paths are case-sensitive) for the existence check,
+            // the open-window match and OpenLabel.
+            string str2 = str;
             // An empty path returns without a message, while a path that does not exist only shows
             // one.
             if (str2.Length <= 0)

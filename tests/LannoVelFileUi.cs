@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LannoVel;
+
+namespace cyriZa.Tests
+{
+    /// <summary>
+    /// The label designer started as the README starts it (LannoVelMainUi: the main window and a new
+    /// label), with what the file and database jobs open answered as a user would: the next modal
+    /// dialog (a property dialog, DatabaseSetupForm, DatabaseSelectRecordForm) gets the filler the
+    /// test gives, and a file dialog whose answer is set gets that path typed in and Open/Save
+    /// clicked. Objects are placed on the active label by its drawing tools and the mouse, as
+    /// LabelFormUi places them.
+    /// </summary>
+    sealed class LannoVelFileUi : IDisposable
+    {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        public readonly LannoVelMainUi Main = new LannoVelMainUi();
+        readonly Queue<Action<Form>> dialogs = new Queue<Action<Form>>();
+        readonly Dictionary<FileDialog, string> files = new Dictionary<FileDialog, string>();
+        readonly HashSet<Form> filled = new HashSet<Form>();
+        readonly Timer timer = new Timer { Interval = 40 };
+
+        public LannoVelFileUi()
+        {
+            timer.Tick += delegate { Answer(); };
+            timer.Start();
+            Main.Start();
+        }
+
+        void Answer()
+        {
+            foreach (KeyValuePair<FileDialog, string> file in files.ToArray())
+            {
+                Form form = (Form)typeof(CommonDialog).GetField("form", Private).GetValue(file.Key);
+                if (form != null && form.Visible)
+                {
+                    files.Remove(file.Key);
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(file.Key)).Text = file.Value;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(file.Key)).PerformClick();
+                    return;
+                }
+            }
+            if (dialogs.Count == 0)
+            {
+                return;
+            }
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (f.Modal && f.Visible && f.GetType().Assembly == typeof(LabelForm).Assembly && !(f is LabelSetupForm) && filled.Add(f))
+                {
+                    Action<Form> fill = dialogs.Dequeue();
+                    // Run after this tick: the filler may open a nested modal dialog.
+                    f.BeginInvoke(fill, f);
+                    return;
+                }
+            }
+        }
+
+        /// <summary>The next modal dialog the program opens gets fill.</summary>
+        public void Dialog(Action<Form> fill)
+        {
+            dialogs.Enqueue(fill);
+        }
+
+        /// <summary>The next time dialog shows, path is typed in and Open/Save clicked.</summary>
+        public void File(FileDialog dialog, string path)
+        {
+            files[dialog] = path;
+        }
+
+        public LabelForm Label { get { return Main.Active; } }
+
+        public List<LabelObject> Objects { get { return Field<List<LabelObject>>(Label, "_labelObjects"); } }
+
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Private).GetValue(o);
+        }
+
+        public static void Click(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, Private).Invoke(o, new object[] { o, EventArgs.Empty });
+        }
+
+        /// <summary>The canvas point of a place on the active label, in millimetres from its top left.</summary>
+        public Point At(float xMm, float yMm)
+        {
+            Rectangle r = Field<Rectangle>(Label, "_drawRectangle");
+            return new Point(r.Left + (int)Math.Round(xMm * r.Width / Label.LabelWidth), r.Top + (int)Math.Round(yMm * r.Height / Label.LabelHeight));
+        }
+
+        void Mouse(string what, Point p)
+        {
+            Control canvas = Field<Control>(Label, "_labelDesignPanel");
+            canvas.GetType().GetMethod("On" + what, Private).Invoke(canvas, new object[] { new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
+        }
+
+        /// <summary>Picks a drawing tool (the code DesignPanel_MouseDown reads), clicks the label, fills its dialog.</summary>
+        public void Place(int tool, Point at, Action<Form> fill)
+        {
+            Dialog(fill);
+            Label.LabelObjectModel = tool;
+            Mouse("MouseDown", at);
+            Mouse("MouseUp", at);
+            Pump();
+        }
+
+        /// <summary>Picks the line tool and drags it on the label.</summary>
+        public void Draw(int tool, Point from, Point to)
+        {
+            Label.LabelObjectModel = tool;
+            Control canvas = Field<Control>(Label, "_labelDesignPanel");
+            Mouse("MouseDown", from);
+            canvas.Capture = true;
+            Mouse("MouseMove", to);
+            canvas.Capture = false;
+            Mouse("MouseUp", to);
+            Pump();
+        }
+
+        public static void Pump()
+        {
+            LannoVelMainUi.Pump();
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+            Main.Dispose();
+        }
+    }
+}
