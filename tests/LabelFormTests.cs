@@ -385,7 +385,9 @@ namespace cyriZa.Tests
                 alignLeft.PerformClick();
                 Assert.Equal(a.startXposition, b.startXposition, 1);
 
+                ui.Press(ui.At(40, 30));
                 ui.Press(ui.At(a.startXposition, 5));
+                Assert.Equal(new[] { a }, ui.Selected);
                 ui.Paint();
                 float width = a.endXposition - a.startXposition;
                 float height = a.endYposition - a.startYposition;

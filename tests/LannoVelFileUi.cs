@@ -24,6 +24,7 @@ namespace cyriZa.Tests
         readonly Dictionary<FileDialog, string> files = new Dictionary<FileDialog, string>();
         readonly HashSet<Form> filled = new HashSet<Form>();
         readonly Timer timer = new Timer { Interval = 40 };
+        public readonly List<string> Errors = new List<string>();
 
         public LannoVelFileUi()
         {
@@ -51,11 +52,26 @@ namespace cyriZa.Tests
             }
             foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
             {
-                if (f.Modal && f.Visible && f.GetType().Assembly == typeof(LabelForm).Assembly && !(f is LabelSetupForm) && filled.Add(f))
+                // Filled once its Load is over (Mono's Form.shown_raised): a Load that pumps messages
+                // must not be met half way.
+                if (f.Modal && f.Visible && f.GetType().Assembly == typeof(LabelForm).Assembly && !(f is LabelSetupForm)
+                    && (bool)typeof(Form).GetField("shown_raised", Private).GetValue(f) && filled.Add(f))
                 {
                     Action<Form> fill = dialogs.Dequeue();
-                    // Run after this tick: the filler may open a nested modal dialog.
-                    f.BeginInvoke(fill, f);
+                    // Run after this tick: the filler may open a nested modal dialog. A filler that
+                    // fails closes its dialog, so the test goes on to its assertion.
+                    f.BeginInvoke((Action)delegate
+                    {
+                        try
+                        {
+                            fill(f);
+                        }
+                        catch (Exception ex)
+                        {
+                            Errors.Add(f.GetType().Name + ": " + ex);
+                            f.Close();
+                        }
+                    });
                     return;
                 }
             }

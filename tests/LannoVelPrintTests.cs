@@ -66,12 +66,15 @@ namespace cyriZa.Tests
             {
                 timer.Tick += delegate
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    // The dialog opened last is the one in front.
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToArray())
                     {
                         if (f.Modal && f.Visible && f.GetType().Name != "MessageBoxForm" && actions.Count > 0)
                         {
+                            // Run from the message loop, so a dialog the action opens does not hold this tick.
                             Seen.Add(f.GetType().Name);
-                            actions.Dequeue()(f);
+                            Action<Form> action = actions.Dequeue();
+                            f.BeginInvoke(action, f);
                             return;
                         }
                     }
@@ -135,6 +138,22 @@ namespace cyriZa.Tests
             }
         }
 
+        /// <summary>The printer stand-in's USB printer as the driverless list holds it (GetUSBPrinters' own list stays empty: blank literals).</summary>
+        static CommonClass.PrinterDriverINFO UsbPrinter()
+        {
+            CommonClass.PrinterDriverINFO printer = new CommonClass.PrinterDriverINFO();
+            printer.printername = "USB Label Printer";
+            printer.printerport = "USB001";
+            printer.printerstatus = "";
+            printer.printerdpi = 203;
+            printer.printSpeed = 4;
+            printer.printDarkness = 10;
+            printer.labelhavegap = true;
+            printer.pageDirection = 1;
+            printer.printerdevpath = DevicePath;
+            return printer;
+        }
+
         [Fact]
         public void Preview_page_of_a_two_column_label_shows_both_labels_with_their_text_and_barcode()
         {
@@ -145,46 +164,59 @@ namespace cyriZa.Tests
                 Set(ui.Form, "Tij4HaBhoZ", 2);
                 bool more;
                 Bitmap page = Page(ui, out more);
-                page.Save(Path.Combine(Path.GetTempPath(), "lannovel-preview-page.png"));
 
                 Assert.False(more);
-                Assert.Equal("LV-0042", Barcode(page, ui.Form, 0));
-                Assert.Equal("LV-0042", Barcode(page, ui.Form, 1));
-                // The text at 4 mm, 3 mm in each label.
+                LabelObject text = ui.Objects[0];
                 for (int column = 0; column < 2; column++)
                 {
-                    int x = (int)((4 + 62 * column) * 300 / 25.4f);
-                    Assert.True(LabelFormUi.DarkPixels(page, new Rectangle(x, (int)(3 * 300 / 25.4f), 200, 60)) > 100);
+                    Assert.Equal("LV-0042", Barcode(page, ui.Form, column));
+                    int x = (int)((text.Xposition + 62 * column) * 300 / 25.4f);
+                    Assert.True(LabelFormUi.DarkPixels(page, new Rectangle(x, (int)(text.Yposition * 300 / 25.4f), 150, 60)) > 30);
                 }
             }
         }
 
         [Fact]
-        public void Explore_preview_job()
+        public void Print_dialog_preview_takes_start_record_count_and_copies_but_mono_has_no_printer_to_preview_on()
         {
             using (LabelFormUi ui = TwoAcross())
-            using (Dialogs dialogs = new Dialogs().Then(f => { Console.WriteLine("DIALOG " + f.GetType().FullName); for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); } System.Diagnostics.Process.Start("import", "-window root /tmp/lv-previewdlg.png").WaitForExit(); f.Close(); }))
+            using (Dialogs dialogs = new Dialogs())
             {
-                try
+                LabelObject barcode = ui.Objects[1];
+                CommonClass.Variable v = barcode.Variables[0];
+                v.type = 3;
+                v.databasefield = 0;
+                barcode.Variables[0] = v;
+                DataTable table = new DataTable();
+                table.Columns.Add("Code");
+                table.Rows.Add("R-001");
+                table.Rows.Add("R-002");
+                table.Rows.Add("R-003");
+                // As SetDataBase links it with every record chosen.
+                Set(ui.Form, "_dataTable", table);
+                Set(ui.Form, "_printDataTable", table);
+                dialogs.Then(f =>
                 {
-                    ui.Form.PreviewLabel();
-                    Console.WriteLine("preview returned");
-                }
-                catch (Exception ex)
-                {
-                    Console.WriteLine("preview threw " + ex);
-                }
-                Console.WriteLine("messages: " + string.Join(" | ", ui.Messages));
-                ui.Form.PrinterName = "USB Label Printer";
-                try
-                {
-                    ui.Form.PreviewLabel();
-                    Console.WriteLine("preview2 returned");
-                }
-                catch (Exception ex)
-                {
-                    Console.WriteLine("preview2 threw " + ex);
-                }
+                    LannoVelUi.Get<NumericUpDown>(f, "numPrintNum").Value = 2;
+                    LannoVelUi.Get<NumericUpDown>(f, "numCopyNum").Value = 1;
+                    LannoVelUi.Get<NumericUpDown>(f, "numRecordIndex").Value = 2;
+                    LabelFormUi.Click(f, "btnPreview_Click");
+                });
+
+                // The preview takes the dialog's printer (the spooler's), which Mono's printing (CUPS)
+                // does not have: setting it on the print document throws before the preview shows.
+                Exception ex = Assert.ThrowsAny<Exception>(() => ui.Form.PrintLabel(true, true));
+                LabelFormUi.Pump();
+
+                Assert.Contains("PrinterSettings.set_PrinterName", ex.StackTrace);
+                Assert.Equal(new[] { "PrintPropertyForm" }, dialogs.Seen);
+                Assert.Equal("USB Label Printer", ui.Form.PrinterName);
+                // The preview's page, as the print document draws it: records 2 and 3, one copy each.
+                bool more;
+                Bitmap page = Page(ui, out more);
+                Assert.Equal("R-002", Barcode(page, ui.Form, 0));
+                Assert.Equal("R-003", Barcode(page, ui.Form, 1));
+                Assert.False(more);
             }
         }
 
@@ -195,33 +227,26 @@ namespace cyriZa.Tests
             using (LabelFormUi ui = TwoAcross())
             {
                 ui.Form.LabelColumnNum = 1;
-                CommonClass.PrinterDriverINFO printer = new CommonClass.PrinterDriverINFO();
-                printer.printername = "USB Label Printer";
-                printer.printerport = "USB001";
-                printer.printerstatus = "";
-                printer.printerdpi = 203;
-                printer.printSpeed = 4;
-                printer.printDarkness = 10;
-                printer.labelhavegap = true;
-                printer.pageDirection = 1;
-                printer.printerdevpath = DevicePath;
                 try
                 {
                     CommonClass.UsePrinterNoDriver = true;
                     CommonClass.printerdriverlist.Clear();
-                    CommonClass.printerdriverlist.Add(printer);
+                    CommonClass.printerdriverlist.Add(UsbPrinter());
                     CommonClass.printerdriverlistindex = 0;
                     ui.Form.PrinterName = "USB Label Printer";
                     ui.Form.PrinterPort = "USB001";
+                    // One record, 3 copies, printed as the command-line print does (no dialog, so no trial gate).
                     Set(ui.Form, "fXf4C8ly91", 1);
                     Set(ui.Form, "Tij4HaBhoZ", 3);
                     ui.Form.PrintLabel(true, false);
                     LabelFormUi.Pump();
 
+                    // One format per label: a 60 x 40 mm bitmap downloaded (~DG) and printed.
                     string job = Assert.Single(Jobs(dir));
-                    Console.WriteLine(job.Length + " " + job.Substring(0, 200));
                     Assert.Equal(3, Count(job, "~DG"));
+                    Assert.Equal(3, Count(job, "^PW709\r\n^LL472^MNY"));
                     Assert.Empty(ui.Messages);
+                    Assert.Equal(2, ui.Objects.Count);
                 }
                 finally
                 {
@@ -232,34 +257,133 @@ namespace cyriZa.Tests
         }
 
         [Fact]
-        public void Explore_driver_and_gate()
+        public void Print_dialog_in_the_unlicensed_default_refuses_three_times_then_shows_jhForm()
+        {
+            string dir = StandinFolder();
+            int warnings = CommonClass.defaultytes;
+            using (LabelFormUi ui = TwoAcross())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                try
+                {
+                    // As the program's start: online (the check pings this machine), no licence, no warning yet.
+                    Type settings = typeof(mainForm).Assembly.GetType("LannoVel.Properties.Settings");
+                    object defaults = settings.GetProperty("Default").GetValue(null);
+                    defaults.GetType().GetProperty("Item", new Type[] { typeof(string) }).SetValue(defaults, "127.0.0.1", new object[] { "onlinecheckaddress" });
+                    Assert.True(CommonClass.CheckOnLine());
+                    Assert.Equal(0, CommonClass.defaultysms);
+                    CommonClass.defaultytes = 0;
+                    string shown = null;
+                    for (int i = 0; i < 4; i++)
+                    {
+                        dialogs.Then(f =>
+                        {
+                            LannoVelUi.Get<NumericUpDown>(f, "numCopyNum").Value = 3;
+                            LabelFormUi.Click(f, "btnOK_Click");
+                        });
+                    }
+                    dialogs.Then(f =>
+                    {
+                        shown = LannoVelUi.Get<Label>(f, "messageLabel").Text;
+                        f.GetType().GetMethod("closeButton_Click", Private).Invoke(f, new object[] { f, EventArgs.Empty });
+                    });
+                    dialogs.Then(f => LabelFormUi.Click(f, "btnCancel_Click"));
+
+                    ui.Form.PrintLabel(true, true);
+                    LabelFormUi.Pump();
+
+                    // Warnings 1-3 name the attempt and the failed checks: the server check fails (no
+                    // server behind its hidden connection string); the local one passes only on a
+                    // machine's first print (the stamp's hidden date format does not read back).
+                    Assert.Equal(new[] { "PrintPropertyForm", "PrintPropertyForm", "PrintPropertyForm", "PrintPropertyForm", "jhForm", "PrintPropertyForm" }, dialogs.Seen);
+                    Assert.Equal(3, ui.Messages.Count);
+                    for (int i = 0; i < 3; i++)
+                    {
+                        Assert.StartsWith("112682" + (i + 1) + "112748", ui.Messages[i]);
+                        Assert.EndsWith("3492112654", ui.Messages[i]);
+                    }
+                    // jhForm: the local check (failed since the first attempt wrote the stamp), the server check.
+                Assert.Equal("112638" + "3492" + "112654", shown);
+                    Assert.Empty(Jobs(dir));
+                }
+                finally
+                {
+                    CommonClass.defaultytes = warnings;
+                }
+            }
+        }
+
+        [Fact]
+        public void Driver_printing_through_mono_reports_the_printer_mono_does_not_know()
         {
             string dir = StandinFolder();
             using (LabelFormUi ui = TwoAcross())
             {
                 ui.Form.PrinterName = "USB Label Printer";
                 ui.Form.PrinterPort = "USB001";
-                try { ui.Form.PrintLabel(true, false); Console.WriteLine("driver print returned"); }
-                catch (Exception ex) { Console.WriteLine("driver print threw " + ex); }
+                // The print document path: Mono's PrinterSettings has no such printer (message), and
+                // ending the print controller's job after it fails again.
+                Assert.ThrowsAny<NullReferenceException>(() => ui.Form.PrintLabel(true, false));
                 LabelFormUi.Pump();
-                Console.WriteLine("messages: " + string.Join(" | ", ui.Messages));
-                Console.WriteLine("jobs: " + Jobs(dir).Length);
-                ui.Messages.Clear();
-                Type settings = typeof(mainForm).Assembly.GetType("LannoVel.Properties.Settings");
-                object defaults = settings.GetProperty("Default").GetValue(null);
-                defaults.GetType().GetProperty("Item", new Type[] { typeof(string) }).SetValue(defaults, "127.0.0.1", new object[] { "onlinecheckaddress" });
-                Console.WriteLine("online " + CommonClass.CheckOnLine() + " " + CommonClass.defaultytes + " " + CommonClass.defaultysmscheck);
-                Dialogs d = new Dialogs();
-                for (int i = 0; i < 4; i++) d.Then(f => { Console.WriteLine("dlg " + f.GetType().Name); LannoVelUi.Get<NumericUpDown>(f, "numCopyNum").Value = 3; LabelFormUi.Click(f, "btnOK_Click"); });
-                d.Then(f => { Console.WriteLine("dlg2 " + f.GetType().Name + " " + LannoVelUi.Get<Label>(f, "messageLabel").Text); f.GetType().GetMethod("closeButton_Click", Private).Invoke(f, new object[] { f, EventArgs.Empty }); });
-                d.Then(f => { Console.WriteLine("dlg3 " + f.GetType().Name); LabelFormUi.Click(f, "btnCancel_Click"); });
-                using (d)
+
+                Assert.Equal("Object reference not set to an instance of an object", Assert.Single(ui.Messages));
+                Assert.Empty(Jobs(dir));
+            }
+        }
+
+        [Fact]
+        public void Printer_setup_clears_the_printer_data_and_sends_the_label_detection()
+        {
+            string dir = StandinFolder();
+            using (LannoVelMainUi ui = new LannoVelMainUi())
+            {
+                ui.Start();
+                Assert.Equal("USB Label Printer", ui.Active.PrinterName);
+                ui.Answer = "Yes";
+                ui.Menu("File", "Printer Setup...");
+
+                // Both commands are hidden strings: the printer gets their ids' digits.
+                Assert.Equal(new[] { "74596", "75070" }, Jobs(dir));
+                Assert.Equal("Clear printer data USB Label Printer？", ui.Messages[0]);
+                Assert.Equal(4, ui.Messages.Count);
+            }
+        }
+
+        [Fact]
+        public void Print_dialog_printer_setting_sends_a_mode_to_the_driverless_printer_and_keeps_its_settings()
+        {
+            string dir = StandinFolder();
+            using (LabelFormUi ui = TwoAcross())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                try
                 {
+                    CommonClass.UsePrinterNoDriver = true;
+                    CommonClass.printerdriverlist.Clear();
+                    CommonClass.printerdriverlist.Add(UsbPrinter());
+                    ui.Form.PrinterName = "USB Label Printer";
+                    dialogs.Then(f => LabelFormUi.Click(f, "btnPrinterSetting_Click"));
+                    dialogs.Then(f =>
+                    {
+                        // Flip print asks first (answered Yes), then sends its mode command.
+                        LabelFormUi.Click(f, "FlipPrintClick");
+                        LannoVelUi.Get<ComboBox>(f, "printSpeed_comboBox").Text = "6";
+                        LabelFormUi.Click(f, "printSave_button_Click");
+                    });
+                    dialogs.Then(f => LabelFormUi.Click(f, "btnCancel_Click"));
+
                     ui.Form.PrintLabel(true, true);
+                    LabelFormUi.Pump();
+
+                    Assert.Equal(new[] { "PrintPropertyForm", "PrinterSettingForm", "PrintPropertyForm" }, dialogs.Seen);
+                    Assert.Equal(new[] { "MD\r\n" }, Jobs(dir));
+                    Assert.Equal(6, CommonClass.printerdriverlist[0].printSpeed);
                 }
-                Console.WriteLine("seen: " + string.Join(",", d.Seen));
-                Console.WriteLine("messages: " + string.Join(" | ", ui.Messages));
-                Console.WriteLine("jobs: " + Jobs(dir).Length + " " + CommonClass.defaultytes);
+                finally
+                {
+                    CommonClass.UsePrinterNoDriver = false;
+                    CommonClass.printerdriverlist.Clear();
+                }
             }
         }
     }

@@ -31,7 +31,7 @@ namespace LannoVel
 
         DataTable m_dbDataTable = null;
         /// <summary>
-        /// This holds the lowercased full path of the open file. It is empty until a file is chosen
+        /// This holds the full path of the open file, as given. It is empty until a file is chosen
         /// or restored, and the separator handlers skip reloading while it is empty.
         /// </summary>
         string m_openFileName = string.Empty;
@@ -120,9 +120,9 @@ namespace LannoVel
                             return;
                         }
 
-                        // The lowercased full path is kept. It is what OpenBook tests extensions
-                        // against, and what okButton stores.
-                        m_openFileName = filename.ToLower();
+                        // The full path is kept. It is what OpenBook tests extensions against, and
+                        // what okButton stores.
+                        m_openFileName = filename;
                         filenameLabel.Text = m_openFileName.Substring(m_openFileName.LastIndexOf(@"\") + 1, m_openFileName.Length - m_openFileName.LastIndexOf(@"\") - 1);
 
                         OpenBook(m_openFileName);
@@ -155,7 +155,7 @@ namespace LannoVel
                             return;
                         }
 
-                        m_openFileName = filename.ToLower();
+                        m_openFileName = filename;
                         filenameLabel.Text = m_openFileName.Substring(m_openFileName.LastIndexOf(@"\") + 1, m_openFileName.Length - m_openFileName.LastIndexOf(@"\") - 1);
 
                         OpenBook(m_openFileName);
@@ -234,8 +234,7 @@ namespace LannoVel
                             using (FileStream fs = (new FileStream(openfilename, FileMode.Open, FileAccess.Read)))
                             {
                                 // ".xlsx" must be tested before ".xls", because ".xls" is also
-                                // found inside every ".xlsx" name. The name is already lowercased,
-                                // so the test ignores the case the user typed.
+                                // found inside every ".xlsx" name.
                                 if (openfilename.IndexOf(".xlsx") > 0) // 2007 버전
                                     m_Xls = new XSSFWorkbook(fs);
                                 else if (openfilename.IndexOf(".xls") > 0) // 2003 버전
@@ -434,7 +433,7 @@ namespace LannoVel
             {
                 if (!string.IsNullOrEmpty(m_setdatabase.databasefilename))
                 {
-                    m_openFileName = m_setdatabase.databasefilename.ToLower();
+                    m_openFileName = m_setdatabase.databasefilename;
                     //Look for a file of the same name in the folder of the label file
 
                     string databasefilename = m_openFileName.Substring(m_openFileName.LastIndexOf(@"\") + 1);

@@ -580,7 +580,7 @@ namespace LannoVel
 
             binaryFormatter.Serialize(serializationStream, b);
 
-            return serializationStream.GetBuffer();
+            return serializationStream.ToArray();
         }
         #endregion
         #endregion

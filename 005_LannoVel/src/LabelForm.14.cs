@@ -79,7 +79,7 @@ namespace LannoVel
                                 {
                                     index = i;
                                     isSame = true;
-                                    continue;
+                                    break;
                                 }
                             }
                             if (!isSame)
@@ -90,7 +90,7 @@ namespace LannoVel
                                     {
                                         index = i;
                                         isOn = true;
-                                        continue;
+                                        break;
                                     }
                                 }
                                 if (!isOn)
@@ -101,7 +101,7 @@ namespace LannoVel
                                         {
                                             index = i;
                                             isSingle = true;
-                                            continue;
+                                            break;
                                         }
                                     }
                                     if (!isSingle)

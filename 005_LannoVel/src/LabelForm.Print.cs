@@ -63,8 +63,10 @@ namespace LannoVel
             labelsPerBatch = CopiesOfRecord();
         }
 
+        /// <summary>After the last copy of a record: the serial variables step on (LabelForm.20), so the next label gets the next number.</summary>
         private void EndBatch()
         {
+            AddObjctsForDesignByVirtual();
         }
 
         private void BeginLabelPage()
@@ -75,6 +77,7 @@ namespace LannoVel
 
         private void EndLabelPage()
         {
+            AddObjctsForDesignByVirtual();
         }
 
         /// <summary>

@@ -142,12 +142,15 @@ namespace LannoVel
         private ref int ObjectID => ref XfC4Nxx5fd;
 
         // ---- database -------------------------------------------------------------------------------
-        private ref DataTable CZu4fLkmyC => ref _dataTable;
+        // dataTable is the whole source (SetDataBase, SelectRecord); PrintTable holds the records
+        // chosen from it, which the record number counts (DataBaseNextRecord/LastRecord): the canvas,
+        // the property dialogs and printing read those.
         private ref DataTable dataTable => ref _dataTable;
-        private ref DataTable LabelDatabase => ref _dataTable;
-        private ref DataTable dataSource => ref _dataTable;
-        private ref DataTable recordTable => ref _dataTable;
         private ref DataTable PrintTable => ref _printDataTable;
+        private ref DataTable CZu4fLkmyC => ref _printDataTable;
+        private ref DataTable LabelDatabase => ref _printDataTable;
+        private ref DataTable dataSource => ref _printDataTable;
+        private ref DataTable recordTable => ref _printDataTable;
 
         private ref int qGn4rcVp9k => ref _currentRow;
         private ref int printRecordIndex => ref _currentRow;

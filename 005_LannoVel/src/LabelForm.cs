@@ -234,7 +234,7 @@ namespace LannoVel
         private DataTable _dataTable;
         private List<int> _rowIndexes;
         private DataTable _printDataTable;
-        private int _currentRow;
+        private int _currentRow = 1; // 1-based record number: every reader takes row _currentRow - 1
 
         /// <summary>
         /// These print-time fields are distinct from the layout properties above; setting
