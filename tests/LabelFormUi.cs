@@ -47,7 +47,9 @@ namespace cyriZa.Tests
                     {
                         Action<Form> fill = dialog;
                         dialog = null;
-                        fill(f);
+                        // Filled after this tick, so that a message box the dialog opens is
+                        // answered by the next ticks.
+                        f.BeginInvoke((Action)(() => fill(f)));
                         return;
                     }
                 }

@@ -42,7 +42,16 @@ namespace cyriZa.Tests
                 {
                     files.Remove(file.Key);
                     ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(file.Key)).Text = file.Value;
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(file.Key)).PerformClick();
+                    try
+                    {
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(file.Key)).PerformClick();
+                    }
+                    catch (Exception ex)
+                    {
+                        // E.g. Mono's list of recently used files (~/.recently-used) spoilt by another process.
+                        Errors.Add("file dialog: " + ex.Message);
+                        form.Close();
+                    }
                     return;
                 }
             }

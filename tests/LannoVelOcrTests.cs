@@ -154,10 +154,12 @@ namespace cyriZa.Tests
             File.Delete(file);
 
             Assert.False(answers.Hung);
-            LabelObject read = Assert.Single(Objects(label));
-            Assert.Contains("QR-LOT-4711", read.text);
-            Assert.Contains("C128-0815", read.text);
-            Assert.Equal(read.text, read.DISPALYFORMAT);
+            List<LabelObject> read = Objects(label);
+            Assert.Equal(2, read.Count);
+            LabelObject qr = Assert.Single(read, o => o.barcodekind == "QRCode");
+            Assert.Equal("QR-LOT-4711", Assert.Single(qr.Variables).data);
+            LabelObject code128 = Assert.Single(read, o => o.barcodekind == "CODE 128");
+            Assert.Equal("C128-0815", Assert.Single(code128.Variables).data);
         }
 
         [Fact]
@@ -189,7 +191,9 @@ namespace cyriZa.Tests
 
                 Assert.True(answers.CaptureOpened);
                 Assert.False(answers.Hung);
-                Assert.Equal("CAPTURED-77", Assert.Single(Objects(label)).text);
+                LabelObject read = Assert.Single(Objects(label));
+                Assert.Equal("QRCode", read.barcodekind);
+                Assert.Equal("CAPTURED-77", Assert.Single(read.Variables).data);
             }
         }
     }

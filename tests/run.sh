@@ -15,7 +15,7 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 export MONO_IOMAP=all
 cd tests/bin/Debug
-mono xunit.console.exe cyriZa.Tests.dll -noshadow -noappdomain -parallel none -xml "$ROOT/tests/results.xml" 2>&1 | tee /tmp/cyriza-tests.log
+timeout 2400 mono xunit.console.exe cyriZa.Tests.dll -noshadow -noappdomain -parallel none -xml "$ROOT/tests/results.xml" 2>&1 | tee /tmp/cyriza-tests.log
 line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" /tmp/cyriza-tests.log | tail -1)
 [ -n "$line" ] || { echo "0 passed, 1 failed"; exit 1; }
 total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')

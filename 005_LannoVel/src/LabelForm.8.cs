@@ -834,6 +834,9 @@ namespace LannoVel
 
                 string code = Ocr.ReadCode(captureImage);
 
+                // The codes in the image become barcode objects (LabelForm.25), before the wait ends.
+                this.UpdateFormUI(() => LabelContent_ImportRecognizingImage((Bitmap)captureImage));
+
                 if (code == null) code = "";
                 if (code.Length > 0)
                 {

@@ -1,36 +1,20 @@
-using System.Collections.Generic;
 using System.Drawing;
-using ZXing;
 
 namespace LannoVel
 {
 	/// <summary>
-	/// Reads the codes in an image for LabelForm.ReadFromImage. The decoding is ZXing.Net's reader.
+	/// The text recognition LabelForm.ReadFromImage's worker calls (region "圖像文字識別"): the image
+	/// goes to the cloud text recognition service (BaiduAIHelper), whose reply the worker turns into
+	/// a text object. The codes in the image are read by LabelForm.25's import.
 	/// </summary>
 	public static class Ocr
 	{
 		/// <summary>
-		/// The values of all barcodes and 2D codes found in the image, one per line in the order
-		/// the reader finds them; an empty string when the image holds none.
+		/// The service's reply for the image; an empty string when it recognizes no text.
 		/// </summary>
 		public static string ReadCode(Image image)
 		{
-			BarcodeReader reader = new BarcodeReader();
-			Result[] results;
-			using (Bitmap bitmap = new Bitmap(image))
-			{
-				results = reader.DecodeMultiple(bitmap);
-			}
-			if (results == null)
-			{
-				return "";
-			}
-			List<string> values = new List<string>();
-			foreach (Result result in results)
-			{
-				values.Add(result.Text);
-			}
-			return string.Join("\r\n", values);
+			return BaiduAIHelper.Ocr(image);
 		}
 	}
 }
