@@ -193,16 +193,21 @@ namespace cyriZa.Tests
         {
             using (LabelFormUi ui = new LabelFormUi())
             {
+                int refusals = -1;
                 ui.Place(71, ui.At(30, 10), f =>
                 {
                     LabelFormUi.Field<TextBox>(f, "fileTextBox").Text = "/nonexistent/picture.png";
-                    LabelFormUi.Click(f, "okButton_Click");
+                    using (LannoVelUi boxes = new LannoVelUi())
+                    {
+                        LabelFormUi.Click(f, "okButton_Click");
+                        refusals = boxes.Messages.Count;
+                    }
                     Assert.True(f.Visible);
                     LabelFormUi.Click(f, "cancelButton_Click");
                 });
 
                 Assert.Empty(ui.Objects);
-                Assert.Single(ui.Messages);
+                Assert.Equal(1, refusals);
                 Assert.Equal(0, ui.Get<int>("XfC4Nxx5fd"));
             }
         }
@@ -261,8 +266,8 @@ namespace cyriZa.Tests
                 LabelObject box = Rectangle(ui, 10, 10, 20, 16);
                 ui.Paint();
 
-                // Pressed on the body (not on one of the eight handles) the drag moves the box.
-                ui.Drag(ui.At(13, 12), ui.At(18, 17));
+                // Pressed on its outline away from the corner handles, the drag moves the box.
+                ui.Drag(ui.At(10, 13), ui.At(15, 18));
                 Assert.InRange(box.startXposition, 14.8f, 15.2f);
                 Assert.InRange(box.startYposition, 14.8f, 15.2f);
                 Assert.InRange(box.endXposition - box.startXposition, 9.9f, 10.1f);

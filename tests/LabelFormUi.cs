@@ -47,9 +47,9 @@ namespace cyriZa.Tests
                     {
                         Action<Form> fill = dialog;
                         dialog = null;
-                        // Filled after this tick, so that a message box the dialog opens is
-                        // answered by the next ticks.
-                        f.BeginInvoke((Action)(() => fill(f)));
+                        // Filled inside this tick: a message box the dialog opens meanwhile is
+                        // answered by another timer (LannoVelUi) that the filling starts.
+                        fill(f);
                         return;
                     }
                 }

@@ -95,6 +95,9 @@ namespace cyriZa.Tests
         /// <summary>The next time dialog shows, path is typed in and Open/Save clicked.</summary>
         public void File(FileDialog dialog, string path)
         {
+            // The dialog opens in the file's folder (Mono would start in the last folder a dialog of
+            // any run used, ~/.mono/mwf_config, which may be gone).
+            dialog.InitialDirectory = System.IO.Path.GetDirectoryName(path);
             files[dialog] = path;
         }
 

@@ -328,7 +328,7 @@ namespace cyriZa.Tests
 
         static string SavedLabel(LannoVelMainUi ui)
         {
-            // The label is saved to a path of its own (lowercase, as OpenOldFile lowercases the path).
+            // The label is saved to a path of its own.
             string dir = Path.Combine(Path.GetTempPath(), "lannovel-main-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             ui.Active.savefilepathname = Path.Combine(dir, "box");

@@ -54,7 +54,7 @@ namespace cyriZa.Tests
 
         /// <summary>
         /// Answers what ReadFromImage opens: Ocr_Form (Yes = from a file, No = screen capture),
-        /// the file dialog (types the file name, clicks Open), the capture window (drags over
+        /// the file dialog (types the folder, then the file name, clicking Open), the capture window (drags over
         /// region). If the wait behind ProcessTextOcrForm lasts over 20 s it is recorded as hung
         /// and ended, so a failing test does not block the run.
         /// </summary>
@@ -64,6 +64,7 @@ namespace cyriZa.Tests
             public bool CaptureOpened;
             readonly Timer timer = new Timer { Interval = 50 };
             DateTime? waitingSince;
+            bool inFolder;
 
             public Answers(LabelForm label, bool fromFile, string file, Rectangle region)
             {
@@ -99,7 +100,9 @@ namespace cyriZa.Tests
                     Form fileForm = (Form)typeof(CommonDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
                     if (fileForm != null && fileForm.Visible)
                     {
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+                        // First into the file's folder (the folder the dialog remembers may be gone), then the file.
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = inFolder ? file : Path.GetDirectoryName(file);
+                        inFolder = true;
                         ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
                     }
                 };

@@ -64,7 +64,6 @@ namespace cyriZa.Tests
 
         static string NewFolder()
         {
-            // The dialog lowercases the file name it keeps, so the folder is lowercase.
             string dir = Path.Combine(Path.GetTempPath(), "lannovel-db-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;

@@ -14,6 +14,8 @@ if [ -z "${DISPLAY:-}" ]; then
   sleep 1
 fi
 export MONO_IOMAP=all
+# a home of its own for the run: Mono's user registry, file-dialog and recent-files state start empty every time
+export HOME=$(mktemp -d /tmp/cyriza-home.XXXXXX)
 cd tests/bin/Debug
 timeout 2400 mono xunit.console.exe cyriZa.Tests.dll -noshadow -noappdomain -parallel none -xml "$ROOT/tests/results.xml" 2>&1 | tee /tmp/cyriza-tests.log
 line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" /tmp/cyriza-tests.log | tail -1)

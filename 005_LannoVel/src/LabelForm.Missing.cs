@@ -143,7 +143,13 @@ namespace LannoVel
         /// <summary>The cursor mainForm gives for the picked drawing tool, shown over the label.</summary>
         public void SetCursor(Bitmap cursor)
         {
-            zBwB0vKNHp.Cursor = new Cursor(cursor.GetHicon());
+            // Made from icon data: a bare icon handle is no cursor for X11 (Mono).
+            using (MemoryStream stream = new MemoryStream())
+            {
+                Icon.FromHandle(cursor.GetHicon()).Save(stream);
+                stream.Position = 0;
+                zBwB0vKNHp.Cursor = new Cursor(stream);
+            }
         }
 
         // ---- zoom / fit ------------------------------------------------------------------------------

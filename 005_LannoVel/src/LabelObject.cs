@@ -227,7 +227,7 @@ namespace LannoVel
 				// The object kind is taken from the prefix of ObjectName: 線條 for a line and 方形 for
 				// a shape. Every other name, including the constructors' 物件, is tested as its
 				// bounding box.
-				if(this.ObjectName.StartsWith("線條"))
+				if(this.ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258)))
 				{
 					float dy = (float)(EndPoint.Y - StartPoint.Y);
 					float dx = (float)(EndPoint.X - StartPoint.X);
@@ -256,7 +256,7 @@ namespace LannoVel
 					else
 						ret = false;
 				}
-				else if(this.ObjectName.StartsWith("方形"))
+				else if(this.ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270)))
 				{
 					// A filled shape is hit anywhere inside. An unfilled one is hit only on a band
 					// around its outline.
@@ -438,7 +438,7 @@ namespace LannoVel
 			int ret =0;
 			try
 			{
-				if(this.ObjectName.StartsWith("線條"))
+				if(this.ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258)))
 				{
 					// Handles are 6 by 6 boxes centred on the point. Rectangle.Contains excludes
 					// the right and bottom edge, so x from X-3 to X+2 matches.
@@ -451,7 +451,7 @@ namespace LannoVel
 					else
 						ret = 0;
 				}
-				else if(this.ObjectName.StartsWith("方形"))
+				else if(this.ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270)))
 				{
 					Rectangle boundR = this.GetBound();
 					Point leftUpper = new Point(boundR.Left, boundR.Top);
@@ -533,7 +533,7 @@ namespace LannoVel
 		{
 			try
 			{
-				if(this.ObjectName.StartsWith("線條"))
+				if(this.ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258)))
 				{
 					Rectangle StartR = new Rectangle(StartPoint.X - 3, StartPoint.Y - 3, 6, 6);
 					Rectangle EndR = new Rectangle(EndPoint.X - 3, EndPoint.Y - 3, 6, 6);
@@ -543,7 +543,7 @@ namespace LannoVel
 						g.FillRectangle(brush, EndR);
 					}
 				}
-				else if(this.ObjectName.StartsWith("方形"))
+				else if(this.ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270)))
 				{
 					Point leftUpper = new Point(bound.Left, bound.Top);
 					Point rightUpper = new Point(bound.Right, bound.Top);
