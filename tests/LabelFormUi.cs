@@ -78,6 +78,8 @@ namespace cyriZa.Tests
             Form.SetCutCopytoolStripButton += b => Events.Add("cutcopy " + b);
             Form.SetPastetoolStripButton += b => Events.Add("paste " + b);
             Form.SetSavetoolStripButton += b => Events.Add("save " + b);
+            // The real pointer is kept off the window, so that only the test's mouse events reach it.
+            Cursor.Position = new Point(Screen.PrimaryScreen.Bounds.Right - 1, Screen.PrimaryScreen.Bounds.Bottom - 1);
             Form.Show();
             Pump();
             Canvas = Get<Control>("_labelDesignPanel");

@@ -227,7 +227,7 @@ namespace cyriZa.Tests
             {
                 ui.Start();
                 ui.Button("Text");
-                Assert.Equal(11, ui.Active.LabelObjectModel);
+                Assert.Equal(31, ui.Active.LabelObjectModel); // the canvas's text tool (LabelForm.Designer.cs)
                 ui.Button("Rectangle");
                 Assert.Equal(61, ui.Active.LabelObjectModel);
                 ui.Menu("Draw", "Barcode");

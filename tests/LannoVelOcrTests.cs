@@ -26,7 +26,7 @@ namespace cyriZa.Tests
             return writer.Write(value);
         }
 
-        /// <summary>A white picture with the given codes drawn on it, as a .png file.</summary>
+        /// <summary>A white picture with the given codes drawn on it, as a .png file in a folder of its own.</summary>
         static string ImageFile(params Bitmap[] codes)
         {
             using (Bitmap image = new Bitmap(900, 400))
@@ -41,7 +41,7 @@ namespace cyriZa.Tests
                         x += code.Width + 60;
                     }
                 }
-                string path = Path.Combine(Path.GetTempPath(), "lannovel-ocr-" + Guid.NewGuid().ToString("N") + ".png");
+                string path = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "lannovel-ocr-" + Guid.NewGuid().ToString("N"))).FullName, "label.png");
                 image.Save(path, ImageFormat.Png);
                 return path;
             }
@@ -54,7 +54,7 @@ namespace cyriZa.Tests
 
         /// <summary>
         /// Answers what ReadFromImage opens: Ocr_Form (Yes = from a file, No = screen capture),
-        /// the file dialog (types the folder, then the file name, clicking Open), the capture window (drags over
+        /// the file dialog (types the file name, clicks Open), the capture window (drags over
         /// region). If the wait behind ProcessTextOcrForm lasts over 20 s it is recorded as hung
         /// and ended, so a failing test does not block the run.
         /// </summary>
@@ -64,11 +64,16 @@ namespace cyriZa.Tests
             public bool CaptureOpened;
             readonly Timer timer = new Timer { Interval = 50 };
             DateTime? waitingSince;
-            bool inFolder;
 
             public Answers(LabelForm label, bool fromFile, string file, Rectangle region)
             {
                 OpenFileDialog dialog = LannoVelUi.Get<OpenFileDialog>(label, "openFileDialog1");
+                // The dialog opens in the file's folder (Mono would start in the last folder a dialog
+                // of any run used, ~/.mono/mwf_config, which may be gone).
+                if (file != null)
+                {
+                    dialog.InitialDirectory = Path.GetDirectoryName(file);
+                }
                 timer.Tick += delegate
                 {
                     foreach (Form f in Application.OpenForms)
@@ -100,9 +105,7 @@ namespace cyriZa.Tests
                     Form fileForm = (Form)typeof(CommonDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
                     if (fileForm != null && fileForm.Visible)
                     {
-                        // First into the file's folder (the folder the dialog remembers may be gone), then the file.
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = inFolder ? file : Path.GetDirectoryName(file);
-                        inFolder = true;
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
                         ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
                     }
                 };
@@ -154,7 +157,7 @@ namespace cyriZa.Tests
             string file = ImageFile(Code(BarcodeFormat.QR_CODE, "QR-LOT-4711", 220, 220), Code(BarcodeFormat.CODE_128, "C128-0815", 420, 120));
             Answers answers;
             LabelForm label = ReadThroughTheMenu(true, file, out answers);
-            File.Delete(file);
+            Directory.Delete(Path.GetDirectoryName(file), true);
 
             Assert.False(answers.Hung);
             List<LabelObject> read = Objects(label);
@@ -171,7 +174,7 @@ namespace cyriZa.Tests
             string file = ImageFile();
             Answers answers;
             LabelForm label = ReadThroughTheMenu(true, file, out answers);
-            File.Delete(file);
+            Directory.Delete(Path.GetDirectoryName(file), true);
 
             Assert.False(answers.Hung);
             Assert.Empty(Objects(label));

@@ -44,7 +44,7 @@ namespace LannoVel
                     // Only TEXT and BARCODE objects feed the toolbar. Other objects are skipped
                     // and leave the enabled state as it was. The TEXT test runs first, so a name
                     // containing both words takes this branch; both branches do the same work.
-                    if (item.ObjectName.IndexOf("TEXT") != -1)
+                    if (item.ObjectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(60826)) != -1)
                     {
                         sta4dVknl6.Enabled = true;
                         wRvcyL5Ny8.Enabled = true;
@@ -97,7 +97,7 @@ namespace LannoVel
                             num3 = 0;
                         }
                     }
-                    else if (item.ObjectName.IndexOf("BARCODE") != -1)
+                    else if (item.ObjectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73240)) != -1)
                     {
                         sta4dVknl6.Enabled = true;
                         wRvcyL5Ny8.Enabled = true;
@@ -509,7 +509,7 @@ namespace LannoVel
                     rCWclgFTCZ.Items["objectPropertyToolStripMenuItem"].Enabled = true;
                     // Only image, line and rectangle objects get the edit item. The test here is
                     // StartsWith, while the property dispatch uses IndexOf.
-                    if (WyOBESaIjv[0].ObjectName.StartsWith("IMAGE") || WyOBESaIjv[0].ObjectName.StartsWith("LINE") || WyOBESaIjv[0].ObjectName.StartsWith("RECT"))
+                    if (WyOBESaIjv[0].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(22582)) || WyOBESaIjv[0].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258)) || WyOBESaIjv[0].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270)))
                     {
                         rCWclgFTCZ.Items["editObjectToolStripMenuItem"].Enabled = true;
                     }
@@ -691,7 +691,7 @@ namespace LannoVel
                     string objectName = labelObject.ObjectName;
                     // The tests run in this order with IndexOf, and the first match wins. A name
                     // containing several of these words opens the dialog for the earliest one.
-                    if (objectName.IndexOf("BARCODE") != -1)
+                    if (objectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73240)) != -1)
                     {
                         BarcodePropertyForm barcodePropertyForm = new BarcodePropertyForm();
                         barcodePropertyForm.PrinterDpi = shGB9UvSq3;
@@ -711,7 +711,7 @@ namespace LannoVel
                             vCm4OQMPDm.Pop();
                         }
                     }
-                    else if (objectName.IndexOf("TEXT") != -1)
+                    else if (objectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(60826)) != -1)
                     {
                         TextPropertyForm textPropertyForm = new TextPropertyForm();
                         textPropertyForm.TextNewSet = false;
@@ -730,7 +730,7 @@ namespace LannoVel
                             vCm4OQMPDm.Pop();
                         }
                     }
-                    else if (objectName.IndexOf("LINE") != -1)
+                    else if (objectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258)) != -1)
                     {
                         LinePropertyForm linePropertyForm = new LinePropertyForm();
                         linePropertyForm.LineRectObject = labelObject;
@@ -745,7 +745,7 @@ namespace LannoVel
                             vCm4OQMPDm.Pop();
                         }
                     }
-                    else if (objectName.IndexOf("RECT") != -1)
+                    else if (objectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270)) != -1)
                     {
                         // LINE and RECT share LinePropertyForm. Only the rectangle case copies
                         // values from the form back onto the object here.
@@ -793,7 +793,7 @@ namespace LannoVel
                             vCm4OQMPDm.Pop();
                         }
                     }
-                    else if (objectName.IndexOf("IMAGE") != -1)
+                    else if (objectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(22582)) != -1)
                     {
                         ImagePropertyForm imagePropertyForm = new ImagePropertyForm();
                         imagePropertyForm.ImageObject = labelObject;
@@ -812,7 +812,7 @@ namespace LannoVel
                             vCm4OQMPDm.Pop();
                         }
                     }
-                    else if (objectName.IndexOf("RFID") != -1)
+                    else if (objectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73292)) != -1)
                     {
                         RFIDPropertyForm rFIDPropertyForm = new RFIDPropertyForm();
                         rFIDPropertyForm.RfidNewSet = false;

@@ -181,7 +181,7 @@ namespace LannoVel
 			{
 				System.Drawing.Bitmap cursorimg = LannoVel.Properties.Resources.text;
 				labelFrm.SetCursor(cursorimg);
-				labelFrm.LabelObjectModel = 11;
+				labelFrm.LabelObjectModel = 31;
 			}
 		}
 
