@@ -22,8 +22,8 @@ classes=$(grep -l "\[Fact\]" "$ROOT"/tests/*.cs | xargs grep -hoE "^ *public (se
 sum_total=0; sum_failed=0; sum_skipped=0
 for c in $classes; do
   for try in 1 2; do
-    timeout 600 mono xunit.console.exe cyriZa.Tests.dll -noshadow -noappdomain -parallel none -class "cyriZa.Tests.$c" > /tmp/cyriza-class.log 2>&1
-    line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" /tmp/cyriza-class.log | tail -1)
+    timeout 600 mono xunit.console.exe cyriZa.Tests.dll -noshadow -noappdomain -parallel none -class "cyriZa.Tests.$c" > "$HOME/class.log" 2>&1
+    line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$HOME/class.log" | tail -1)
     if [ -n "$line" ]; then
       t=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/'); e=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
       f=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/'); k=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
@@ -32,7 +32,7 @@ for c in $classes; do
       t=1; f=1; k=0
     fi
     [ "$f" -eq 0 ] && break
-    echo "== $c: $f failed (try $try)"; grep -vE "^ +at " /tmp/cyriza-class.log | tail -40
+    echo "== $c: $f failed (try $try)"; grep -vE "^ +at " "$HOME/class.log" | tail -40
   done
   echo "$c: $((t - f - k)) passed, $f failed, $k skipped"
   sum_total=$((sum_total + t)); sum_failed=$((sum_failed + f)); sum_skipped=$((sum_skipped + k))
