@@ -222,7 +222,7 @@ namespace cyriZa.Tests
 
         [Theory]
         [InlineData("csv")]
-        [InlineData("xlsx")]
+        [InlineData("XLSX")] // the extension's case does not matter: List.XLSX is an Excel file
         public void A_label_linked_to_records_shows_record_1_then_record_3_after_two_next(string kind)
         {
             string path = Fruit(Folder(), kind);

@@ -399,5 +399,26 @@ namespace cyriZa.Tests
                 Assert.Equal(path, ((LabelForm)Assert.Single(main.MdiChildren)).savefilepathname);
             }
         }
+
+        [Fact]
+        public void The_start_writes_the_desktop_shortcut_once()
+        {
+            string shortcut = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), "LannoVel.lnk");
+            File.Delete(shortcut);
+            using (LannoVelMainUi ui = new LannoVelMainUi())
+            {
+                mainForm main = ui.Start();
+                for (int i = 0; i < 100 && !File.Exists(shortcut); i++)
+                {
+                    LannoVelMainUi.Pump();
+                }
+                Assert.Contains("TargetPath=" + System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName, File.ReadAllLines(shortcut));
+
+                // The next start's AutoRun finds it there and writes nothing.
+                File.WriteAllText(shortcut, "");
+                typeof(mainForm).GetMethod("AutoRun", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+                Assert.Equal("", File.ReadAllText(shortcut));
+            }
+        }
     }
 }

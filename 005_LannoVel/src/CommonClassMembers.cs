@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using System.Xml;
 using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
 using lsfacilitate;
 
@@ -70,38 +69,10 @@ namespace LannoVel
             public string informationname = "LannoVel";
         }
 
-        /// <summary>
-        /// Applies the font and back colour that FormFace.xml in the program folder gives for a
-        /// form's type name (&lt;Form Name="..." Font="..." FontSize="..." BackColor="..."/&gt;).
-        /// Without the file or an entry the form keeps its own.
-        /// </summary>
         public class FormFace
         {
             public void initFormFaceFromXml(Form form)
             {
-                string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FormFace.xml");
-                if (!File.Exists(path))
-                {
-                    return;
-                }
-                XmlDocument doc = new XmlDocument();
-                doc.Load(path);
-                foreach (XmlElement node in doc.GetElementsByTagName("Form"))
-                {
-                    if (node.GetAttribute("Name") != form.GetType().Name)
-                    {
-                        continue;
-                    }
-                    if (node.HasAttribute("Font"))
-                    {
-                        float size = node.HasAttribute("FontSize") ? float.Parse(node.GetAttribute("FontSize"), System.Globalization.CultureInfo.InvariantCulture) : form.Font.Size;
-                        form.Font = new Font(node.GetAttribute("Font"), size);
-                    }
-                    if (node.HasAttribute("BackColor"))
-                    {
-                        form.BackColor = ColorTranslator.FromHtml(node.GetAttribute("BackColor"));
-                    }
-                }
             }
         }
 

@@ -466,10 +466,6 @@ namespace LannoVel
             DrawBarcodes(g, position, label, scale, out bounds);
         }
 
-        /// <summary>
-        /// GS1 QR objects are rebuilt from the record after a data-source variable changed; no object
-        /// the designer makes is one, so there is nothing to rebuild.
-        /// </summary>
         private void CreateGs1QRCodeObject()
         {
         }
@@ -857,7 +853,6 @@ namespace LannoVel
         private bool IJo4DUMeod;
         private bool bVF4AG6oP3;
 
-        /// <summary>Keeps the RFID settings of the label in the printer's configuration file.</summary>
         private void changeRFIDInConfigINIFile()
         {
         }

@@ -192,7 +192,6 @@ namespace LannoVel
             AutoRun();
         }
 
-        // Load calls it with codes; nothing in the first commit says what it shows, so it changes nothing.
         private void setshow(string code)
         {
         }

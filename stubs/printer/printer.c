@@ -15,6 +15,8 @@
  * default in `defaults` below); the status and state queries answer from it, and the few
  * settings commands 004 sends (<F253:out,cur>, <F31:out,cur>, <F32:ch>, <B5:hex>) and SetPrinter
  * change it. The detector readings it answers are a fixed sensor profile placed by that state.
+ *
+ * It also answers the shell's SHGetFolderPath (shfolder.dll) for the desktop folder: see its end.
  */
 #include <ctype.h>
 #include <dirent.h>
@@ -927,4 +929,53 @@ EXPORT int ZM_Get_DectInlay(int port, int type, char *buf, int timeout)
     }
     pthread_mutex_unlock(&lock);
     return result;
+}
+
+/*
+ * Stand-in for the Windows shell's SHGetFolderPath (shfolder.dll, mapped here by the same dllmap
+ * lines), which mainForm.GetAllUsersDesktopFolderPath asks for the all-users desktop (CSIDL 0x19)
+ * so that AutoRun finds or writes the program's shortcut. This machine has one desktop folder, the
+ * user's, as XDG names it and Mono's Environment.GetFolderPath reads it: $XDG_DESKTOP_DIR, else
+ * XDG_DESKTOP_DIR in $XDG_CONFIG_HOME/user-dirs.dirs ($HOME/.config), else $HOME/Desktop. The
+ * desktop CSIDLs answer that folder, made if missing as a Windows profile always has its desktop;
+ * other folders are not here (E_FAIL, empty path).
+ */
+#define SF_PATH 260 /* MAX_PATH, the callers' buffer */
+
+EXPORT int SHGetFolderPath(void *hwnd, int folder, void *token, uint32_t flags, char *path)
+{
+    (void)hwnd; (void)token; (void)flags;
+    const char *home = getenv("HOME"), *config = getenv("XDG_CONFIG_HOME"), *dir = getenv("XDG_DESKTOP_DIR");
+    char file[SF_PATH * 4], line[SF_PATH * 4], *value;
+    FILE *f;
+    path[0] = '\0';
+    if ((folder != 0x00 && folder != 0x10 && folder != 0x19) || home == NULL)
+        return (int)0x80004005;
+    snprintf(path, SF_PATH, "%s/Desktop", home);
+    if (dir != NULL && *dir) {
+        snprintf(path, SF_PATH, "%s", dir);
+    } else {
+        if (config != NULL && *config)
+            snprintf(file, sizeof file, "%s/user-dirs.dirs", config);
+        else
+            snprintf(file, sizeof file, "%s/.config/user-dirs.dirs", home);
+        if ((f = fopen(file, "r")) != NULL) {
+            while (fgets(line, sizeof line, f) != NULL) {
+                if (strncmp(line, "XDG_DESKTOP_DIR=", 16) != 0)
+                    continue;
+                value = line + 16 + (line[16] == '"');
+                value[strcspn(value, "\"\r\n")] = '\0';
+                if (strncmp(value, "$HOME/", 6) == 0)
+                    snprintf(path, SF_PATH, "%s/%s", home, value + 6);
+                else if (value[0] == '/')
+                    snprintf(path, SF_PATH, "%s", value);
+                else
+                    snprintf(path, SF_PATH, "%s/%s", home, value);
+                break;
+            }
+            fclose(f);
+        }
+    }
+    mkdir(path, 0755);
+    return 0;
 }
