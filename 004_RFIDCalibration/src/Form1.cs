@@ -1366,7 +1366,7 @@ namespace RFIDCalibration
 			txtredcenter.Name = "txtredcenter";
 			resources.ApplyResources(label8, "label8");
 			label8.Name = "label8";
-			resources.ApplyResources(btCSVsave, "btsavecsv");
+			resources.ApplyResources(btCSVsave, "btCSVsave");
 			btCSVsave.Name = "btCSVsave";
 			btCSVsave.UseVisualStyleBackColor = true;
 			btCSVsave.Click += btCSVsave_Click;

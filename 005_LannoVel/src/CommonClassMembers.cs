@@ -155,5 +155,22 @@ namespace LannoVel
                 return output.ToArray();
             }
         }
+
+        /// <summary>
+        /// RFIDCalibration's Form1 names the language systemlanguage: it is LannoVelLanguage.
+        /// </summary>
+        public static string systemlanguage
+        {
+            get { return LannoVelLanguage; }
+            set { LannoVelLanguage = value; }
+        }
+
+        /// <summary>
+        /// RFIDCalibration's Form1 sends raw bytes with two arguments: PrinterClass's send without the status report.
+        /// </summary>
+        public static bool SendBytestoPrinterNoDriver(string devpath, byte[] bytes)
+        {
+            return PrinterClass.SendBytestoPrinterNoDriver(devpath, bytes, false);
+        }
     }
 }
