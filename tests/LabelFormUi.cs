@@ -13,17 +13,17 @@ namespace cyriZa.Tests
     /// events) and driven under Xvfb as a user drives it: mouse presses, drags and double-clicks on
     /// the design panel through the panel's own events (the panel holds the capture while a button
     /// is down, as Windows gives it), the modal property dialogs filled by the test when they open,
-    /// message boxes answered Yes (their texts recorded), and the canvas painted into a bitmap.
+    /// message boxes answered Yes (MessageBoxes; their texts recorded), and the canvas painted into a bitmap.
     /// </summary>
     sealed class LabelFormUi : IDisposable
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         public readonly LabelForm Form;
         public readonly Control Canvas;
-        public readonly List<string> Messages = new List<string>();
         public readonly List<string> Events = new List<string>();
         Action<Form> dialog;
-        readonly Timer closer = new Timer { Interval = 40 };
+        readonly MessageBoxes boxes = new MessageBoxes(DialogResult.Yes);
+        readonly Timer filler = new Timer { Interval = 40 };
 
         public LabelFormUi()
         {
@@ -32,29 +32,22 @@ namespace cyriZa.Tests
                 CommonClass.fontnamelist.Add("DejaVu Sans");
             }
             CommonClass.NeedCopyLabelObjectList.Clear();
-            closer.Tick += delegate
+            filler.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
-                    {
-                        Messages.Add((string)f.GetType().GetField("msgbox_text", Private).GetValue(f));
-                        Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes" || b.Text == "OK");
-                        if (yes != null) yes.PerformClick(); else f.Close();
-                        return;
-                    }
                     if (dialog != null && f.Modal && f.Visible && f.GetType().Name != "MessageBoxForm")
                     {
                         Action<Form> fill = dialog;
                         dialog = null;
                         // Filled inside this tick: a message box the dialog opens meanwhile is
-                        // answered by another timer (LannoVelUi) that the filling starts.
+                        // answered by the message boxes' own timer.
                         fill(f);
                         return;
                     }
                 }
             };
-            closer.Start();
+            filler.Start();
 
             Form = new LabelForm();
             Form.GraphicsDpi = 96;
@@ -83,6 +76,11 @@ namespace cyriZa.Tests
             Form.Show();
             Pump();
             Canvas = Get<Control>("_labelDesignPanel");
+        }
+
+        public List<string> Messages
+        {
+            get { return boxes.Messages; }
         }
 
         public T Get<T>(string field)
@@ -249,10 +247,11 @@ namespace cyriZa.Tests
 
         public void Dispose()
         {
-            closer.Stop();
-            closer.Dispose();
+            filler.Stop();
+            filler.Dispose();
             Form.Dispose();
             CommonClass.NeedCopyLabelObjectList.Clear();
+            boxes.Dispose();
         }
     }
 }

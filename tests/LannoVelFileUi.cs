@@ -95,9 +95,10 @@ namespace cyriZa.Tests
         /// <summary>The next time dialog shows, path is typed in and Open/Save clicked.</summary>
         public void File(FileDialog dialog, string path)
         {
-            // The dialog opens in the file's folder (Mono would start in the last folder a dialog of
-            // any run used, ~/.mono/mwf_config, which may be gone).
-            dialog.InitialDirectory = System.IO.Path.GetDirectoryName(path);
+            // The dialog opens in an empty folder beside the file (Mono would start in the last folder a
+            // dialog of any run used, ~/.mono/mwf_config, which may be gone; a listed picture's
+            // thumbnail thread can deadlock the dialog's closing, see RFIDCalibrationUi).
+            dialog.InitialDirectory = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(path), "empty")).FullName;
             files[dialog] = path;
         }
 

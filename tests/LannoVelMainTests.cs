@@ -13,12 +13,11 @@ namespace cyriZa.Tests
     /// Drives the label designer's main window under Xvfb as a user would: its menus and toolbar
     /// buttons are found by their captions and clicked. The label setup dialog that a new label opens
     /// gets Setup (if set), then OK (or Cancel when Setup says so); a message box is recorded and
-    /// answered with Answer.
+    /// answered with Answer (MessageBoxes).
     /// </summary>
     sealed class LannoVelMainUi : IDisposable
     {
-        public readonly List<string> Messages = new List<string>();
-        public string Answer = "No";
+        readonly MessageBoxes boxes = new MessageBoxes(DialogResult.No);
         public Func<LabelSetupForm, bool> Setup;
         public int Setups;
         public mainForm Main;
@@ -39,25 +38,7 @@ namespace cyriZa.Tests
         {
             foreach (Form f in new List<Form>(EnumerateForms()))
             {
-                if (!seen.Add(f))
-                {
-                    continue;
-                }
-                if (f.GetType().Name == "MessageBoxForm")
-                {
-                    Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    foreach (Control c in f.Controls)
-                    {
-                        if (c is Button && c.Text.Replace("&", "") == Answer)
-                        {
-                            ((Button)c).PerformClick();
-                            return;
-                        }
-                    }
-                    f.Close();
-                    return;
-                }
-                if (f is LabelSetupForm)
+                if (f is LabelSetupForm && seen.Add(f))
                 {
                     Setups++;
                     if (Setup != null && !Setup((LabelSetupForm)f))
@@ -69,6 +50,18 @@ namespace cyriZa.Tests
                     return;
                 }
             }
+        }
+
+        public List<string> Messages
+        {
+            get { return boxes.Messages; }
+        }
+
+        /// <summary>The message boxes' answer: "Yes" or "No".</summary>
+        public string Answer
+        {
+            get { return boxes.Answer.ToString(); }
+            set { boxes.Answer = (DialogResult)Enum.Parse(typeof(DialogResult), value); }
         }
 
         static IEnumerable<Form> EnumerateForms()
@@ -159,6 +152,7 @@ namespace cyriZa.Tests
             }
             timer.Stop();
             timer.Dispose();
+            boxes.Dispose();
         }
     }
 

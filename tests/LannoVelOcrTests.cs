@@ -68,11 +68,12 @@ namespace cyriZa.Tests
             public Answers(LabelForm label, bool fromFile, string file, Rectangle region)
             {
                 OpenFileDialog dialog = LannoVelUi.Get<OpenFileDialog>(label, "openFileDialog1");
-                // The dialog opens in the file's folder (Mono would start in the last folder a dialog
-                // of any run used, ~/.mono/mwf_config, which may be gone).
+                // The dialog opens in an empty folder beside the file (Mono would start in the last folder
+                // a dialog of any run used, ~/.mono/mwf_config, which may be gone; a listed picture's
+                // thumbnail thread can deadlock the dialog's closing, see RFIDCalibrationUi).
                 if (file != null)
                 {
-                    dialog.InitialDirectory = Path.GetDirectoryName(file);
+                    dialog.InitialDirectory = Directory.CreateDirectory(Path.Combine(Path.GetDirectoryName(file), "empty")).FullName;
                 }
                 timer.Tick += delegate
                 {

@@ -7,29 +7,16 @@ namespace cyriZa.Tests
 {
     /// <summary>
     /// Drives 005's dialogs as a user would under Xvfb: reads and sets their private controls,
-    /// calls their handlers, and closes every message box they open (recording its text), so no
-    /// message box blocks a test.
+    /// calls their handlers, and answers every message box they open with Cancel (No, or OK on a box
+    /// with OK only; its text recorded), so no message box blocks a test.
     /// </summary>
     sealed class LannoVelUi : IDisposable
     {
-        public readonly List<string> Messages = new List<string>();
-        readonly Timer closer = new Timer { Interval = 50 };
+        readonly MessageBoxes boxes = new MessageBoxes(DialogResult.Cancel);
 
-        public LannoVelUi()
+        public List<string> Messages
         {
-            closer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                        f.Close();
-                        break;
-                    }
-                }
-            };
-            closer.Start();
+            get { return boxes.Messages; }
         }
 
         public static T Get<T>(object form, string field)
@@ -52,8 +39,7 @@ namespace cyriZa.Tests
 
         public void Dispose()
         {
-            closer.Stop();
-            closer.Dispose();
+            boxes.Dispose();
         }
     }
 }

@@ -13,26 +13,6 @@ namespace cyriZa.Tests
     /// <summary>004's Form1 against the printer stand-in: each job as its button runs it.</summary>
     public class RFIDCalibrationTests
     {
-        const string NoUsbList = "CommonClass.GetUSBPrinters' device class and registry literals are blank in the first commit, so its list is always empty";
-
-        [Fact(Skip = NoUsbList)]
-        public void Start_shows_the_printer_firmware_and_table_settings()
-        {
-            using (RFIDCalibrationUi ui = new RFIDCalibrationUi())
-            {
-                Assert.Empty(ui.Messages);
-                Assert.StartsWith("USB Label Printer - USB001", ui.Get<Label>("label4").Text);
-                Assert.Equal("Firmware version: V12.35", ui.Get<Label>("labFixedTableInDect").Text);
-                Assert.EndsWith("203", ui.Get<Label>("label9").Text);
-                Assert.Equal("ON", ui.Get<Label>("label11").Text);
-                Assert.Equal("OFF", ui.Get<Label>("label10").Text);
-                Assert.Equal(12m, ui.Get<NumericUpDown>("numCurrent").Value);
-                Assert.Equal(5m, ui.Get<NumericUpDown>("numOut").Value);
-                Assert.True(ui.Get<Button>("btSSQL").Enabled);
-                Assert.True(ui.Get<Button>("button4").Visible);
-            }
-        }
-
         [Fact]
         public void Start_without_the_printer_on_USB_reports_it_and_leaves_the_jobs_disabled()
         {

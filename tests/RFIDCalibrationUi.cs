@@ -12,17 +12,16 @@ namespace cyriZa.Tests
 {
     /// <summary>
     /// Drives 004's Form1 under Xvfb against the printer stand-in: a fresh stand-in folder and
-    /// state per test, message boxes answered (Yes to questions) and recorded, the save dialog
-    /// given a file name, and the process state Form1 changes put back afterwards.
+    /// state per test, message boxes answered (MessageBoxes: Yes to questions) and recorded, the save
+    /// dialog given a file name, and the process state Form1 changes put back afterwards.
     /// </summary>
     sealed class RFIDCalibrationUi : IDisposable
     {
-        public readonly List<string> Messages = new List<string>();
         public readonly string Folder;
         public readonly Form1 Form;
-        public DialogResult Answer = DialogResult.Yes;
         public string SaveAs;
 
+        readonly MessageBoxes boxes = new MessageBoxes(DialogResult.Yes);
         readonly Timer closer = new Timer { Interval = 50 };
         readonly string oldFolder = Environment.GetEnvironmentVariable("PRINTER_STANDIN_DIR");
         readonly string oldLanguage = CommonClass.LannoVelLanguage;
@@ -35,25 +34,30 @@ namespace cyriZa.Tests
             Directory.CreateDirectory(Folder);
             File.WriteAllLines(Path.Combine(Folder, "printer.state"), state);
             Environment.SetEnvironmentVariable("PRINTER_STANDIN_DIR", Folder);
-            closer.Tick += delegate { AnswerOpenDialogs(); };
+            closer.Tick += delegate { AnswerSaveDialog(); };
             closer.Start();
             Form = new Form1();
+            // The save dialog lists an empty folder (the full path is typed): Mono's file dialog makes
+            // thumbnails of the pictures it lists on a thread that holds a lock across Control.Invoke,
+            // and closing the dialog waits for that lock, a deadlock when the two meet.
+            Get<SaveFileDialog>("saveFileDialog1").InitialDirectory = Directory.CreateDirectory(Path.Combine(Folder, "empty")).FullName;
             Form.Show();
             Pump();
         }
 
-        void AnswerOpenDialogs()
+        public List<string> Messages
         {
-            foreach (Form f in Application.OpenForms)
-            {
-                if (f.GetType().Name == "MessageBoxForm")
-                {
-                    Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    MessageBoxButtons buttons = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                    f.DialogResult = buttons == MessageBoxButtons.YesNo ? Answer : DialogResult.OK;
-                    return;
-                }
-            }
+            get { return boxes.Messages; }
+        }
+
+        public DialogResult Answer
+        {
+            get { return boxes.Answer; }
+            set { boxes.Answer = value; }
+        }
+
+        void AnswerSaveDialog()
+        {
             SaveFileDialog dialog = Get<SaveFileDialog>("saveFileDialog1");
             Form dialogForm = (Form)typeof(CommonDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
             if (SaveAs != null && dialogForm != null && dialogForm.Visible)
@@ -125,6 +129,7 @@ namespace cyriZa.Tests
             Environment.SetEnvironmentVariable("PRINTER_STANDIN_DIR", oldFolder);
             CommonClass.LannoVelLanguage = oldLanguage;
             CommonClass.usbprinterslist = new List<CommonClass.PrinterUSBINFO>();
+            boxes.Dispose();
         }
     }
 }

@@ -9,13 +9,12 @@ namespace cyriZa.Tests
 {
     /// <summary>
     /// Drives the warehouse program's forms under Xvfb as a user would: reads and sets their private
-    /// controls, calls their handlers, answers every message box (recording its text; OK/Yes unless
-    /// Answer says otherwise) and hands modal dialogs to the test, so nothing blocks a test.
+    /// controls, calls their handlers, answers every message box (MessageBoxes, recording its text;
+    /// OK/Yes unless Answer says otherwise) and hands modal dialogs to the test, so nothing blocks a test.
     /// </summary>
     sealed class WmsFormsUi : IDisposable
     {
-        public readonly List<string> Messages = new List<string>();
-        public DialogResult Answer = DialogResult.OK;
+        readonly MessageBoxes boxes = new MessageBoxes(DialogResult.OK);
         readonly Dictionary<Type, Action<Form>> dialogs = new Dictionary<Type, Action<Form>>();
         readonly HashSet<Form> handled = new HashSet<Form>();
         readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -26,25 +25,24 @@ namespace cyriZa.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    if (!f.Visible || handled.Contains(f))
+                    if (f.Visible && f.Modal && dialogs.ContainsKey(f.GetType()) && handled.Add(f))
                     {
-                        continue;
-                    }
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        handled.Add(f);
-                        Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                        string[] texts = Answer == DialogResult.OK ? new[] { "OK", "Yes" } : new[] { "Cancel", "No" };
-                        f.Controls.OfType<Button>().First(b => texts.Contains(b.Text)).PerformClick();
-                    }
-                    else if (dialogs.ContainsKey(f.GetType()) && f.Modal)
-                    {
-                        handled.Add(f);
                         dialogs[f.GetType()](f);
                     }
                 }
             };
             closer.Start();
+        }
+
+        public List<string> Messages
+        {
+            get { return boxes.Messages; }
+        }
+
+        public DialogResult Answer
+        {
+            get { return boxes.Answer; }
+            set { boxes.Answer = value; }
         }
 
         /// <summary>What to do with a modal dialog of type T once it shows.</summary>
@@ -97,6 +95,7 @@ namespace cyriZa.Tests
         {
             closer.Stop();
             closer.Dispose();
+            boxes.Dispose();
         }
     }
 }

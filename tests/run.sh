@@ -17,23 +17,20 @@ export MONO_IOMAP=all
 # a home of its own for the run: Mono's user registry, file-dialog and recent-files state start empty every time
 export HOME=$(mktemp -d /tmp/cyriza-home.XXXXXX); mkdir -p "$HOME/Desktop"
 cd tests/bin/Debug
-# one process a test class (the forms' tests share WinForms and Mono state); a class that fails or hangs runs once more
+# one process a test class (the forms' tests share WinForms and Mono state), each run once: every failure counts
 classes=$(grep -l "\[Fact\]" "$ROOT"/tests/*.cs | xargs grep -hoE "^ *public (sealed )?class [A-Za-z0-9_]+" | awk '{print $NF}' | sort -u)
 sum_total=0; sum_failed=0; sum_skipped=0
 for c in $classes; do
-  for try in 1 2; do
-    timeout 600 mono xunit.console.exe cyriZa.Tests.dll -noshadow -noappdomain -parallel none -class "cyriZa.Tests.$c" > "$HOME/class.log" 2>&1
-    line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$HOME/class.log" | tail -1)
-    if [ -n "$line" ]; then
-      t=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/'); e=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
-      f=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/'); k=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
-      f=$((f + e))
-    else
-      t=1; f=1; k=0
-    fi
-    [ "$f" -eq 0 ] && break
-    echo "== $c: $f failed (try $try)"; grep -vE "^ +at " "$HOME/class.log" | tail -40
-  done
+  timeout 600 mono xunit.console.exe cyriZa.Tests.dll -noshadow -noappdomain -parallel none -class "cyriZa.Tests.$c" > "$HOME/class.log" 2>&1
+  line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$HOME/class.log" | tail -1)
+  if [ -n "$line" ]; then
+    t=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/'); e=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
+    f=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/'); k=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
+    f=$((f + e))
+  else
+    t=1; f=1; k=0
+  fi
+  [ "$f" -eq 0 ] || { echo "== $c: $f failed"; grep -vE "^ +at " "$HOME/class.log" | tail -40; }
   echo "$c: $((t - f - k)) passed, $f failed, $k skipped"
   sum_total=$((sum_total + t)); sum_failed=$((sum_failed + f)); sum_skipped=$((sum_skipped + k))
 done
