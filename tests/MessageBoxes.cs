@@ -33,6 +33,10 @@ namespace cyriZa.Tests
 
         void AnswerOpenBoxes()
         {
+            if (alive.Last() != this)
+            {
+                return;
+            }
             Form[] forms;
             try
             {
@@ -44,7 +48,7 @@ namespace cyriZa.Tests
             }
             foreach (Form box in forms)
             {
-                if (alive.Last() != this || box.GetType().Name != "MessageBoxForm" || !box.Modal || box.DialogResult != DialogResult.None)
+                if (box.GetType().Name != "MessageBoxForm" || !box.Modal || box.DialogResult != DialogResult.None)
                 {
                     continue;
                 }
