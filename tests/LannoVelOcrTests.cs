@@ -22,29 +22,39 @@ namespace cyriZa.Tests
     {
         static Bitmap Code(BarcodeFormat format, string value, int width, int height)
         {
-            BarcodeWriter writer = new BarcodeWriter { Format = format, Options = new EncodingOptions { Width = width, Height = height, Margin = 4 } };
+            BarcodeWriter writer = new BarcodeWriter { Format = format, Options = new EncodingOptions { Width = width, Height = height, Margin = 4, PureBarcode = true } };
             return writer.Write(value);
         }
 
-        /// <summary>A white picture with the given codes drawn on it, as a .png file in a folder of its own.</summary>
-        static string ImageFile(params Bitmap[] codes)
+        /// <summary>A white picture with the text (if any) and the given codes drawn on it, as a .png file in a folder of its own.</summary>
+        static string ImageFile(string text, params Bitmap[] codes)
         {
-            using (Bitmap image = new Bitmap(900, 400))
+            using (Bitmap image = Picture(text, codes))
             {
-                using (Graphics g = Graphics.FromImage(image))
-                {
-                    g.Clear(Color.White);
-                    int x = 40;
-                    foreach (Bitmap code in codes)
-                    {
-                        g.DrawImage(code, x, 60);
-                        x += code.Width + 60;
-                    }
-                }
                 string path = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "lannovel-ocr-" + Guid.NewGuid().ToString("N"))).FullName, "label.png");
                 image.Save(path, ImageFormat.Png);
                 return path;
             }
+        }
+
+        static Bitmap Picture(string text, params Bitmap[] codes)
+        {
+            Bitmap image = new Bitmap(900, 600);
+            using (Graphics g = Graphics.FromImage(image))
+            {
+                g.Clear(Color.White);
+                if (text != null)
+                {
+                    g.DrawString(text, new Font("DejaVu Sans", 40), Brushes.Black, 40, 380);
+                }
+                int x = 40;
+                foreach (Bitmap code in codes)
+                {
+                    g.DrawImage(code, x, 60);
+                    x += code.Width + 60;
+                }
+            }
+            return image;
         }
 
         static List<LabelObject> Objects(LabelForm label)
@@ -63,7 +73,7 @@ namespace cyriZa.Tests
             public bool Hung;
             public bool CaptureOpened;
             readonly Timer timer = new Timer { Interval = 50 };
-            DateTime? waitingSince;
+            DateTime? waitingSince, fileSeen;
 
             public Answers(LabelForm label, bool fromFile, string file, Rectangle region)
             {
@@ -103,7 +113,10 @@ namespace cyriZa.Tests
                         }
                     }
                     Form fileForm = (Form)typeof(CommonDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-                    if (fileForm != null && fileForm.Visible)
+                    // Open waits a second: Mono's dialog deadlocks when closed while it still makes
+                    // the folder's image thumbnails.
+                    fileSeen = fileForm != null && fileForm.Visible ? fileSeen ?? DateTime.Now : null;
+                    if (fileSeen.HasValue && DateTime.Now - fileSeen.Value > TimeSpan.FromSeconds(1))
                     {
                         ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
                         ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
@@ -151,27 +164,37 @@ namespace cyriZa.Tests
             }
         }
 
-        [Fact]
-        public void Reading_an_image_file_adds_the_values_of_its_QR_code_and_Code_128()
+        /// <summary>The label holds what the picture shows: the text LOT 4711 and a QR code of
+        /// qrValue (and the Code 128 given), each painted on the canvas.</summary>
+        static void AssertReadAndDrawn(LabelForm label, Answers answers, string qrValue, string code128 = null)
         {
-            string file = ImageFile(Code(BarcodeFormat.QR_CODE, "QR-LOT-4711", 220, 220), Code(BarcodeFormat.CODE_128, "C128-0815", 420, 120));
-            Answers answers;
-            LabelForm label = ReadThroughTheMenu(true, file, out answers);
-            Directory.Delete(Path.GetDirectoryName(file), true);
-
             Assert.False(answers.Hung);
             List<LabelObject> read = Objects(label);
-            Assert.Equal(2, read.Count);
-            LabelObject qr = Assert.Single(read, o => o.barcodekind == "QRCode");
-            Assert.Equal("QR-LOT-4711", Assert.Single(qr.Variables).data);
-            LabelObject code128 = Assert.Single(read, o => o.barcodekind == "CODE 128");
-            Assert.Equal("C128-0815", Assert.Single(code128.Variables).data);
+            Assert.Equal(code128 == null ? 2 : 3, read.Count);
+            LabelObject text = Assert.Single(read, o => o.barcodekind == null);
+            Assert.Equal("LOT 4711", Assert.Single(text.Variables).data);
+            Assert.Equal(qrValue, Assert.Single(Assert.Single(read, o => o.barcodekind == "QRCode").Variables).data);
+            if (code128 != null)
+            {
+                Assert.Equal(code128, Assert.Single(Assert.Single(read, o => o.barcodekind == "CODE128").Variables).data);
+            }
+            Assert.All(read, o => Assert.True(o.GetBound().Width > 5 && o.GetBound().Height > 5, o.ObjectName));
         }
 
         [Fact]
-        public void Reading_an_image_file_without_a_code_ends_the_wait_and_adds_nothing()
+        public void Reading_an_image_file_adds_its_text_and_codes_drawn()
         {
-            string file = ImageFile();
+            string file = ImageFile("LOT 4711", Code(BarcodeFormat.QR_CODE, "QR-LOT-4711", 220, 220), Code(BarcodeFormat.CODE_128, "C128-0815", 420, 120));
+            Answers answers;
+            LabelForm label = ReadThroughTheMenu(true, file, out answers);
+            Directory.Delete(Path.GetDirectoryName(file), true);
+            AssertReadAndDrawn(label, answers, "QR-LOT-4711", "C128-0815");
+        }
+
+        [Fact]
+        public void Reading_an_image_file_without_text_or_code_ends_the_wait_and_adds_nothing()
+        {
+            string file = ImageFile(null);
             Answers answers;
             LabelForm label = ReadThroughTheMenu(true, file, out answers);
             Directory.Delete(Path.GetDirectoryName(file), true);
@@ -181,12 +204,12 @@ namespace cyriZa.Tests
         }
 
         [Fact]
-        public void Screen_capture_reads_the_code_in_the_region_dragged_over()
+        public void Screen_capture_reads_the_text_and_code_in_the_region_dragged_over()
         {
-            // Something on the screen (over the designer) holding a QR code.
-            using (Form picture = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(600, 500), ClientSize = new Size(240, 240) })
+            // Something on the screen (over the designer) showing the text and a QR code.
+            using (Form picture = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(200, 200), ClientSize = new Size(900, 600) })
             {
-                picture.BackgroundImage = Code(BarcodeFormat.QR_CODE, "CAPTURED-77", 220, 220);
+                picture.BackgroundImage = Picture("LOT 4711", Code(BarcodeFormat.QR_CODE, "CAPTURED-77", 220, 220));
                 Answers answers;
                 LabelForm label = ReadThroughTheMenu(false, null, out answers, delegate
                 {
@@ -196,10 +219,7 @@ namespace cyriZa.Tests
                 });
 
                 Assert.True(answers.CaptureOpened);
-                Assert.False(answers.Hung);
-                LabelObject read = Assert.Single(Objects(label));
-                Assert.Equal("QRCode", read.barcodekind);
-                Assert.Equal("CAPTURED-77", Assert.Single(read.Variables).data);
+                AssertReadAndDrawn(label, answers, "CAPTURED-77");
             }
         }
     }

@@ -78,7 +78,7 @@ namespace LannoVel
 								lo.textposition = 2;
 								if (rr[i].BarcodeFormat == ZXing.BarcodeFormat.CODE_128)
 								{
-									lo.barcodekind = "CODE 128";
+									lo.barcodekind = "CODE128";
 								}
 								else if (rr[i].BarcodeFormat == ZXing.BarcodeFormat.CODABAR)
 								{
@@ -86,29 +86,29 @@ namespace LannoVel
 								}
 								else if (rr[i].BarcodeFormat == ZXing.BarcodeFormat.CODE_39)
 								{
-									lo.barcodekind = "Code 39";
+									lo.barcodekind = "CODE39";
 								}
 								else if (rr[i].BarcodeFormat == ZXing.BarcodeFormat.CODE_93)
 								{
-									lo.barcodekind = "Code 93";
+									lo.barcodekind = "CODE93";
 								}
 								else if (rr[i].BarcodeFormat == ZXing.BarcodeFormat.EAN_13)
 								{
-									lo.barcodekind = "EAN13";
+									lo.barcodekind = "EAN-13";
 									lo.textposition = 0;
 								}
 								else if (rr[i].BarcodeFormat == ZXing.BarcodeFormat.EAN_8)
 								{
-									lo.barcodekind = "EAN8";
+									lo.barcodekind = "EAN-8";
 									lo.textposition = 0;
 								}
 								else if (rr[i].BarcodeFormat == ZXing.BarcodeFormat.ITF)
 								{
-									lo.barcodekind = "ITF";
+									lo.barcodekind = "ITF-14";
 								}
 								else if (rr[i].BarcodeFormat == ZXing.BarcodeFormat.UPC_A)
 								{
-									lo.barcodekind = "UPC 12 digit with 2 digit supplemental";
+									lo.barcodekind = "UPC-A";
 									lo.textposition = 0;
 								}
 								else if (rr[i].BarcodeFormat == ZXing.BarcodeFormat.UPC_E)
@@ -130,7 +130,7 @@ namespace LannoVel
 								}
 								else if (rr[i].BarcodeFormat == ZXing.BarcodeFormat.AZTEC)
 								{
-									lo.barcodekind = "AZTEC";
+									lo.barcodekind = "Aztec";
 								}
 								else
 									continue;
@@ -223,16 +223,16 @@ namespace LannoVel
 										case "UPC 6 and 8 digit with 5 digit supplemental":
 											eType = TYPE.UPC_SUPPLEMENTAL_5DIGIT;
 											break;
-										case "EAN13":     //开头的两位数是02和03得返回13 位数字
+										case "EAN-13":     //开头的两位数是02和03得返回13 位数字
 											eType = TYPE.EAN13;
 											break;
 										case "JAN13":     //返回 13位数字
 											eType = TYPE.JAN13;
 											break;
-										case "EAN8":     //返回 8 位
+										case "EAN-8":     //返回 8 位
 											eType = TYPE.EAN8;
 											break;
-										case "ITF":     //开头的两位数是05和06得返回14 位数字
+										case "ITF-14":     //开头的两位数是05和06得返回14 位数字
 											eType = TYPE.ITF14;
 											break;
 										case "Codabar":
@@ -247,13 +247,13 @@ namespace LannoVel
 										case "Code 11":
 											eType = TYPE.CODE11;
 											break;
-										case "Code 39":  // 包括A-Z,0-9,-,+,//, $,% 等
+										case "CODE39":  // 包括A-Z,0-9,-,+,//, $,% 等
 											eType = TYPE.CODE39;
 											break;
 										case "Code 39 Extended":  // 包括是ASCII字符，全部加起来一共128个字符
 											eType = TYPE.CODE39Extended;
 											break;
-										case "Code 93":  // 这种类型的条码可以包括所有的128个ASCII字符，包含这种类型的条码可能包含 (A-Z, 0-9, #, $, /, %, +, -, *, .)
+										case "CODE93":  // 这种类型的条码可以包括所有的128个ASCII字符，包含这种类型的条码可能包含 (A-Z, 0-9, #, $, /, %, +, -, *, .)
 											eType = TYPE.CODE93;
 											break;
 										case "LOGMARS":  // LOGMARS条码
@@ -271,7 +271,7 @@ namespace LannoVel
 										case "Standard 2 of 5":
 											eType = TYPE.Standard2of5;
 											break;
-										case "CODE 128":
+										case "CODE128":
 											eType = TYPE.CODE128;
 											break;
 										case "CODE 128-A":
@@ -467,8 +467,8 @@ namespace LannoVel
 								lo.Yposition = y1;
 
 								int iConvertSeial = 1;
-								// QR objects are named "Barcode2b<id>" and all other barcodes
-								// "Barcode1b<id>".
+								// Named as a hand-placed barcode (LabelForm.Designer.cs, LabelForm.12): the
+								// barcode marker, 2 for QR and 1 for the other codes, the separator, the id.
 								if (lo.barcodekind.IndexOf("QR") != -1)
 								{
 									iConvertSeial = 2;
@@ -477,7 +477,7 @@ namespace LannoVel
 								{
 									iConvertSeial = 1;
 								}
-								lo.ObjectName = "Barcode" + iConvertSeial.ToString() + "b" + lo.id.ToString();
+								lo.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73240) + iConvertSeial.ToString() + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + lo.id.ToString();
 
 								//添加到集合
 								Global.labelobjects.Add(lo);
@@ -605,7 +605,7 @@ namespace LannoVel
 								var.datetimeoffset = 0;
 								lo.Variables.Add(var);
 								lo.datachild_IDs = j.ToString();
-								lo.ObjectName = "Text" + lo.id.ToString();
+								lo.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(60826) + lo.id.ToString();
 
 								//添加到集合
 								Global.labelobjects.Add(lo);
@@ -679,7 +679,7 @@ namespace LannoVel
 							var.datetimeoffset = 0;
 							lo.Variables.Add(var);
 							lo.datachild_IDs = i.ToString();
-							lo.ObjectName = "Text" + lo.id.ToString();
+							lo.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(60826) + lo.id.ToString();
 
 							//添加到集合
 							Global.labelobjects.Add(lo);

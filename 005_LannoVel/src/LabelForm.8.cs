@@ -825,99 +825,10 @@ namespace LannoVel
             Thread loopThread = new Thread(() =>
             {
                 /* 识别图片转换成文本 */
-
-                Rectangle layout = new Rectangle(
-                    Convert.ToInt32(Math.Round((double)(captureImage.Width / 20))),
-                    Convert.ToInt32(Math.Round((double)(captureImage.Height / 20))),
-                    Convert.ToInt32(Math.Round((double)(captureImage.Width * 85 / 100))),
-                    Convert.ToInt32(Math.Round((double)(captureImage.Height * 85 / 100))));
-
-                string code = Ocr.ReadCode(captureImage);
-
-                // The codes in the image become barcode objects (LabelForm.25), before the wait ends.
+                // LabelForm.25's import reads the codes (ZXing.Net) and the text (BaiduAIHelper) and adds
+                // their objects; then the wait in ReadFromImage ends.
                 this.UpdateFormUI(() => LabelContent_ImportRecognizingImage((Bitmap)captureImage));
-
-                if (code == null) code = "";
-                if (code.Length > 0)
-                {
-                    int rodio;
-                    string output = UtilsAPI.JsonUtilities.JSONToString(code, out rodio);
-
-                    // If the JSON conversion yields nothing, the raw OCR text is used as is.
-                    if (output == "") output = code; //default
-
-                    // The item is built through UpdateFormUI because it touches LabelObjectList
-                    // and the form. Invoke blocks the worker until this finishes.
-                    this.UpdateFormUI(() =>
-                    {
-                        LabelObject labelobj = new LabelObject();
-
-                        if (SelectedObjectList.Count > 0)
-                        {
-                            labelobj.Owner = (LabelForm)MdiParent.ActiveMdiChild;  //代表当前的界面
-                        }
-
-                        pushIntoUndoStack();
-                        ObjectID++;
-                        labelobj.id = ObjectID;
-                        labelobj.ObjectName = "label" + labelobj.id.ToString();
-                        labelobj.dataType = 0; //文本
-                        labelobj.text = output;
-
-                        labelobj.textAlign = TextAlignment.LeftAlignment;
-
-                        #region
-                        // The divisor depends on the label and layout shape. A label wider than
-                        // tall uses 9 when the layout is more than twice as wide as high (850/340
-                        // = 2.5), and 12 otherwise. A portrait label uses 16. For example, a best
-                        // size of 40.5 becomes 40 through Convert.ToInt32's round-to-even, then 4
-                        // after dividing by 9.
-                        if (labelWidth > labelHeight)
-                        {
-                            if (layout.Width * 1.0f / layout.Height > 2.0f)
-                            {
-                                labelobj.fontSize = Convert.ToInt32(GetBestFontSize(labelobj.text, layout.Width, labelobj.fontName, 0)) / 9;
-
-                                labelobj.fontSize3 = Convert.ToInt32(GetBestFontSize(labelobj.text, layout.Width, labelobj.fontName, 3)) / 9;
-                            }
-                            else
-                            {
-                                labelobj.fontSize = Convert.ToInt32(GetBestFontSize(labelobj.text, layout.Width, labelobj.fontName, 0)) / 12;
-
-                                labelobj.fontSize3 = Convert.ToInt32(GetBestFontSize(labelobj.text, layout.Width, labelobj.fontName, 3)) / 12;
-                            }
-                        }
-                        else
-                        {
-                            labelobj.fontSize = Convert.ToInt32(GetBestFontSize(labelobj.text, layout.Width, labelobj.fontName, 0)) / 16;
-
-                            labelobj.fontSize3 = Convert.ToInt32(GetBestFontSize(labelobj.text, layout.Width, labelobj.fontName, 3)) / 16;
-                        }
-                        #endregion
-
-                        // Integer division can give 0, so both sizes are raised to at least 1.
-                        if (labelobj.fontSize == 0) labelobj.fontSize = 1;
-                        if (labelobj.fontSize3 == 0) labelobj.fontSize3 = 1;
-
-                        labelobj.Xposition = GetCoord(layout.X);
-                        labelobj.Yposition = GetCoord(layout.Y);
-
-                        labelobj.width = GetCoord(layout.Width);
-                        labelobj.height = GetCoord(layout.Height);
-                        labelobj.DISPALYFORMAT = output;
-
-                        Editored = true;
-
-                        LabelObjectList.Add(labelobj);
-
-                        // This flag is set only here, after the item is added, and the waiting
-                        // loop in ReadFromImage watches it.
-                        workloopflag = true;
-
-                    });
-
-                }
-                else workloopflag = true; // nothing read: the wait in ReadFromImage ends too
+                workloopflag = true;
 
             });
             loopThread.IsBackground = true;

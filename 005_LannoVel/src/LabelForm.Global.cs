@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using ZXing.Common;
@@ -76,9 +77,10 @@ namespace LannoVel
                 return owner.CalBounds(ref pixels);
             }
 
+            /// <summary>The font size in points whose em is size millimetres high (a line read from an image).</summary>
             public float CalcTextZoomByHeight(string text, float size, string fontFamily, int style)
             {
-                return owner.GetBestFontSize(text, size, fontFamily, style);
+                return (float)Math.Round(size * 72f / 25.4f, 1);
             }
 
             public Bitmap CreatePDF417Size(string text, int rows, int columns, float heightMm, int moduleWidth, int errorLevel, float dpi, float zoom, bool transparent, Color backColor, Color foreColor)
