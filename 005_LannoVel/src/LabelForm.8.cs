@@ -761,7 +761,7 @@ namespace LannoVel
 
                     startWorkLoop(originimage);
 
-                    // Waits until the worker's UI callback has added the text item.
+                    // Waits until the worker has run LabelForm.25's import.
                     while (workloopflag != true)
                     {
                         threadSleep(100);
