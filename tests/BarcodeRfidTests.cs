@@ -390,17 +390,24 @@ namespace cyriZa.Tests
                 Assert.Equal("0000BEEF", tag.RFIDkillpwd);
                 Assert.True(tag.enable);
 
-                // Editing as LabelForm.4.cs's double-click does; its dispatch tests the object's
-                // name against a hidden string, which SetNewRFID's "label<id>" does not hold here.
-                RFIDPropertyForm form = Rfid(tag, ui.Objects, false);
-                Assert.Equal("3034257BF7194E4000001A85", LannoVelUi.Get<TextBox>(form, "TextBox13").Text);
-                Assert.Equal(1, LannoVelUi.Get<ComboBox>(form, "ComboBox3").SelectedIndex);
-                Assert.Equal("1234ABCD", LannoVelUi.Get<TextBox>(form, "TextBox4").Text);
-                LannoVelUi.Get<ListView>(form, "ListView1").Items[0].Selected = true;
-                LannoVelUi.Get<TextBox>(form, "TextBox5").Text = "3034257BF7194E4000001A86";
-                LannoVelUi.Get<ComboBox>(form, "ComboBox5").SelectedIndex = 2;
-                LannoVelUi.Get<TextBox>(form, "TextBox1").Text = "CAFEF00D";
-                Ok(form);
+                // Drawn as a marker beside the label (named by the marker its readers test), and
+                // reopened by a double-click on it.
+                Bitmap canvas = ui.Paint();
+                Rectangle marker = tag.GetBound();
+                Assert.Equal(Color.Blue.ToArgb(), canvas.GetPixel(marker.Left, marker.Top + 5).ToArgb());
+                RFIDPropertyForm form = null;
+                ui.DoubleClick(new Point(marker.Left + 5, marker.Top + 5), f =>
+                {
+                    form = (RFIDPropertyForm)f;
+                    Assert.Equal("3034257BF7194E4000001A85", LannoVelUi.Get<TextBox>(form, "TextBox13").Text);
+                    Assert.Equal(1, LannoVelUi.Get<ComboBox>(form, "ComboBox3").SelectedIndex);
+                    Assert.Equal("1234ABCD", LannoVelUi.Get<TextBox>(form, "TextBox4").Text);
+                    LannoVelUi.Get<ListView>(form, "ListView1").Items[0].Selected = true;
+                    LannoVelUi.Get<TextBox>(form, "TextBox5").Text = "3034257BF7194E4000001A86";
+                    LannoVelUi.Get<ComboBox>(form, "ComboBox5").SelectedIndex = 2;
+                    LannoVelUi.Get<TextBox>(form, "TextBox1").Text = "CAFEF00D";
+                    Ok(form);
+                });
 
                 Assert.Single(ui.Messages);
                 Assert.Equal(DialogResult.Yes, form.DialogResult);

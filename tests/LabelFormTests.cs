@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using LannoVel;
 using Xunit;
@@ -80,10 +81,33 @@ namespace cyriZa.Tests
             {
                 ui.Place(11, ui.At(3, 5), LabelFormUi.Barcode("EAN-13", "590123412345", "2"));
                 ui.Place(11, ui.At(3, 22), LabelFormUi.Barcode("CODE39", "AB-12", "2"));
+                // Its own layout, not UPC-A's 12 digits (Substring would throw on the add-on's 2).
+                ui.Place(11, ui.At(45, 22), LabelFormUi.Barcode("UPC-A with supp. 2", "12", "2"));
 
                 Bitmap canvas = ui.Paint();
                 Assert.Equal("5901234123457", Read(canvas, ui.Objects[0].GetBound(), BarcodeFormat.EAN_13));
                 Assert.Equal("AB-12", Read(canvas, ui.Objects[1].GetBound(), BarcodeFormat.CODE_39));
+                Assert.True(LabelFormUi.DarkPixels(canvas, ui.Objects[2].GetBound()) > 50);
+                Assert.Empty(ui.Messages);
+            }
+        }
+
+        [Fact]
+        public void A_codablock_takes_the_painters_path_for_a_kind_it_cannot_draw()
+        {
+            using (LabelFormUi ui = new LabelFormUi())
+            {
+                // No dialog offers the kind (a label file may hold it); no package encodes it here.
+                // Painted once, off the canvas: on it the message would come back with every repaint.
+                ui.Place(11, ui.At(3, 10), LabelFormUi.Barcode("CODE128", "LV-42", "2"));
+                LabelObject code = ui.Objects[0];
+                ui.Objects.Clear();
+                code.barcodekind = "CodaBlock";
+                object[] args = { Graphics.FromImage(new Bitmap(400, 200)), new PointF(0, 0), code, 1f, null };
+                typeof(LabelForm).GetMethod("DrawBarcodes", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ui.Form, args);
+
+                Assert.Equal("Unsupported Barcode Type.", Assert.Single(ui.Messages));
+                Assert.True(((Rectangle)args[4]).IsEmpty);
             }
         }
 
@@ -321,6 +345,28 @@ namespace cyriZa.Tests
                 Bitmap canvas = ui.Paint();
                 Point p = ui.At(27, 15);
                 Assert.True(LabelFormUi.DarkPixels(canvas, new Rectangle(p.X, p.Y - 6, 1, 13)) >= 8);
+            }
+        }
+
+        [Fact]
+        public void A_rectangle_opens_its_own_dialog_and_its_right_hand_button_cancels()
+        {
+            using (LabelFormUi ui = new LabelFormUi())
+            {
+                LabelObject box = Rectangle(ui, 10, 10, 30, 25);
+                ui.Paint();
+
+                ui.DoubleClick(ui.At(10, 17), f =>
+                {
+                    Assert.True(LabelFormUi.Field<GroupBox>(f, "groupBoxRectangle").Enabled);
+                    Assert.False(LabelFormUi.Field<TextBox>(f, "textBoxLineLength").Enabled);
+                    // The buttons show no caption (hidden keys): Cancel stands right, as in the text dialog.
+                    f.Controls.OfType<Button>().OrderBy(b => b.Left).Last().PerformClick();
+                });
+
+                Assert.Same(box, Assert.Single(ui.Objects));
+                Assert.InRange(box.startXposition, 9.9f, 10.1f);
+                Assert.InRange(box.endYposition, 24.9f, 25.1f);
             }
         }
 

@@ -211,7 +211,8 @@ namespace cyriZa.Tests
             }
         }
 
-        // The dialogs as a user fills them (defaults the hidden string table would give are set).
+        // The dialogs as a user fills them (defaults the hidden string table would give are set; the
+        // circular-text boxes keep the starting values of TextPropertyForm.resx).
         public static Action<Form> Text(string value)
         {
             return f =>
@@ -222,9 +223,6 @@ namespace cyriZa.Tests
                 Field<TextBox>(f, "charGapTextBox").Text = "0";
                 Field<TextBox>(f, "lineGapTextBox").Text = "0";
                 Field<TextBox>(f, "textWidthTextBox").Text = "20";
-                Field<TextBox>(f, "radiusTextBox").Text = "10";
-                Field<TextBox>(f, "radianTextBox").Text = "180";
-                Field<TextBox>(f, "startAngleTextBox").Text = "0";
                 Click(f, "OK_Click");
             };
         }

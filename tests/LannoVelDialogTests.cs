@@ -28,10 +28,6 @@ namespace cyriZa.Tests
             LannoVelUi.Get<CheckBox>(form, "disallowPrintCheckBox").Checked = true;
             LannoVelUi.Get<TextBox>(form, "xPositionTextBox").Text = "12.5";
             LannoVelUi.Get<TextBox>(form, "yPositionTextBox").Text = "3";
-            // The circular-text fields start empty here (hidden resource keys give no default text).
-            LannoVelUi.Get<TextBox>(form, "radiusTextBox").Text = "10";
-            LannoVelUi.Get<TextBox>(form, "radianTextBox").Text = "180";
-            LannoVelUi.Get<TextBox>(form, "startAngleTextBox").Text = "0";
             return form;
         }
 

@@ -81,9 +81,6 @@ namespace cyriZa.Tests
                 LannoVelFileUi.Field<TextBox>(f, "charGapTextBox").Text = "0";
                 LannoVelFileUi.Field<TextBox>(f, "lineGapTextBox").Text = "0";
                 LannoVelFileUi.Field<TextBox>(f, "textWidthTextBox").Text = "20";
-                LannoVelFileUi.Field<TextBox>(f, "radiusTextBox").Text = "10";
-                LannoVelFileUi.Field<TextBox>(f, "radianTextBox").Text = "180";
-                LannoVelFileUi.Field<TextBox>(f, "startAngleTextBox").Text = "0";
                 LannoVelFileUi.Click(f, "OK_Click");
             };
         }

@@ -655,7 +655,7 @@ namespace LannoVel
 								}
 							}
 						}
-						else if (label.barcodekind.IndexOf("UPC-A") != -1 && label.textposition != 2)
+						else if (label.barcodekind == "UPC-A" && label.textposition != 2)
 						{
 							if ((index > 8 && index < 19) || (index > 53 && index < 58) || index > 93)
 							{
@@ -859,7 +859,7 @@ namespace LannoVel
 							at.X += glyphSize.Width + charGap;
 						}
 					}
-					else if (label.barcodekind.IndexOf("UPC-A") != -1)
+					else if (label.barcodekind == "UPC-A")
 					{
 						// One leading character, two groups of five over 35 modules from modules
 						// 19 and 59, and one trailing character at module 104. Needs at least 12

@@ -488,7 +488,7 @@ namespace LannoVel
 
             if (selform.DialogResult == DialogResult.Yes)
             {
-                selobj.ObjectName = "label" + selobj.id.ToString();
+                selobj.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73292) + selobj.id.ToString();
 
                 // The RFID settings are copied back only when the dialog is accepted.
                 this.RFIDEncodertype = selform.RFIDEncodertype;

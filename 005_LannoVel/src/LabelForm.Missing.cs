@@ -565,10 +565,13 @@ namespace LannoVel
             return PaintMatrix(matrix, moduleSize, dpi, zoom, transparent, foreColor, backColor);
         }
 
-        /// <summary>CodaBlock (stacked Code 128) has no writer here; the data is drawn as a PDF417 matrix.</summary>
+        /// <summary>
+        /// No served package encodes Codablock (ZXing.Net has no writer for it), so the painter takes its
+        /// path for a kind it cannot draw: it shows "Unsupported Barcode Type." and draws nothing.
+        /// </summary>
         private BitMatrix createCodaBlock(string text, int errorLevel)
         {
-            return EncodePdf417(text, errorLevel);
+            throw new NotSupportedException("Unsupported Barcode Type.");
         }
 
         private Bitmap PaintMatrix(BitMatrix matrix, int moduleSize, float dpi, float zoom, bool transparent, Color foreColor, Color backColor)

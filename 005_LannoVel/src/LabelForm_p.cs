@@ -397,7 +397,7 @@ namespace LannoVel
                                 this.BvyBMilNGe[i], e.Graphics.DpiX, this.YtEB8rrksU, out objBounds);
                     this.BvyBMilNGe[i].SetBound(objBounds);
                 }
-                else if (this.BvyBMilNGe[i].ObjectName.StartsWith("CSVREADOBJECT"))
+                else if (this.BvyBMilNGe[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73292)))
                 {
                     Rectangle objBounds = new Rectangle();
                     // Read-ID markers stack in columns of ten to the left of the sheet. For
