@@ -115,6 +115,28 @@ namespace cyriZa.Tests
         }
 
         [Fact]
+        public void Notice_line_whose_quantity_is_emptied_is_refused_like_zero()
+        {
+            string lno = NewName("KS-");
+            StockIn(lno, 1);
+            using (FrmShippingNoticeAdd add = new FrmShippingNoticeAdd { Val_IsSave = true })
+            {
+                add.Show();
+                WmsFormsUi.Get<TextBox>(add, "txt_Search").Text = lno;
+                WmsFormsUi.Click(add, "btn_Search_Click");
+                ListView goods = WmsFormsUi.Get<ListView>(add, "lv_Wms");
+                goods.Items[0].Selected = true;
+                add.GetType().GetMethod("lv_Wms_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(add, new object[] { goods, null });
+                DataGridView lines = WmsFormsUi.Get<DataGridView>(add, "dgv_Lines");
+                lines.CurrentCell = lines.Rows[0].Cells[6];
+                lines.BeginEdit(true);
+                lines.EditingControl.Text = "";
+                WmsFormsUi.Click(add, "QXSave_Click");
+                Assert.Equal(new[] { "通知数量请输入正整数！" }, ui.Messages);
+            }
+        }
+
+        [Fact]
         public void Outbound_record_of_the_unattended_exit_is_listed_and_given_its_taker()
         {
             string lno = NewName("LY-");

@@ -346,6 +346,56 @@ namespace cyriZa.DAL
             return result;
 
         }
+        /// <summary>
+        /// 带参数的查询：条件中的值以参数（@名称）交给数据库，作为预处理语句执行
+        /// </summary>
+        /// <param name="pars">参数名（含@）与值</param>
+        public object GetScalar(string sql, IDictionary<string, object> pars)
+        {
+            using (MySqlConnection conn = new MySqlConnection(SqllikeDBHelper.GetConnStr))
+            using (MySqlCommand cmd = PrepareCommand(sql, conn, pars))
+            {
+                return cmd.ExecuteScalar();
+            }
+        }
+        public DataTable GetDataTable(string strSql, IDictionary<string, object> pars)
+        {
+            using (MySqlConnection conn = new MySqlConnection(SqllikeDBHelper.GetConnStr))
+            using (MySqlCommand cmd = PrepareCommand(strSql, conn, pars))
+            {
+                DataSet ds = new DataSet();
+                new MySqlDataAdapter(cmd).Fill(ds);
+                return ds.Tables[0];
+            }
+        }
+        public List<TEntity> FindList(string strSql, IDictionary<string, object> pars)
+        {
+            List<TEntity> List = new List<TEntity>();
+            DataTable dt = GetDataTable(strSql, pars);
+            foreach (DataRow dr in dt.Rows)
+            {
+                TEntity t = new TEntity();
+                foreach (PropertyInfo p in t.GetType().GetProperties())
+                {
+                    if (p.CanWrite && dt.Columns.Contains(p.Name) && dr[p.Name] != DBNull.Value)
+                        p.SetValue(t, dr[p.Name], null);
+                }
+                List.Add(t);
+            }
+            return List;
+        }
+        private static MySqlCommand PrepareCommand(string sql, MySqlConnection conn, IDictionary<string, object> pars)
+        {
+            MySqlCommand cmd = new MySqlCommand(sql, conn);
+            if (pars != null)
+            {
+                foreach (KeyValuePair<string, object> par in pars)
+                    cmd.Parameters.AddWithValue(par.Key, par.Value);
+            }
+            conn.Open();
+            cmd.Prepare();
+            return cmd;
+        }
         public int UpdateSql(string sql) {
             int result = 0;
             using (MySqlConnection conn = new MySqlConnection(SqllikeDBHelper.GetConnStr))

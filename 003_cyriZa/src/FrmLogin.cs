@@ -82,7 +82,8 @@ namespace cyriZa
 		private void lnk_Server_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			this.grp_Server.Visible = !this.grp_Server.Visible;
-			this.ClientSize = new Size(this.ClientSize.Width, this.grp_Server.Visible ? 268 : 170);
+			// 按（随字体缩放的）分组框位置定高，保存按钮整个可见
+			this.ClientSize = new Size(this.ClientSize.Width, this.grp_Server.Visible ? this.grp_Server.Bottom + 8 : this.grp_Server.Top);
 		}
 
 		/// <summary>

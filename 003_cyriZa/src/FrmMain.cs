@@ -1001,8 +1001,12 @@ namespace cyriZa
 
         private void ButtonItem11_Click_1(object sender, EventArgs e)
         {
-            // Opened through the shell file association for .chm files.
-            System.Diagnostics.Process.Start("help.chm");
+            // Opened through the shell file association for .chm files. On Linux that is xdg-open (to the CHM viewer):
+            // Mono's Process.Start meant to hand a document to it, but since Mono 6 it stops at "Access denied".
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", "help.chm");
+            else
+                System.Diagnostics.Process.Start("help.chm");
         }
     }
 }

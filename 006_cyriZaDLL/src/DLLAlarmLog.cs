@@ -32,15 +32,15 @@ namespace cyriZa.DLL
             return titleColoms;
         }
 
-        public ListviewitemPage GetInfo(string where, ListviewitemPage listviewitemPage, ListviewitemPageUpdate listviewitemPageUpdate)
+        public ListviewitemPage GetInfo(string where, ListviewitemPage listviewitemPage, ListviewitemPageUpdate listviewitemPageUpdate, IDictionary<string, object> pars = null)
         {
-            listviewitemPage.nMax = Convert.ToInt32(warehouseBase.GetScalar($"select count(Luid) from lt_AlarmLog where 1=1 {where}"));
+            listviewitemPage.nMax = Convert.ToInt32(warehouseBase.GetScalar($"select count(Luid) from lt_AlarmLog where 1=1 {where}", pars));
             string sql = "select Luid,LDateTime,LReason  from lt_AlarmLog where 1=1";
             if (where != "")
                 sql += where;
             sql += $" order by LDateTime desc limit {listviewitemPage.nCurrent},{listviewitemPage.pageSize}";
 
-            DataTable dt = warehouseBase.GetDataTable(sql);
+            DataTable dt = warehouseBase.GetDataTable(sql, pars);
             List<string> titles = GetCxCloums();
             for (int i = 0; i < titles.Count; i++)
             {

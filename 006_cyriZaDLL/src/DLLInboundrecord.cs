@@ -19,20 +19,20 @@ namespace cyriZa.DLL
             List<string> titleColoms = new List<string>()
             {
                 "序号","标签编号","物资编号","物资名称","规格型号","购置日期","物资用途","所在货区","所在仓库","识别位置"
-                ,"归还备注","归还时间"
+                ,"归还备注","归还时间","归还人"
                 };
             return titleColoms;
         }
 
-        public ListviewitemPage GetInfo(string where, ListviewitemPage listviewitemPage, ListviewitemPageUpdate listviewitemPageUpdate)
+        public ListviewitemPage GetInfo(string where, ListviewitemPage listviewitemPage, ListviewitemPageUpdate listviewitemPageUpdate, IDictionary<string, object> pars = null)
         {
-            listviewitemPage.nMax = Convert.ToInt32(warehouseBase.GetScalar($"select count(*) from V_InboundrecordView where 1=1 {where}"));
+            listviewitemPage.nMax = Convert.ToInt32(warehouseBase.GetScalar($"select count(*) from V_InboundrecordView where 1=1 {where}", pars));
             string sql = "select *  from V_InboundrecordView where 1=1";
             if (where != "")
                 sql += where;
             sql += $" order by LDateTime desc limit {listviewitemPage.nCurrent},{listviewitemPage.pageSize}";
 
-            DataTable dt = warehouseBase.GetDataTable(sql);
+            DataTable dt = warehouseBase.GetDataTable(sql, pars);
             List<string> titles = GetCxCloums();
             for (int i = 0; i < titles.Count; i++)
             {

@@ -33,16 +33,16 @@ namespace cyriZa.DLL
         /// <param name="listviewitemPage"></param>
         /// <param name="listviewitemPageUpdate"></param>
         /// <returns></returns>
-        public ListviewitemPage GetInfo(string where, ListviewitemPage listviewitemPage, ListviewitemPageUpdate listviewitemPageUpdate)
+        public ListviewitemPage GetInfo(string where, ListviewitemPage listviewitemPage, ListviewitemPageUpdate listviewitemPageUpdate, IDictionary<string, object> pars = null)
         {
-            int Cout = Convert.ToInt32(warehouseBase.GetScalar(string.Format(@"select count(*) from V_OutboundrecordView where 1=1 {0}", where)));
+            int Cout = Convert.ToInt32(warehouseBase.GetScalar(string.Format(@"select count(*) from V_OutboundrecordView where 1=1 {0}", where), pars));
 
             listviewitemPage.nMax = Cout;
             string wherestr = "select *  from V_OutboundrecordView where 1=1";
             if (where != "")
                 wherestr += where;
             wherestr += string.Format(" order by LDateTime desc limit {0},{1}", listviewitemPage.nCurrent, listviewitemPage.pageSize);
-            DataTable dt = warehouseBase.GetDataTable(wherestr);
+            DataTable dt = warehouseBase.GetDataTable(wherestr, pars);
 
             List<string> cloums = GetCxCloums();
             for (int i = 0; i < cloums.Count; i++)

@@ -36,14 +36,14 @@ namespace cyriZa.DLL
             return Luid;
         }
 
-        public ListviewitemPage GetInfo(string where, ListviewitemPage listviewitemPage, ListviewitemPageUpdate listviewitemPageUpdate)
+        public ListviewitemPage GetInfo(string where, ListviewitemPage listviewitemPage, ListviewitemPageUpdate listviewitemPageUpdate, IDictionary<string, object> pars = null)
         {
             WarehouseBase<MPositionsWarehouse> Ware = new WarehouseBase<MPositionsWarehouse>("lt_Positions");
             string wherestrs = string.Format(@"select count(u1.Luid)
                             from lt_Positions u1
                             LEFT JOIN lt_Warehouse u2 on u1.LWuid = u2.Luid  
                             where 1=1 {0}", where);
-            int Cout = Convert.ToInt32(Ware.GetScalar(wherestrs));
+            int Cout = Convert.ToInt32(Ware.GetScalar(wherestrs, pars));
 
             listviewitemPage.nMax = Cout;
             string wherestr = @"select u1.Luid,u1.Lname,u1.Lno,u1.Lprincipal,u1.LrnCount,u1.LWuid,u2.Lname as LWname,u1.Lremark,u1.LEnabled
@@ -54,7 +54,7 @@ namespace cyriZa.DLL
                 wherestr += where;
             wherestr += string.Format(" limit {0},{1}", listviewitemPage.nCurrent, listviewitemPage.pageSize);
 
-            List<MPositionsWarehouse> mPositions = Ware.FindList(wherestr);
+            List<MPositionsWarehouse> mPositions = Ware.FindList(wherestr, pars);
 
             DataTable dt = new DataTable();
             dt.Columns.Add("序号");

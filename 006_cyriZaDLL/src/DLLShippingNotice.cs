@@ -104,11 +104,11 @@ namespace cyriZa.DLL
         /// <param name="where"></param>
         /// <param name="lvdata"></param>
         /// <param name="djSum"></param>
-        public void GetInfo(string where, ref ListView lvdata, ref int djSum)
+        public void GetInfo(string where, ref ListView lvdata, ref int djSum, IDictionary<string, object> pars = null)
         {
             djSum = 0;
             string sqlWhere = string.Format(@"select * from V_ShippingNotice where 1=1 {0} ORDER BY LNewDate DESC", where);
-            DataTable dt = warehouseBase.GetDataTable(sqlWhere);
+            DataTable dt = warehouseBase.GetDataTable(sqlWhere, pars);
 
             string dno = "";
 

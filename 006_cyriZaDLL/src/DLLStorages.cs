@@ -202,10 +202,10 @@ namespace cyriZa.DLL
         /// </summary>
         /// <param name="where"></param>
         /// <param name="lvdata"></param>
-        public void GetInfo(string where, ref ListView lvdata)
+        public void GetInfo(string where, ref ListView lvdata, IDictionary<string, object> pars = null)
         {
             string strSql = string.Format("select * from V_WmsData where 1=1 {0} ORDER BY LRKDate DESC", where);
-            DataTable dataTable = warehouseBase.GetDataTable(strSql);
+            DataTable dataTable = warehouseBase.GetDataTable(strSql, pars);
             foreach (DataRow item in dataTable.Rows)
             {
                 ListViewItem listViewItem = new ListViewItem(item[1].ToString());
@@ -241,10 +241,10 @@ namespace cyriZa.DLL
         /// </summary>
         /// <param name="where"></param>
         /// <param name="lvdata"></param>
-        public void GetPrintInfo(string where, ref ListView lvdata)
+        public void GetPrintInfo(string where, ref ListView lvdata, IDictionary<string, object> pars = null)
         {
             string strSql = string.Format("select * from v_zw_wmsdata where 1=1 {0} ORDER BY LDateTime DESC", where);
-            DataTable dataTable = warehouseBase.GetDataTable(strSql);
+            DataTable dataTable = warehouseBase.GetDataTable(strSql, pars);
             foreach (DataRow item in dataTable.Rows)
             {
                 ListViewItem listViewItem = new ListViewItem(item[1].ToString());
@@ -468,14 +468,14 @@ namespace cyriZa.DLL
         /// 获取查询仓库的物资信息
         /// </summary>
         /// <returns></returns>
-        public ListviewitemPage GetStocks(string where, ref ListviewitemPage listviewitemPage, ref ListviewitemPageUpdate listviewitemPageUpdate)
+        public ListviewitemPage GetStocks(string where, ref ListviewitemPage listviewitemPage, ref ListviewitemPageUpdate listviewitemPageUpdate, IDictionary<string, object> pars = null)
         {
-            listviewitemPage.nMax = Convert.ToInt32(warehouseBase.GetScalar(string.Format(@"select count(LAuid) from v_Stock_view where 1=1 {0}", where)));
+            listviewitemPage.nMax = Convert.ToInt32(warehouseBase.GetScalar(string.Format(@"select count(LAuid) from v_Stock_view where 1=1 {0}", where), pars));
             string strSql = string.Format(@"select LAuid,Lno,Lname,Ltype,count(LAuid) AS KCqty,LGdate,Cname, Wname,Pname,LUse,SupName,LDateTime,LRType from v_Stock_view  where 1=1 ");
             if (where != "")
                 strSql += where;
             strSql += string.Format(@" GROUP BY LAuid,LRType order by LDateTime desc limit {0},{1}", listviewitemPage.nCurrent, listviewitemPage.pageSize);
-            DataTable dataTable = warehouseBase.GetDataTable(strSql);
+            DataTable dataTable = warehouseBase.GetDataTable(strSql, pars);
             List<string> titles = GetCxCloums();
             for (int i = 0; i < titles.Count; i++)
             {

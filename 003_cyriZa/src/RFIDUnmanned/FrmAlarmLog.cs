@@ -78,20 +78,24 @@ namespace cyriZa.RFIDUnmanned
 		private void Sel()
 		{
 			string text = "";
-			string name = this.txt_Name.Text.Trim().Replace("'", "''");
+			Dictionary<string, object> pars = new Dictionary<string, object>();
+			string name = this.txt_Name.Text.Trim();
 			if (name != "" && this.cbo_Cloum.SelectedIndex != -1)
 			{
-				text += string.Format(" and {0} like '%{1}%'", this.cloumNames[this.cbo_Cloum.SelectedIndex + 1], name);
+				text += string.Format(" and {0} like @name", this.cloumNames[this.cbo_Cloum.SelectedIndex + 1]);
+				pars["@name"] = "%" + name + "%";
 			}
 			if (this.txt_date1.Text.Trim() != "")
 			{
-				text += string.Format(" and LDateTime >= '{0}'", this.txt_date1.Text);
+				text += " and LDateTime >= @date1";
+				pars["@date1"] = this.txt_date1.Text;
 			}
 			if (this.txt_date2.Text.Trim() != "")
 			{
-				text += string.Format(" and LDateTime <= '{0} 23:59:59'", this.txt_date2.Text);
+				text += " and LDateTime <= @date2";
+				pars["@date2"] = this.txt_date2.Text + " 23:59:59";
 			}
-			this.listviewitemPage1 = this.dLLAlarmLog.GetInfo(text, this.listviewitemPage1, this.listviewitemPageUpdate);
+			this.listviewitemPage1 = this.dLLAlarmLog.GetInfo(text, this.listviewitemPage1, this.listviewitemPageUpdate, pars);
 		}
 
 		/// <summary>

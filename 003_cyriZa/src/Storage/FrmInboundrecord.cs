@@ -4,6 +4,7 @@ using cyriZa.Controls;
 using cyriZa.DLL;
 using cyriZa.PublicFrm;
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace cyriZa.Storage
@@ -65,20 +66,24 @@ namespace cyriZa.Storage
 		private void Sel()
 		{
 			string text = "";
-			string name = this.txt_Name.Text.Trim().Replace("'", "''");
+			Dictionary<string, object> pars = new Dictionary<string, object>();
+			string name = this.txt_Name.Text.Trim();
 			if (name != "")
 			{
-				text += string.Format(" and (Lno like '%{0}%' or Lname like '%{0}%' or Ltype like '%{0}%')", name);
+				text += " and (Lno like @name or Lname like @name or Ltype like @name)";
+				pars["@name"] = "%" + name + "%";
 			}
 			if (this.txt_date1.Text.Trim() != "")
 			{
-				text += string.Format(" and LDatetime >= '{0}'", this.txt_date1.Text);
+				text += " and LDatetime >= @date1";
+				pars["@date1"] = this.txt_date1.Text;
 			}
 			if (this.txt_date2.Text.Trim() != "")
 			{
-				text += string.Format(" and LDatetime <= '{0} 23:59:59'", this.txt_date2.Text);
+				text += " and LDatetime <= @date2";
+				pars["@date2"] = this.txt_date2.Text + " 23:59:59";
 			}
-			this.listviewitemPage1 = this.dLLInboundrecord.GetInfo(text, this.listviewitemPage1, this.listviewitemPageUpdate);
+			this.listviewitemPage1 = this.dLLInboundrecord.GetInfo(text, this.listviewitemPage1, this.listviewitemPageUpdate, pars);
 		}
 
 		/// <summary>

@@ -77,26 +77,30 @@ namespace cyriZa.Storage
 		private void Sel()
 		{
 			string text = "";
+			Dictionary<string, object> pars = new Dictionary<string, object>();
 			if (this.chk_Wait.Checked)
 			{
 				//未发卡：物资尚未记录标签
 				text += " and LAuid in (select Luid from lt_wmsdata where ifnull(Ltid,'') = '')";
 			}
-			string name = this.txt_Name.Text.Trim().Replace("'", "''");
+			string name = this.txt_Name.Text.Trim();
 			if (name != "")
 			{
-				text += string.Format(" and (Lno like '%{0}%' or Lname like '%{0}%' or Ltype like '%{0}%')", name);
+				text += " and (Lno like @name or Lname like @name or Ltype like @name)";
+				pars["@name"] = "%" + name + "%";
 			}
 			if (this.txt_date1.Text.Trim() != "")
 			{
-				text += string.Format(" and LDateTime >= '{0}'", this.txt_date1.Text);
+				text += " and LDateTime >= @date1";
+				pars["@date1"] = this.txt_date1.Text;
 			}
 			if (this.txt_date2.Text.Trim() != "")
 			{
-				text += string.Format(" and LDateTime <= '{0} 23:59:59'", this.txt_date2.Text);
+				text += " and LDateTime <= @date2";
+				pars["@date2"] = this.txt_date2.Text + " 23:59:59";
 			}
 			this.lvdata.Items.Clear();
-			this.dLLStorages.GetPrintInfo(text, ref this.lvdata);
+			this.dLLStorages.GetPrintInfo(text, ref this.lvdata, pars);
 		}
 
 		/// <summary>

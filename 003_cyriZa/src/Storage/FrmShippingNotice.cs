@@ -2,6 +2,7 @@ using DevComponents.DotNetBar;
 using cyriZa.Common;
 using cyriZa.DLL;
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace cyriZa.Storage
@@ -87,21 +88,25 @@ namespace cyriZa.Storage
 		private void Sel()
 		{
 			string text = "";
+			Dictionary<string, object> pars = new Dictionary<string, object>();
 			if (this.txt_Name.Text.Trim() != "")
 			{
-				text += " and Lno like '%" + this.txt_Name.Text.Trim().Replace("'", "''") + "%'";
+				text += " and Lno like @name";
+				pars["@name"] = "%" + this.txt_Name.Text.Trim() + "%";
 			}
 			if (this.txt_date1.Text.Trim() != "")
 			{
-				text += string.Format(" and LNewDate >= '{0}'", this.txt_date1.Text);
+				text += " and LNewDate >= @date1";
+				pars["@date1"] = this.txt_date1.Text;
 			}
 			if (this.txt_date2.Text.Trim() != "")
 			{
-				text += string.Format(" and LNewDate <= '{0} 23:59:59'", this.txt_date2.Text);
+				text += " and LNewDate <= @date2";
+				pars["@date2"] = this.txt_date2.Text + " 23:59:59";
 			}
 			int djSum = 0;
 			this.lvdata.Items.Clear();
-			this.dLLShippingNotice.GetInfo(text, ref this.lvdata, ref djSum);
+			this.dLLShippingNotice.GetInfo(text, ref this.lvdata, ref djSum, pars);
 			this.lbl_Sum.Text = "单据数：" + djSum;
 		}
 

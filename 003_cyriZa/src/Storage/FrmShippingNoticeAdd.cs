@@ -204,6 +204,14 @@ namespace cyriZa.Storage
 			MessageBox.Show(msg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 
+		/// <summary>
+		/// 通知数量解析不成（如被清空）时不留原值：保存时按未填正整数拒绝（Mono 清空单元格后保留原值）
+		/// </summary>
+		private void dgv_Lines_DataError(object sender, DataGridViewDataErrorEventArgs e)
+		{
+			this.dgv_Lines[e.ColumnIndex, e.RowIndex].Value = null;
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
@@ -302,6 +310,7 @@ namespace cyriZa.Storage
 			this.dgv_Lines.Name = "dgv_Lines";
 			this.dgv_Lines.RowHeadersWidth = 24;
 			this.dgv_Lines.TabIndex = 0;
+			this.dgv_Lines.DataError += new DataGridViewDataErrorEventHandler(this.dgv_Lines_DataError);
 			this.groupBox3.Controls.Add(this.lv_Wms);
 			this.groupBox3.Controls.Add(this.btn_Search);
 			this.groupBox3.Controls.Add(this.txt_Search);

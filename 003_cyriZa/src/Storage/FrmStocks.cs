@@ -86,20 +86,24 @@ namespace cyriZa.Storage
 		private void Sel()
 		{
 			string text = "";
-			string name = this.txt_Name.Text.Trim().Replace("'", "''");
+			Dictionary<string, object> pars = new Dictionary<string, object>();
+			string name = this.txt_Name.Text.Trim();
 			if (name != "")
 			{
-				text += string.Format(" and (Lno like '%{0}%' or Lname like '%{0}%' or Ltype like '%{0}%')", name);
+				text += " and (Lno like @name or Lname like @name or Ltype like @name)";
+				pars["@name"] = "%" + name + "%";
 			}
 			if (this.txt_date1.Text.Trim() != "")
 			{
-				text += string.Format(" and LDateTime >= '{0}'", this.txt_date1.Text);
+				text += " and LDateTime >= @date1";
+				pars["@date1"] = this.txt_date1.Text;
 			}
 			if (this.txt_date2.Text.Trim() != "")
 			{
-				text += string.Format(" and LDateTime <= '{0} 23:59:59'", this.txt_date2.Text);
+				text += " and LDateTime <= @date2";
+				pars["@date2"] = this.txt_date2.Text + " 23:59:59";
 			}
-			this.listviewitemPage1 = this.dLLStorages.GetStocks(text, ref this.listviewitemPage1, ref this.listviewitemPageUpdate);
+			this.listviewitemPage1 = this.dLLStorages.GetStocks(text, ref this.listviewitemPage1, ref this.listviewitemPageUpdate, pars);
 		}
 
 		/// <summary>

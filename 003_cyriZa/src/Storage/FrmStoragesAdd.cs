@@ -479,12 +479,12 @@ namespace cyriZa.Storage
 			this.cbo_Warehouse.SelectedIndexChanged += new EventHandler(this.cbo_Warehouse_SelectedIndexChanged);
 			this.groupBox1.Location = new Point(6, 28);
 			this.groupBox1.Name = "groupBox1";
-			this.groupBox1.Size = new Size(988, 200);
+			this.groupBox1.Size = new Size(988, 236);
 			this.groupBox1.TabIndex = 1;
 			this.groupBox1.TabStop = false;
 			this.groupBox1.Text = "物资信息";
 			this.groupBox2.Controls.Add(this.dgv_Sub);
-			this.groupBox2.Location = new Point(6, 232);
+			this.groupBox2.Location = new Point(6, 268);
 			this.groupBox2.Name = "groupBox2";
 			this.groupBox2.Size = new Size(640, 330);
 			this.groupBox2.TabIndex = 2;
@@ -501,7 +501,7 @@ namespace cyriZa.Storage
 			this.dgv_Sub.TabIndex = 0;
 			this.groupBox3.Controls.Add(this.pictureBox1);
 			this.groupBox3.Controls.Add(this.lst_Image);
-			this.groupBox3.Location = new Point(652, 232);
+			this.groupBox3.Location = new Point(652, 268);
 			this.groupBox3.Name = "groupBox3";
 			this.groupBox3.Size = new Size(342, 330);
 			this.groupBox3.TabIndex = 3;
@@ -520,7 +520,7 @@ namespace cyriZa.Storage
 			this.pictureBox1.TabStop = false;
 			this.AutoScaleDimensions = new SizeF(6f, 12f);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			this.ClientSize = new Size(1000, 570);
+			this.ClientSize = new Size(1000, 606);
 			this.Controls.Add(this.groupBox3);
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.groupBox1);

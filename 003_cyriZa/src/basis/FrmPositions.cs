@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
@@ -56,10 +57,11 @@ namespace cyriZa.basis
         private void Sel()
         {
             String WhereStr = "";
+            Dictionary<string, object> pars = new Dictionary<string, object>();
             // 货位表与仓库表连接查询，条件列带表别名 u1
-            if (txt_Lno.Text.Trim() != "") WhereStr = WhereStr + " and u1.Lno='" + txt_Lno.Text.Trim().Replace("'", "''") + "'";
-            if (txt_Lname.Text.Trim() != "") WhereStr = WhereStr + " and u1.Lname='" + txt_Lname.Text.Trim().Replace("'", "''") + "'";
-            listviewitemPage1 = dLLPositions.GetInfo(WhereStr, listviewitemPage1, listviewitemPageUpdate);
+            if (txt_Lno.Text.Trim() != "") { WhereStr = WhereStr + " and u1.Lno=@lno"; pars["@lno"] = txt_Lno.Text.Trim(); }
+            if (txt_Lname.Text.Trim() != "") { WhereStr = WhereStr + " and u1.Lname=@lname"; pars["@lname"] = txt_Lname.Text.Trim(); }
+            listviewitemPage1 = dLLPositions.GetInfo(WhereStr, listviewitemPage1, listviewitemPageUpdate, pars);
         }
 
         private void QXIN_Click(object sender, EventArgs e)

@@ -127,7 +127,7 @@ namespace cyriZa.basis
                 // If this fails, the buttons stay disabled as designed and IsSave stays false.
                 AppCommon.GetQXKZ(toolStrip1, 3);
                 IsSave = QXIN.Enabled;
-                IsSave = QXUP.Enabled;
+                IsSave = IsSave || QXUP.Enabled;
             }
             catch
             { }
