@@ -147,9 +147,30 @@ namespace cyriZa.Tests
         }
 
         [Fact]
+        public void Role_with_the_add_right_but_not_the_edit_right_adds_a_supplier()
+        {
+            string role = NewName("ROLE-"), user = NewName("u"), name = NewName("供应商"), msg;
+            Assert.Equal(1, new DLLCharacter().GetSave(role, "", true, 0, new List<MRoses> { new MRoses { LnameUid = 3, Lqx_in = true, Lqx_cx = true } }));
+            int roleId = Convert.ToInt32(db.GetScalar($"select Luid from lt_User_Character where Lname = '{role}'"));
+            new UsersComm().SaveUser(new MUsers { Lname = user, Lpwd = AppEncryption.GetMD5Hash("pw"), Lrose = roleId, LStatus = true }, out msg);
+            Assert.True(new UsersComm().GetLogoResult(user, "pw", out msg), msg);
+            using (FrmSuppliers list = new FrmSuppliers())
+            {
+                list.Show();
+                Assert.False(WmsFormsUi.Get<ToolStripButton>(list, "QXUP").Enabled);
+                WmsFormsUi.Click(list, "QXIN_Click");
+                FrmSuppliersAdd add = WmsFormsUi.Get<FrmSuppliersAdd>(list, "frmSuppliersAdd");
+                Assert.True(WmsFormsUi.Get<ToolStripButton>(add, "QXSave").Enabled);
+                Save(add, "Lname", name);
+                Assert.Equal("新增成功！", ui.LastMessage);
+            }
+            Assert.Equal(1L, Convert.ToInt64(db.GetScalar($"select count(*) from lt_Suppliers where Lname = '{name}'")));
+        }
+
+        [Fact]
         public void Position_is_added_in_a_warehouse_queried_edited_and_deleted()
         {
-            string house = NewName("仓库"), name = NewName("货位");
+            string house = NewName("仓库"), name = NewName("货'位");
             Assert.True(new DLLWarehouse().GetSave(new MWarehouse { Lname = house, LEnabled = true }));
             int wuid = new DLLWarehouse().GetInfos().Single(x => x.Lname == house).Luid;
             using (FrmPositions list = new FrmPositions())
@@ -162,7 +183,7 @@ namespace cyriZa.Tests
                 Assert.Equal("新增成功！", ui.LastMessage);
 
                 WmsFormsUi.Get<TextBox>(list, "txt_Lname").Text = name;
-                WmsFormsUi.Click(list, "QXCX_Click");
+                WmsStockTests.Search(list);
                 ListView rows = WmsFormsUi.Get<ListviewitemPage>(list, "listviewitemPage1").GetListView();
                 ListViewItem row = Assert.Single(rows.Items.Cast<ListViewItem>());
                 Assert.Equal(new[] { name, "HW-01", "", "50", house, "", "是" }, row.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text));

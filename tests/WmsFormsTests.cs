@@ -126,6 +126,34 @@ namespace cyriZa.Tests
             {
                 login.Show();
                 Assert.Equal("admin", WmsFormsUi.Get<TextBox>(login, "txt_Uname").Text);
+
+                // 服务器设置 opens the server panel with its 保存 button whole, however the form scaled
+                login.GetType().GetMethod("lnk_Server_LinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(login, new object[] { null, new LinkLabelLinkClickedEventArgs(null) });
+                GroupBox server = WmsFormsUi.Get<GroupBox>(login, "grp_Server");
+                Assert.True(server.Bottom <= login.ClientSize.Height && WmsFormsUi.Get<ButtonX>(login, "btn_SaveSer").Bottom <= server.Height);
+            }
+        }
+
+        [Fact]
+        public void Help_opens_the_help_file_in_the_chm_viewer()
+        {
+            SignIn();
+            int[] before = System.Diagnostics.Process.GetProcessesByName("xchm").Select(p => p.Id).ToArray();
+            FrmMain main = new FrmMain();
+            try
+            {
+                main.Show();
+                WmsFormsUi.Click(main, "ButtonItem11_Click_1");
+                System.Diagnostics.Process viewer = null;
+                WmsFormsUi.PumpUntil(() => (viewer = System.Diagnostics.Process.GetProcessesByName("xchm").FirstOrDefault(p => !before.Contains(p.Id))) != null);
+                Assert.EndsWith("help.chm", File.ReadAllText("/proc/" + viewer.Id + "/cmdline").TrimEnd('\0'));
+                viewer.Kill();
+            }
+            finally
+            {
+                WmsFormsUi.Set(main, "blg", false);
+                main.Dispose();
             }
         }
 

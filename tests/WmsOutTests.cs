@@ -115,6 +115,28 @@ namespace cyriZa.Tests
         }
 
         [Fact]
+        public void Goods_out_screens_find_a_name_with_a_quote_in_a_date_range_through_parameters()
+        {
+            string name = NewName("Q'");
+            int id = StockIn(name, 1);
+            db.UpdateSql($"insert into lt_outboundrecord (LAuid, LUsers, LDatetime) values ({id}, 'O''Brien', '2024-06-03 10:00:00')");
+            db.UpdateSql($"insert into lt_ShippingNotice (Lno, LNewDate) values ('{name.Replace("'", "''")}', '2024-06-03 10:00:00')");
+            new DLLAlarmLog().SetAlarmLog(new MBJ { LDate = "2024-06-03 10:00:00", LBJStr = name });
+            foreach (Form form in new Form[] { new FrmOutboundrecord(), new FrmShippingNotice(), new FrmAlarmLog() })
+            {
+                using (form)
+                {
+                    form.Show();
+                    if (form is FrmOutboundrecord)
+                        WmsFormsUi.Get<TextBox>(form, "txt_Lname").Text = "O'Brien";
+                    Assert.Equal(1, WmsStockTests.Found(form, name, "2024-06-03", "2024-06-03"));
+                    Assert.Equal(0, WmsStockTests.Found(form, name, "2024-06-04", ""));
+                    Assert.Equal(0, WmsStockTests.Found(form, name, "", "2024-06-02"));
+                }
+            }
+        }
+
+        [Fact]
         public void Notice_line_whose_quantity_is_emptied_is_refused_like_zero()
         {
             string lno = NewName("KS-");

@@ -69,6 +69,46 @@ namespace cyriZa.Tests
             return row;
         }
 
+        /// <summary>Clicks 查询: the search must reach MariaDB as prepared statements (the values as parameters).</summary>
+        internal static void Search(Form form)
+        {
+            Func<long> executed = () => Convert.ToInt64(new WarehouseBase<MSuppliers>("lt_Suppliers").GetDataTable("show global status like 'Com_stmt_execute'").Rows[0][1]);
+            long before = executed();
+            WmsFormsUi.Click(form, "QXCX_Click");
+            Assert.True(executed() > before, form.Name + ": no prepared statement");
+        }
+
+        /// <summary>Searches a list screen by name and dates; returns the rows listed.</summary>
+        internal static int Found(Form form, string name, string from, string to)
+        {
+            WmsFormsUi.Get<TextBox>(form, "txt_Name").Text = name;
+            WmsFormsUi.Get<DevComponents.Editors.DateTimeAdv.DateTimeInput>(form, "txt_date1").Text = from;
+            WmsFormsUi.Get<DevComponents.Editors.DateTimeAdv.DateTimeInput>(form, "txt_date2").Text = to;
+            Search(form);
+            FieldInfo page = form.GetType().GetField("listviewitemPage1", BindingFlags.NonPublic | BindingFlags.Instance);
+            return (page == null ? WmsFormsUi.Get<ListView>(form, "lvdata") : ((ListviewitemPage)page.GetValue(form)).GetListView()).Items.Count;
+        }
+
+        [Fact]
+        public void Goods_screens_find_a_name_with_a_quote_in_a_date_range_through_parameters()
+        {
+            string lno = NewName("Q'");
+            int id = StockIn(lno, 1);
+            db.UpdateSql($"update lt_wmsdata set LRKDate = '2024-06-03 10:00:00' where Luid = {id}");
+            db.UpdateSql($"update lt_Stock set LDateTime = '2024-06-03 10:00:00' where LAuid = {id}");
+            db.UpdateSql($"insert into lt_inboundrecord (LAuid, LDatetime) values ({id}, '2024-06-03 16:30:00')");
+            foreach (Form form in new Form[] { new FrmStorages(), new FrmPrint(), new FrmStocks(), new FrmInboundrecord() })
+            {
+                using (form)
+                {
+                    form.Show();
+                    Assert.Equal(1, Found(form, lno, "2024-06-03", "2024-06-03"));
+                    Assert.Equal(0, Found(form, lno, "2024-06-04", ""));
+                    Assert.Equal(0, Found(form, lno, "", "2024-06-02"));
+                }
+            }
+        }
+
         [Fact]
         public void Purchase_document_of_two_goods_is_saved_approved_and_shows_in_current_stock()
         {
@@ -97,10 +137,14 @@ namespace cyriZa.Tests
                 WmsFormsUi.Get<ComboBox>(add, "cbo_Cargoarea").SelectedValue = cuid;
                 WmsFormsUi.Get<ComboBox>(add, "cbo_Warehouse").SelectedValue = wuid;
                 WmsFormsUi.Get<ComboBox>(add, "cbo_Positions").SelectedValue = puid;
+                TextBox remark = WmsFormsUi.Get<TextBox>(add, "txt_LRemark");
+                Assert.True(WmsFormsUi.Get<GroupBox>(add, "groupBox1").DisplayRectangle.Contains(remark.Bounds));
+                remark.Text = "二楼东侧";
                 WmsFormsUi.Get<DataGridView>(add, "dgv_Sub").Rows.Add("配件", "电源适配器", "65W", "1", "199", "个", "", "", "");
                 Call(add, "AddImage", image);
                 WmsFormsUi.Click(add, "QXSave_Click");
                 Assert.Equal("新增成功！", ui.LastMessage);
+                Assert.Equal("二楼东侧", db.GetScalar($"select LRemark from lt_wmsdata where Lno = '{lno}'"));
                 add.Close();
 
                 // the list shows the document where it is stored; 审核 approves it
@@ -284,7 +328,8 @@ namespace cyriZa.Tests
                 WmsFormsUi.Click(records, "QXCX_Click");
                 ListView rows = WmsFormsUi.Get<ListviewitemPage>(records, "listviewitemPage1").GetListView();
                 ListViewItem row = Assert.Single(rows.Items.Cast<ListViewItem>());
-                Assert.Equal(new[] { epc, lno, "手持机", "用完归还", "2024-06-03 16:30:00" }, new[] { 1, 2, 9, 10, 11 }.Select(i => row.SubItems[i].Text));
+                Assert.Equal(new[] { epc, lno, "手持机", "用完归还", "2024-06-03 16:30:00", "王五" }, new[] { 1, 2, 9, 10, 11, 12 }.Select(i => row.SubItems[i].Text));
+                Assert.Equal("归还人", rows.Columns[12].Text);
                 string file = Path.Combine(Path.GetTempPath(), NewName("gh") + ".xls");
                 ui.OnDialog<FrmExportcs>(d =>
                 {

@@ -347,11 +347,13 @@ namespace cyriZa.DAL
 
         }
         /// <summary>
-        /// 带参数的查询：条件中的值以参数（@名称）交给数据库，作为预处理语句执行
+        /// 带参数的查询：条件中的值以参数（@名称）交给数据库，作为预处理语句执行；pars 为 null 时同不带参数的查询
         /// </summary>
         /// <param name="pars">参数名（含@）与值</param>
         public object GetScalar(string sql, IDictionary<string, object> pars)
         {
+            if (pars == null)
+                return GetScalar(sql);
             using (MySqlConnection conn = new MySqlConnection(SqllikeDBHelper.GetConnStr))
             using (MySqlCommand cmd = PrepareCommand(sql, conn, pars))
             {
@@ -360,6 +362,8 @@ namespace cyriZa.DAL
         }
         public DataTable GetDataTable(string strSql, IDictionary<string, object> pars)
         {
+            if (pars == null)
+                return GetDataTable(strSql);
             using (MySqlConnection conn = new MySqlConnection(SqllikeDBHelper.GetConnStr))
             using (MySqlCommand cmd = PrepareCommand(strSql, conn, pars))
             {
@@ -387,11 +391,8 @@ namespace cyriZa.DAL
         private static MySqlCommand PrepareCommand(string sql, MySqlConnection conn, IDictionary<string, object> pars)
         {
             MySqlCommand cmd = new MySqlCommand(sql, conn);
-            if (pars != null)
-            {
-                foreach (KeyValuePair<string, object> par in pars)
-                    cmd.Parameters.AddWithValue(par.Key, par.Value);
-            }
+            foreach (KeyValuePair<string, object> par in pars)
+                cmd.Parameters.AddWithValue(par.Key, par.Value);
             conn.Open();
             cmd.Prepare();
             return cmd;
