@@ -115,6 +115,50 @@ namespace cyriZa.Tests
         }
 
         [Fact]
+        public void Goods_out_screens_find_a_name_with_a_quote_in_a_date_range_through_parameters()
+        {
+            string name = NewName("Q'");
+            int id = StockIn(name, 1);
+            db.UpdateSql($"insert into lt_outboundrecord (LAuid, LUsers, LDatetime) values ({id}, 'O''Brien', '2024-06-03 10:00:00')");
+            db.UpdateSql($"insert into lt_ShippingNotice (Lno, LNewDate) values ('{name.Replace("'", "''")}', '2024-06-03 10:00:00')");
+            new DLLAlarmLog().SetAlarmLog(new MBJ { LDate = "2024-06-03 10:00:00", LBJStr = name });
+            foreach (Form form in new Form[] { new FrmOutboundrecord(), new FrmShippingNotice(), new FrmAlarmLog() })
+            {
+                using (form)
+                {
+                    form.Show();
+                    if (form is FrmOutboundrecord)
+                        WmsFormsUi.Get<TextBox>(form, "txt_Lname").Text = "O'Brien";
+                    Assert.Equal(1, WmsStockTests.Found(form, name, "2024-06-03", "2024-06-03"));
+                    Assert.Equal(0, WmsStockTests.Found(form, name, "2024-06-04", ""));
+                    Assert.Equal(0, WmsStockTests.Found(form, name, "", "2024-06-02"));
+                }
+            }
+        }
+
+        [Fact]
+        public void Notice_line_whose_quantity_is_emptied_is_refused_like_zero()
+        {
+            string lno = NewName("KS-");
+            StockIn(lno, 1);
+            using (FrmShippingNoticeAdd add = new FrmShippingNoticeAdd { Val_IsSave = true })
+            {
+                add.Show();
+                WmsFormsUi.Get<TextBox>(add, "txt_Search").Text = lno;
+                WmsFormsUi.Click(add, "btn_Search_Click");
+                ListView goods = WmsFormsUi.Get<ListView>(add, "lv_Wms");
+                goods.Items[0].Selected = true;
+                add.GetType().GetMethod("lv_Wms_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(add, new object[] { goods, null });
+                DataGridView lines = WmsFormsUi.Get<DataGridView>(add, "dgv_Lines");
+                lines.CurrentCell = lines.Rows[0].Cells[6];
+                lines.BeginEdit(true);
+                lines.EditingControl.Text = "";
+                WmsFormsUi.Click(add, "QXSave_Click");
+                Assert.Equal(new[] { "通知数量请输入正整数！" }, ui.Messages);
+            }
+        }
+
+        [Fact]
         public void Outbound_record_of_the_unattended_exit_is_listed_and_given_its_taker()
         {
             string lno = NewName("LY-");
