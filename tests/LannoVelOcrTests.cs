@@ -73,7 +73,7 @@ namespace cyriZa.Tests
             public bool Hung;
             public bool CaptureOpened;
             readonly Timer timer = new Timer { Interval = 50 };
-            DateTime? waitingSince, fileSeen;
+            DateTime? waitingSince;
 
             public Answers(LabelForm label, bool fromFile, string file, Rectangle region)
             {
@@ -114,10 +114,7 @@ namespace cyriZa.Tests
                         }
                     }
                     Form fileForm = (Form)typeof(CommonDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-                    // Open waits a second: Mono's dialog deadlocks when closed while it still makes
-                    // the folder's image thumbnails.
-                    fileSeen = fileForm != null && fileForm.Visible ? fileSeen ?? DateTime.Now : null;
-                    if (fileSeen.HasValue && DateTime.Now - fileSeen.Value > TimeSpan.FromSeconds(1))
+                    if (fileForm != null && fileForm.Visible)
                     {
                         ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
                         ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
