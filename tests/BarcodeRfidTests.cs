@@ -331,7 +331,7 @@ namespace cyriZa.Tests
             form.RFIDObject = tag;
             form.LabelDatabase = null;
             form.CurrentDatabaseRecordIndex = 1;
-            form.PrinterName = "USB Label Printer";
+            form.PrinterName = "USB_Label_Printer";
             form.RFIDEncodertype = -1;
             form.ReadIDOnly_type = 0;
             form.RFIDerrortimes = 2;

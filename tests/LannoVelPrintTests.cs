@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
@@ -17,8 +18,9 @@ namespace cyriZa.Tests
     /// <summary>
     /// The label designer's preview, printing and printer setup (LabelForm.PreviewLabel,
     /// PrintLabel, InitializePrinter) run against the printer stand-in, whose jobs land in
-    /// PRINTER_STANDIN_DIR. Modal dialogs get the actions queued for their type; message boxes
-    /// are recorded and answered by LabelFormUi / LannoVelMainUi.
+    /// PRINTER_STANDIN_DIR, and its CUPS queue (stubs/printer/cups.sh, started by tests/run.sh),
+    /// whose device writes job-cups.prn there. Modal dialogs get the actions queued for their
+    /// type; message boxes are recorded and answered by LabelFormUi / LannoVelMainUi.
     /// </summary>
     public class LannoVelPrintTests
     {
@@ -30,11 +32,24 @@ namespace cyriZa.Tests
             string dir = Path.Combine(Path.GetTempPath(), "lannovel-print-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             Environment.SetEnvironmentVariable("PRINTER_STANDIN_DIR", dir);
+            Run("lpadmin", "-p USB_Label_Printer -v file://" + dir + "/job-cups.prn");
             return dir;
         }
 
+        static string Run(string program, string arguments)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return output;
+            }
+        }
+
+        /// <summary>The jobs in the folder, once the CUPS queue has none left to do.</summary>
         static string[] Jobs(string dir)
         {
+            for (int i = 0; i < 100 && Run("lpstat", "-o USB_Label_Printer") != ""; i++) System.Threading.Thread.Sleep(100);
             return Directory.GetFiles(dir, "job-*.prn").OrderBy(f => f).Select(f => Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(f))).ToArray();
         }
 
@@ -105,14 +120,14 @@ namespace cyriZa.Tests
             return ui;
         }
 
-        /// <summary>The print document's page as a 300-dpi printer page of the label's sheet size (as PreviewLabel sizes it).</summary>
+        /// <summary>The print document's page as a printer page at the label's printer dpi, of the label's sheet size (as PreviewLabel sizes it).</summary>
         static Bitmap Page(LabelFormUi ui, out bool more)
         {
             LabelForm f = ui.Form;
             float w = f.LabelWidth * f.LabelColumnNum + f.LabelColumnGap * (f.LabelColumnNum - 1);
             float h = f.LabelHeight * f.LabelRowNum + f.LabelRowGap * (f.LabelRowNum - 1);
-            Bitmap page = new Bitmap((int)(w * 300 / 25.4f + 0.5f), (int)(h * 300 / 25.4f + 0.5f));
-            page.SetResolution(300, 300);
+            Bitmap page = new Bitmap((int)(w * f.PrinterDpi / 25.4f + 0.5f), (int)(h * f.PrinterDpi / 25.4f + 0.5f));
+            page.SetResolution(f.PrinterDpi, f.PrinterDpi);
             using (Graphics g = Graphics.FromImage(page))
             {
                 g.Clear(Color.White);
@@ -126,8 +141,8 @@ namespace cyriZa.Tests
         /// <summary>The barcode read in label cell column of the page, null if none.</summary>
         static string Barcode(Bitmap page, LabelForm f, int column)
         {
-            int left = (int)((f.LabelWidth + f.LabelColumnGap) * column * 300 / 25.4f);
-            int width = (int)(f.LabelWidth * 300 / 25.4f);
+            int left = (int)((f.LabelWidth + f.LabelColumnGap) * column * f.PrinterDpi / 25.4f);
+            int width = (int)(f.LabelWidth * f.PrinterDpi / 25.4f);
             using (Bitmap cell = page.Clone(new Rectangle(left, 0, Math.Min(width, page.Width - left), page.Height), page.PixelFormat))
             {
                 BarcodeReader reader = new BarcodeReader();
@@ -142,7 +157,7 @@ namespace cyriZa.Tests
         static CommonClass.PrinterDriverINFO UsbPrinter()
         {
             CommonClass.PrinterDriverINFO printer = new CommonClass.PrinterDriverINFO();
-            printer.printername = "USB Label Printer";
+            printer.printername = "USB_Label_Printer";
             printer.printerport = "USB001";
             printer.printerstatus = "";
             printer.printerdpi = 203;
@@ -154,31 +169,37 @@ namespace cyriZa.Tests
             return printer;
         }
 
-        [Fact]
-        public void Preview_page_of_a_two_column_label_shows_both_labels_with_their_text_and_barcode()
+        /// <summary>The bounds of a page's dark pixels.</summary>
+        static Rectangle Ink(Bitmap page)
         {
-            using (LabelFormUi ui = TwoAcross())
+            int left = page.Width, top = page.Height, right = 0, bottom = 0;
+            for (int y = 0; y < page.Height; y++)
             {
-                // One record in two copies fills the two labels across.
-                Set(ui.Form, "fXf4C8ly91", 1);
-                Set(ui.Form, "Tij4HaBhoZ", 2);
-                bool more;
-                Bitmap page = Page(ui, out more);
-
-                Assert.False(more);
-                LabelObject text = ui.Objects[0];
-                for (int column = 0; column < 2; column++)
+                for (int x = 0; x < page.Width; x++)
                 {
-                    Assert.Equal("LV-0042", Barcode(page, ui.Form, column));
-                    int x = (int)((text.Xposition + 62 * column) * 300 / 25.4f);
-                    Assert.True(LabelFormUi.DarkPixels(page, new Rectangle(x, (int)(text.Yposition * 300 / 25.4f), 150, 60)) > 30);
+                    if (LabelFormUi.Dark(page.GetPixel(x, y)))
+                    {
+                        left = Math.Min(left, x); top = Math.Min(top, y); right = Math.Max(right, x + 1); bottom = Math.Max(bottom, y + 1);
+                    }
                 }
             }
+            return Rectangle.FromLTRB(left, top, right, bottom);
+        }
+
+        /// <summary>The page the preview window shows (its control keeps the pages it has drawn); the window is closed.</summary>
+        static Bitmap Shown(Form preview)
+        {
+            PrintPreviewControl control = ((PrintPreviewDialog)preview).PrintPreviewControl;
+            FieldInfo pages = typeof(PrintPreviewControl).GetField("page_infos", Private);
+            for (int i = 0; i < 300 && pages.GetValue(control) == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            preview.Close();
+            return new Bitmap(Assert.Single((PreviewPageInfo[])pages.GetValue(control)).Image);
         }
 
         [Fact]
-        public void Print_dialog_preview_takes_start_record_count_and_copies_but_mono_has_no_printer_to_preview_on()
+        public void Print_dialog_preview_shows_both_labels_of_the_start_record_count_and_copies_at_their_size()
         {
+            string dir = StandinFolder();
             using (LabelFormUi ui = TwoAcross())
             using (Dialogs dialogs = new Dialogs())
             {
@@ -195,6 +216,8 @@ namespace cyriZa.Tests
                 // As SetDataBase links it with every record chosen.
                 Set(ui.Form, "_dataTable", table);
                 Set(ui.Form, "_printDataTable", table);
+                ui.Form.PrinterName = "USB_Label_Printer";
+                Bitmap shown = null;
                 dialogs.Then(f =>
                 {
                     LannoVelUi.Get<NumericUpDown>(f, "numPrintNum").Value = 2;
@@ -202,21 +225,26 @@ namespace cyriZa.Tests
                     LannoVelUi.Get<NumericUpDown>(f, "numRecordIndex").Value = 2;
                     LabelFormUi.Click(f, "btnPreview_Click");
                 });
+                dialogs.Then(f => shown = Shown(f));
 
-                // The preview takes the dialog's printer (the spooler's), which Mono's printing (CUPS)
-                // does not have: setting it on the print document throws before the preview shows.
-                Exception ex = Assert.ThrowsAny<Exception>(() => ui.Form.PrintLabel(true, true));
+                ui.Form.PrintLabel(true, true);
                 LabelFormUi.Pump();
 
-                Assert.Contains("PrinterSettings.set_PrinterName", ex.StackTrace);
-                Assert.Equal(new[] { "PrintPropertyForm" }, dialogs.Seen);
-                Assert.Equal("USB Label Printer", ui.Form.PrinterName);
-                // The preview's page, as the print document draws it: records 2 and 3, one copy each.
+                Assert.Equal(new[] { "PrintPropertyForm", "PrintPreviewDialog" }, dialogs.Seen);
+                // The page as the print document draws it for the dialog's printer (203 dpi): records
+                // 2 and 3, one copy each; the preview's page (hundredths of an inch) holds the same at its size.
                 bool more;
                 Bitmap page = Page(ui, out more);
                 Assert.Equal("R-002", Barcode(page, ui.Form, 0));
                 Assert.Equal("R-003", Barcode(page, ui.Form, 1));
                 Assert.False(more);
+                Rectangle printed = Ink(page), previewed = Ink(shown);
+                Assert.Equal(new Size(480, 157), shown.Size);
+                Assert.InRange(previewed.Left - printed.Left * 100 / 203, -2, 2);
+                Assert.InRange(previewed.Top - printed.Top * 100 / 203, -2, 2);
+                Assert.InRange(previewed.Right - printed.Right * 100 / 203, -2, 2);
+                Assert.InRange(previewed.Bottom - printed.Bottom * 100 / 203, -2, 2);
+                Assert.Empty(Jobs(dir));
             }
         }
 
@@ -233,9 +261,9 @@ namespace cyriZa.Tests
                     CommonClass.printerdriverlist.Clear();
                     CommonClass.printerdriverlist.Add(UsbPrinter());
                     CommonClass.printerdriverlistindex = 0;
-                    ui.Form.PrinterName = "USB Label Printer";
+                    ui.Form.PrinterName = "USB_Label_Printer";
                     ui.Form.PrinterPort = "USB001";
-                    // One record, 3 copies, printed as the command-line print does (no dialog, so no trial gate).
+                    // One record, 3 copies, printed as the command-line print does once the trial gate lets it pass.
                     Set(ui.Form, "fXf4C8ly91", 1);
                     Set(ui.Form, "Tij4HaBhoZ", 3);
                     ui.Form.PrintLabel(true, false);
@@ -314,20 +342,32 @@ namespace cyriZa.Tests
         }
 
         [Fact]
-        public void Driver_printing_through_mono_reports_the_printer_mono_does_not_know()
+        public void A_label_previewed_then_printed_through_the_driver_lands_in_the_printers_queue()
         {
             string dir = StandinFolder();
             using (LabelFormUi ui = TwoAcross())
+            using (Dialogs dialogs = new Dialogs())
             {
-                ui.Form.PrinterName = "USB Label Printer";
+                ui.Form.PrinterName = "USB_Label_Printer";
                 ui.Form.PrinterPort = "USB001";
-                // The print document path: Mono's PrinterSettings has no such printer (message), and
-                // ending the print controller's job after it fails again.
-                Assert.ThrowsAny<NullReferenceException>(() => ui.Form.PrintLabel(true, false));
+                ui.Form.PrinterDpi = 203;
+                ui.Form.LabelColumnNum = 1;
+                dialogs.Then(f => Shown(f));
+                ui.Form.PreviewLabel();
+                // One record, printed as the command-line print does once the trial gate lets it pass.
+                Set(ui.Form, "fXf4C8ly91", 1);
+                Set(ui.Form, "Tij4HaBhoZ", 1);
+                ui.Form.PrintLabel(true, false);
                 LabelFormUi.Pump();
 
-                Assert.Equal("Object reference not set to an instance of an object", Assert.Single(ui.Messages));
-                Assert.Empty(Jobs(dir));
+                // The queue's device got Mono's PostScript: one page, the label drawn on it as its
+                // 60 x 40 mm bitmap at the printer's 203 dpi.
+                string job = Assert.Single(Jobs(dir));
+                Assert.StartsWith("%!PS-Adobe-3.0", job);
+                Assert.Contains("%%Pages: 1\n", job);
+                Assert.Equal(1, Count(job, "/Width 480\n  /Height 320\n"));
+                Assert.Equal(new[] { "PrintPreviewDialog" }, dialogs.Seen);
+                Assert.Empty(ui.Messages);
             }
         }
 
@@ -338,13 +378,13 @@ namespace cyriZa.Tests
             using (LannoVelMainUi ui = new LannoVelMainUi())
             {
                 ui.Start();
-                Assert.Equal("USB Label Printer", ui.Active.PrinterName);
+                Assert.Equal("USB_Label_Printer", ui.Active.PrinterName);
                 ui.Answer = "Yes";
                 ui.Menu("File", "Printer Setup...");
 
                 // Both commands are hidden strings: the printer gets their ids' digits.
                 Assert.Equal(new[] { "74596", "75070" }, Jobs(dir));
-                Assert.Equal("Clear printer data USB Label Printer？", ui.Messages[0]);
+                Assert.Equal("Clear printer data USB_Label_Printer？", ui.Messages[0]);
                 Assert.Equal(4, ui.Messages.Count);
             }
         }
@@ -361,7 +401,7 @@ namespace cyriZa.Tests
                     CommonClass.UsePrinterNoDriver = true;
                     CommonClass.printerdriverlist.Clear();
                     CommonClass.printerdriverlist.Add(UsbPrinter());
-                    ui.Form.PrinterName = "USB Label Printer";
+                    ui.Form.PrinterName = "USB_Label_Printer";
                     dialogs.Then(f => LabelFormUi.Click(f, "btnPrinterSetting_Click"));
                     dialogs.Then(f =>
                     {

@@ -125,7 +125,7 @@ namespace cyriZa.Tests
                 Environment.SetEnvironmentVariable("PRINTER_STANDIN_DIR", dir);
                 // As LabelSetupForm opens it for a driverless USB printer.
                 PrinterSettingForm form = new PrinterSettingForm();
-                form.PrinterName = "USB Label Printer";
+                form.PrinterName = "USB_Label_Printer";
                 form.PrinterPort = "USB001";
                 form.PrinterDEVPath = @"\\?\usb#vid_0000&pid_0000#standin0001#{28d78fad-5a12-11d1-ae5b-0000f803a8c2}";
                 form.PrintSpeed = 4;

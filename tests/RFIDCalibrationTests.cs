@@ -21,7 +21,7 @@ namespace cyriZa.Tests
             using (RFIDCalibrationUi ui = new RFIDCalibrationUi())
             {
                 Assert.Empty(ui.Messages);
-                Assert.StartsWith("USB Label Printer - USB001", ui.Get<Label>("label4").Text);
+                Assert.StartsWith("USB_Label_Printer - USB001", ui.Get<Label>("label4").Text);
                 Assert.Equal("Firmware version: V12.35", ui.Get<Label>("labFixedTableInDect").Text);
                 Assert.EndsWith("203", ui.Get<Label>("label9").Text);
                 Assert.Equal("ON", ui.Get<Label>("label11").Text);

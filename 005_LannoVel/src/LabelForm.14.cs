@@ -533,7 +533,11 @@ namespace LannoVel
             }
             dlg.Document = this.F3c4J6m4wC;
             dlg.WindowState = FormWindowState.Maximized;
+            // Mono's preview leaves its own (preview) print controller on the document; .NET puts the
+            // document's back, so a driver print after a preview reaches the printer.
+            PrintController controller = this.F3c4J6m4wC.PrintController;
             dlg.ShowDialog();
+            this.F3c4J6m4wC.PrintController = controller;
 
             BvyBMilNGe.Clear();
             foreach (LabelObject labelobj in labelobjlist)

@@ -122,13 +122,30 @@ namespace LannoVel
 
         /// <summary>
         /// The print document's page (preview and driver printing): the page's labels drawn at
-        /// the graphics' resolution, one more page while labels are left.
+        /// the graphics' resolution, one more page while labels are left. Mono's preview page is a
+        /// bitmap in hundredths of an inch (at 96 dpi): there the page is drawn at the printer's dpi
+        /// and that bitmap laid over the page's bounds.
         /// </summary>
         private void PrintDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
-            e.Graphics.PageUnit = GraphicsUnit.Pixel;
             string rfidCommands;
-            e.HasMorePages = validateAndDrawing(e.Graphics, out rfidCommands);
+            if (!((PrintDocument)sender).PrintController.IsPreview)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Pixel;
+                e.HasMorePages = validateAndDrawing(e.Graphics, out rfidCommands);
+                return;
+            }
+            using (Bitmap page = new Bitmap((int)(e.PageBounds.Width * printerDpi / 100f + 0.5f), (int)(e.PageBounds.Height * printerDpi / 100f + 0.5f)))
+            {
+                page.SetResolution(printerDpi, printerDpi);
+                using (Graphics g = Graphics.FromImage(page))
+                {
+                    g.Clear(Color.White);
+                    g.PageUnit = GraphicsUnit.Pixel;
+                    e.HasMorePages = validateAndDrawing(g, out rfidCommands);
+                }
+                e.Graphics.DrawImage(page, e.PageBounds);
+            }
         }
     }
 }

@@ -621,6 +621,25 @@ namespace LannoVel
             this.DialogResult = DialogResult.Yes;
             Close();
         }
+
+        /// <summary>
+        /// OK's trial gate for a print without the dialog (the command-line print): the same checks,
+        /// without the messages and jhForm; true where the gate lets the print pass.
+        /// </summary>
+        internal bool TrialGatePasses(string printerName)
+        {
+            if (CommonClass.defaultysms != 1 && CommonClass.defaultysmscheck && CommonClass.Checkifneedverify(printerName))
+            {
+                bool flag = CheckLocalTrial();
+                bool flag2 = !CommonClass.computerOnline || CheckServerTrial();
+                if (!(flag && flag2))
+                {
+                    return false;
+                }
+                CommonClass.defaultysmscheck = false;
+            }
+            return true;
+        }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnCancel_Click(object sender, EventArgs e)

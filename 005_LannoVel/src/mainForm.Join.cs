@@ -130,10 +130,19 @@ namespace LannoVel
             OpenOldFile(str);
         }
 
-        // Command-line print: open the label, print it, close it (OpenPrintNewFile).
+        // Command-line print: open the label, print it, close it (OpenPrintNewFile), only where the print
+        // dialog's trial gate lets the print pass (its checks without its messages; online as the start's
+        // ggResult, which this path exits before, finds it); else nothing is printed.
         private void lslabelimport(string str)
         {
-            OpenPrintNewFile(str);
+            CommonClass.computerOnline = CommonClass.CheckOnLine();
+            using (PrintPropertyForm gate = new PrintPropertyForm())
+            {
+                if (gate.TrialGatePasses(CommonClass.printernameCMD))
+                {
+                    OpenPrintNewFile(str);
+                }
+            }
         }
 
         // Label setup of the active label window (SetupLabel).

@@ -28,7 +28,7 @@
 
 #define EXPORT __attribute__((visibility("default")))
 
-#define PRINTER_NAME "USB Label Printer"
+#define PRINTER_NAME "USB_Label_Printer"
 #define PRINTER_PORT "USB001"
 #define PRINTER_DRIVER "Generic / Text Only"
 #define PRINTER_DEVPATH "\\\\?\\usb#vid_0000&pid_0000#standin0001#{28d78fad-5a12-11d1-ae5b-0000f803a8c2}"
