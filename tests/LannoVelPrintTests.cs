@@ -192,8 +192,9 @@ namespace cyriZa.Tests
             PrintPreviewControl control = ((PrintPreviewDialog)preview).PrintPreviewControl;
             FieldInfo pages = typeof(PrintPreviewControl).GetField("page_infos", Private);
             for (int i = 0; i < 300 && pages.GetValue(control) == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            Bitmap page = new Bitmap(Assert.Single((PreviewPageInfo[])pages.GetValue(control)).Image);
             preview.Close();
-            return new Bitmap(Assert.Single((PreviewPageInfo[])pages.GetValue(control)).Image);
+            return page;
         }
 
         [Fact]
@@ -369,6 +370,30 @@ namespace cyriZa.Tests
                 Assert.Equal(new[] { "PrintPreviewDialog" }, dialogs.Seen);
                 Assert.Empty(ui.Messages);
             }
+        }
+
+        [Fact]
+        public void Command_line_print_in_the_unlicensed_default_prints_nothing()
+        {
+            string dir = StandinFolder();
+            string label;
+            using (LabelFormUi ui = TwoAcross())
+            {
+                ui.Form.savefilepathname = Path.Combine(dir, "Box");
+                ui.Form.SaveLabel();
+                label = ui.Form.savefilepathname;
+            }
+            // As a user starts it (LannoVel.exe.config points the online check at this machine):
+            // online, the trial gate's server check fails, so the program ends without printing.
+            using (Process p = Process.Start(new ProcessStartInfo("mono", "LannoVel.exe \"" + label + "\" -printername=USB_Label_Printer") { UseShellExecute = false }))
+            {
+                bool ended = p.WaitForExit(60000);
+                if (!ended) p.Kill();
+                Assert.True(ended);
+                Assert.Equal(0, p.ExitCode);
+            }
+            Assert.True(File.Exists(label));
+            Assert.Empty(Jobs(dir));
         }
 
         [Fact]
