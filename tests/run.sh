@@ -16,6 +16,11 @@ fi
 export MONO_IOMAP=all
 # a home of its own for the run: Mono's user registry, file-dialog and recent-files state start empty every time
 export HOME=$(mktemp -d /tmp/cyriza-home.XXXXXX); mkdir -p "$HOME/Desktop"
+# the label designer's fonts (005_LannoVel/fonts.conf: its default font, Tahoma) and its driver printer: the printer
+# stand-in's CUPS queue on a cupsd of the run's own (stubs/printer/cups.sh), stopped at the end
+export FONTCONFIG_FILE="$ROOT/005_LannoVel/fonts.conf" PRINTER_STANDIN_DIR="$HOME/printer-standin" \
+  CUPS_STANDIN_DIR=$(mktemp -d /tmp/cyriza-cups.XXXXXX)
+. "$ROOT/stubs/printer/cups.sh"
 cd tests/bin/Debug
 # one process a test class (the forms' tests share WinForms and Mono state); a class that fails or hangs runs once more
 classes=$(grep -l "\[Fact\]" "$ROOT"/tests/*.cs | xargs grep -hoE "^ *public (sealed )?class [A-Za-z0-9_]+" | awk '{print $NF}' | sort -u)
@@ -37,5 +42,6 @@ for c in $classes; do
   echo "$c: $((t - f - k)) passed, $f failed, $k skipped"
   sum_total=$((sum_total + t)); sum_failed=$((sum_failed + f)); sum_skipped=$((sum_skipped + k))
 done
+kill "$(cat "$CUPS_STANDIN_DIR/state/cupsd.pid")"
 echo "$((sum_total - sum_failed - sum_skipped)) passed, $sum_failed failed"
 [ "$sum_failed" -eq 0 ] && [ "$sum_total" -gt 0 ]
