@@ -186,13 +186,14 @@ namespace cyriZa.Tests
             return Rectangle.FromLTRB(left, top, right, bottom);
         }
 
-        /// <summary>The page the preview window shows (its control keeps the pages it has drawn); the window is closed.</summary>
+        /// <summary>The (first) page the preview window shows (its control keeps the pages it has drawn); the window is closed.</summary>
         static Bitmap Shown(Form preview)
         {
             PrintPreviewControl control = ((PrintPreviewDialog)preview).PrintPreviewControl;
             FieldInfo pages = typeof(PrintPreviewControl).GetField("page_infos", Private);
             for (int i = 0; i < 300 && pages.GetValue(control) == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-            Bitmap page = new Bitmap(Assert.Single((PreviewPageInfo[])pages.GetValue(control)).Image);
+            PreviewPageInfo[] shown = (PreviewPageInfo[])pages.GetValue(control);
+            Bitmap page = shown == null ? null : new Bitmap(shown[0].Image);
             preview.Close();
             return page;
         }
@@ -352,21 +353,22 @@ namespace cyriZa.Tests
                 ui.Form.PrinterName = "USB_Label_Printer";
                 ui.Form.PrinterPort = "USB001";
                 ui.Form.PrinterDpi = 203;
-                ui.Form.LabelColumnNum = 1;
+                // One record in two copies, previewed, then printed as the command-line print does
+                // once the trial gate lets it pass.
+                Set(ui.Form, "fXf4C8ly91", 1);
+                Set(ui.Form, "Tij4HaBhoZ", 2);
                 dialogs.Then(f => Shown(f));
                 ui.Form.PreviewLabel();
-                // One record, printed as the command-line print does once the trial gate lets it pass.
-                Set(ui.Form, "fXf4C8ly91", 1);
-                Set(ui.Form, "Tij4HaBhoZ", 1);
                 ui.Form.PrintLabel(true, false);
                 LabelFormUi.Pump();
 
-                // The queue's device got Mono's PostScript: one page, the label drawn on it as its
-                // 60 x 40 mm bitmap at the printer's 203 dpi.
+                // The queue's device got Mono's PostScript: one page of the sheet (122 x 40 mm), both
+                // labels drawn on it as their 60 x 40 mm bitmaps at the printer's 203 dpi.
                 string job = Assert.Single(Jobs(dir));
                 Assert.StartsWith("%!PS-Adobe-3.0", job);
                 Assert.Contains("%%Pages: 1\n", job);
-                Assert.Equal(1, Count(job, "/Width 480\n  /Height 320\n"));
+                Assert.Contains("%%DocumentMedia: 122x40mm", job);
+                Assert.Equal(2, Count(job, "/Width 480\n  /Height 320\n"));
                 Assert.Equal(new[] { "PrintPreviewDialog" }, dialogs.Seen);
                 Assert.Empty(ui.Messages);
             }

@@ -863,9 +863,9 @@ namespace LannoVel
 
                     labelprintdocument.PrinterSettings.PrinterName = printername;
                     labelprintdocument.DocumentName = this.Text;
-                    // Sizes are in millimetres. sizerows counts labels across and sizecolumns
-                    // counts labels down. With two 40 mm labels across and a 3 mm rowspace,
-                    // drawwidth is 83 mm.
+                    // Sizes are in millimetres. sizecolumns counts labels across and sizerows
+                    // counts labels down. With two 40 mm labels across and a 3 mm columnspace,
+                    // drawheight is 83 mm: the page's width in both directions.
                     float drawheight = topmargin + bottommargin + labelheight * sizecolumns + columnspace * (sizecolumns - 1);
                     float drawwidth = labelwidth * sizerows + rowspace * (sizerows - 1);
                     PaperSize labelpapersize;

@@ -129,7 +129,7 @@ namespace LannoVel
         private void PrintDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
             string rfidCommands;
-            if (!((PrintDocument)sender).PrintController.IsPreview)
+            if (!printDocument1.PrintController.IsPreview)
             {
                 e.Graphics.PageUnit = GraphicsUnit.Pixel;
                 e.HasMorePages = validateAndDrawing(e.Graphics, out rfidCommands);

@@ -63,16 +63,18 @@ namespace LannoVel
         private ref int printerHorizontalDpi => ref _PrinterDpi;
 
         // ---- label layout ---------------------------------------------------------------------------
+        // labelwidth/labelheight, rowspace/columnspace and sizerows/sizecolumns are LabelForm.15's driver page size
+        // only, which names the sheet turned: its drawheight (with the left and right page edges) is the width across.
         private ref float IaBBLnYQ3F => ref _LabelWidth;
         private ref float labelWidth => ref _LabelWidth;
         private ref float labelWidthMm => ref _LabelWidth;
-        private ref float labelwidth => ref _LabelWidth;
+        private ref float labelwidth => ref _LabelHeight;
         private ref float LabelWidthDesign => ref _LabelWidth;
         private ref float pageWidth => ref _LabelWidth;
         private ref float woIBYZhcu7 => ref _LabelHeight;
         private ref float labelHeight => ref _LabelHeight;
         private ref float labelHeightMm => ref _LabelHeight;
-        private ref float labelheight => ref _LabelHeight;
+        private ref float labelheight => ref _LabelWidth;
         private ref float LabelHeightDesign => ref _LabelHeight;
         private ref float pageHeight => ref _LabelHeight;
 
@@ -94,21 +96,21 @@ namespace LannoVel
         private ref float GrLBxTmVvC => ref _LabelColumnGap;
         private ref float columnGap => ref _LabelColumnGap;
         private ref float horizontalGap => ref _LabelColumnGap;
-        private ref float rowspace => ref _LabelColumnGap;
+        private ref float rowspace => ref _LabelRowGap;
         private ref float spaceBetweenLabelWidth => ref _LabelColumnGap;
         private ref float EulBI1SHAO => ref _LabelRowGap;
         private ref float rowGap => ref _LabelRowGap;
         private ref float verticalGap => ref _LabelRowGap;
-        private ref float columnspace => ref _LabelRowGap;
+        private ref float columnspace => ref _LabelColumnGap;
         private ref float spaceBetweenLabelHeight => ref _LabelRowGap;
 
         private ref int N4ZBGFTRrX => ref _LabelColumnNum;
         private ref int columnCount => ref _LabelColumnNum;
         private ref int colCount => ref _LabelColumnNum;
-        private ref int sizerows => ref _LabelColumnNum;
+        private ref int sizerows => ref _LabelRowNum;
         private ref int r2sBolNMy6 => ref _LabelRowNum;
         private ref int rowCount => ref _LabelRowNum;
-        private ref int sizecolumns => ref _LabelRowNum;
+        private ref int sizecolumns => ref _LabelColumnNum;
 
         private ref float BMVBTjSymq => ref _LeftOffset;
         private ref float labelOffsetX => ref _LeftOffset;
