@@ -1,13 +1,14 @@
 # The print host of the label designer's driver printing (Mono's System.Drawing.Printing prints through CUPS):
 # source it (`. stubs/printer/cups.sh`). It points CUPS_SERVER at a cupsd of its own on the socket cups.sock in
-# $CUPS_STANDIN_DIR (default /tmp/cups-standin; lp must reach it), starts that cupsd (Debian's cups-daemon, with its own cupsd.conf and
-# cups-files.conf there) when none answers, and adds the printer stand-in's printer as the queue of a 203-dpi label
-# printer whose device is the file $PRINTER_STANDIN_DIR/job-cups.prn: each job replaces it with what Mono sent
-# (PostScript), passed on unchanged by the queue's one filter (cupsd writes a file device only through a filter).
+# $CUPS_STANDIN_DIR (default /tmp/cups-standin; cupsd's user lp must reach it), starts that cupsd (Debian's
+# cups-daemon, with its own cupsd.conf and cups-files.conf there) when none answers, and adds the printer stand-in's
+# printer as the queue of a 203-dpi label printer whose device is the file $PRINTER_STANDIN_DIR/job-cups.prn: each
+# job replaces it with what Mono sent (PostScript), passed on unchanged by the queue's one filter (cupsd writes a
+# file device only through a filter).
 CUPS_STANDIN_DIR=${CUPS_STANDIN_DIR:-/tmp/cups-standin}
 export CUPS_SERVER=$CUPS_STANDIN_DIR/cups.sock
 mkdir -p "$CUPS_STANDIN_DIR/spool/tmp" "$CUPS_STANDIN_DIR/cache" "$CUPS_STANDIN_DIR/state" "${PRINTER_STANDIN_DIR:=/tmp/printer-standin}"
-chmod 755 "$CUPS_STANDIN_DIR" # the filter runs as cupsd's user lp
+chmod 755 "$CUPS_STANDIN_DIR"
 if [ "$(lpstat -r 2>/dev/null)" != "scheduler is running" ]; then
   printf '%s\n' "Listen $CUPS_SERVER" "Browsing No" "WebInterface No" "LogLevel warn" \
     "<Location />" "Order allow,deny" "Allow all" "</Location>" \
