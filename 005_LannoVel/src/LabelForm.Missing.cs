@@ -863,15 +863,8 @@ namespace LannoVel
         // ---- activation, OCR -------------------------------------------------------------------------
         /// <summary>True while this form is the active child.</summary>
         private bool cBXB6wcVHM;
-        /// <summary>Set by the OCR worker once its result is on the label.</summary>
+        /// <summary>Set by the worker once LabelForm.25's import has run.</summary>
         private volatile bool workloopflag;
-
-        /// <summary>Image coordinates of the OCR layout to millimetres on the label (two decimals).</summary>
-        private float GetCoord(int pixels)
-        {
-            float perMm = QjhBkC445o / 25.4f * YtEB8rrksU;
-            return Convert.ToSingle(Math.Round(pixels / perMm, 2));
-        }
 
         // ---- Global: the names the image import (LabelForm.25) uses ------------------------------------
         private LabelGlobal global;

@@ -31,12 +31,4 @@ namespace LannoVel
         public const short PORTRAIT = 1;
         public const short LANDSCAPE = 2;
     }
-
-    /// <summary>Alignment of an OCR-imported text (LabelObject.textAlign), as texttextalign counts.</summary>
-    public enum TextAlignment
-    {
-        LeftAlignment = 0,
-        RightAlignment = 1,
-        CenterAlignment = 2
-    }
 }
