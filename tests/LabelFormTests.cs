@@ -41,7 +41,7 @@ namespace cyriZa.Tests
         }
 
         [Fact]
-        public void A_text_is_added_at_the_clicked_point_and_painted()
+        public void A_text_is_added_at_the_clicked_point_painted_and_reopened_by_double_click()
         {
             using (LabelFormUi ui = new LabelFormUi())
             {
@@ -57,6 +57,19 @@ namespace cyriZa.Tests
                 Assert.True(bound.Width > 20 && bound.Left >= ui.At(10, 5).X - 1);
                 Assert.True(LabelFormUi.DarkPixels(canvas, bound) > 50);
                 Assert.Equal(0, LabelFormUi.DarkPixels(canvas, new Rectangle(ui.Label.Left + 10, bound.Top, bound.Left - ui.Label.Left - 12, bound.Height)));
+
+                // Its dialog opens on it (its number boxes get the hidden format's digits), and Cancel
+                // leaves it as it was, on a designer that stays.
+                ui.DoubleClick(new Point(bound.Left + bound.Width / 2, bound.Top + bound.Height / 2), f =>
+                {
+                    Assert.IsType<TextPropertyForm>(f);
+                    LabelFormUi.Click(f, "Cancel_Click");
+                });
+                Assert.False(ui.Form.IsDisposed);
+                Assert.Same(text, Assert.Single(ui.Objects));
+                Assert.Equal("LOT-42", Assert.Single(text.Variables).data);
+                Assert.InRange(text.Xposition, 9.9f, 10.1f);
+                Assert.True(LabelFormUi.DarkPixels(ui.Paint(), text.GetBound()) > 50);
             }
         }
 

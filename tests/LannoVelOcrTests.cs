@@ -139,9 +139,10 @@ namespace cyriZa.Tests
         /// <summary>
         /// Starts the label designer (a new label window, as its start makes one) and reads an image
         /// through Draw, Read from Image: Ocr_Form gets fromFile, the file dialog file, the capture
-        /// window a drag over the region that show (run once the designer is up) gives.
+        /// window a drag over the region that show (run once the designer is up) gives; then runs
+        /// (if given) before the designer is closed.
         /// </summary>
-        static LabelForm ReadThroughTheMenu(bool fromFile, string file, out Answers answers, Func<Rectangle> show = null)
+        static LabelForm ReadThroughTheMenu(bool fromFile, string file, out Answers answers, Func<Rectangle> show = null, Action<LannoVelMainUi> then = null)
         {
             LannoVelMainUi ui = new LannoVelMainUi();
             try
@@ -152,6 +153,10 @@ namespace cyriZa.Tests
                 using (answers = new Answers(label, fromFile, file, region))
                 {
                     ui.Menu("Draw", "Read from Image...");
+                }
+                if (then != null)
+                {
+                    then(ui);
                 }
                 return label;
             }
@@ -164,10 +169,9 @@ namespace cyriZa.Tests
 
         /// <summary>The label holds what the picture shows: the text LOT 4711 and a QR code of
         /// qrValue (and the Code 128 given), each painted on the canvas.</summary>
-        static void AssertReadAndDrawn(LabelForm label, Answers answers, string qrValue, string code128 = null)
+        static void AssertReadAndDrawn(List<LabelObject> read, Answers answers, string qrValue, string code128 = null)
         {
             Assert.False(answers.Hung);
-            List<LabelObject> read = Objects(label);
             Assert.Equal(code128 == null ? 2 : 3, read.Count);
             LabelObject text = Assert.Single(read, o => o.barcodekind == null);
             Assert.Equal("LOT 4711", Assert.Single(text.Variables).data);
@@ -180,13 +184,26 @@ namespace cyriZa.Tests
         }
 
         [Fact]
-        public void Reading_an_image_file_adds_its_text_and_codes_drawn()
+        public void Reading_an_image_file_adds_its_text_and_codes_drawn_as_one_step_to_undo_and_save()
         {
             string file = ImageFile("LOT 4711", Code(BarcodeFormat.QR_CODE, "QR-LOT-4711", 220, 220), Code(BarcodeFormat.CODE_128, "C128-0815", 420, 120));
             Answers answers;
-            LabelForm label = ReadThroughTheMenu(true, file, out answers);
+            List<LabelObject> read = null;
+            List<string> messages = null;
+            int beforeClosing = 0;
+            LabelForm label = ReadThroughTheMenu(true, file, out answers, then: ui =>
+            {
+                read = new List<LabelObject>(Objects(ui.Active));
+                ui.Button("Undo");
+                messages = ui.Messages;
+                beforeClosing = messages.Count;
+            });
             Directory.Delete(Path.GetDirectoryName(file), true);
-            AssertReadAndDrawn(label, answers, "QR-LOT-4711", "C128-0815");
+            AssertReadAndDrawn(read, answers, "QR-LOT-4711", "C128-0815");
+            // The toolbar's Undo takes the label back to before the read, and closing asks to save it.
+            Assert.Empty(Objects(label));
+            Assert.Equal(beforeClosing + 1, messages.Count);
+            Assert.Contains("Save", messages[messages.Count - 1]);
         }
 
         [Fact]
@@ -217,7 +234,7 @@ namespace cyriZa.Tests
                 });
 
                 Assert.True(answers.CaptureOpened);
-                AssertReadAndDrawn(label, answers, "CAPTURED-77");
+                AssertReadAndDrawn(Objects(label), answers, "CAPTURED-77");
             }
         }
     }

@@ -50,12 +50,6 @@ namespace cyriZa.Tests
             get { return boxes.Messages; }
         }
 
-        public DialogResult Answer
-        {
-            get { return boxes.Answer; }
-            set { boxes.Answer = value; }
-        }
-
         void AnswerSaveDialog()
         {
             SaveFileDialog dialog = Get<SaveFileDialog>("saveFileDialog1");

@@ -820,14 +820,19 @@ namespace LannoVel
         private void startWorkLoop(Image captureImage)
         {
 
-            // Runs OCR off the UI thread, and marks the device as a background thread so it cannot
-            // keep the process alive.
+            // The thread only hands the work to the UI thread (UpdateFormUI), where the undo snapshot is
+            // taken and the import and its recognition run, and ends the wait in ReadFromImage; it is a
+            // background thread so it cannot keep the process alive.
             Thread loopThread = new Thread(() =>
             {
                 /* 识别图片转换成文本 */
                 // LabelForm.25's import reads the codes (ZXing.Net) and the text (BaiduAIHelper) and adds
-                // their objects; then the wait in ReadFromImage ends.
-                this.UpdateFormUI(() => LabelContent_ImportRecognizingImage((Bitmap)captureImage));
+                // their objects.
+                this.UpdateFormUI(() =>
+                {
+                    pushIntoUndoStack();
+                    LabelContent_ImportRecognizingImage((Bitmap)captureImage);
+                });
                 workloopflag = true;
 
             });

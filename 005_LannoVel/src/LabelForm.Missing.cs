@@ -562,8 +562,9 @@ namespace LannoVel
         }
 
         /// <summary>
-        /// No served package encodes Codablock (ZXing.Net has no writer for it), so the painter takes its
-        /// path for a kind it cannot draw: it shows "Unsupported Barcode Type." and draws nothing.
+        /// ZXing.Net has no writer for Codablock, and no package the build can use encodes it. The exception
+        /// lands in DrawBarcodes' general catch: each paint shows "Unsupported Barcode Type." in a "Barcode error"
+        /// box and draws nothing.
         /// </summary>
         private BitMatrix createCodaBlock(string text, int errorLevel)
         {

@@ -13,7 +13,7 @@ namespace LannoVel
 	/// Serializable is required by the BinaryFormatter round trip in Clone.
 	/// </summary>
 	[Serializable]
-	public partial class LabelObject
+	public class LabelObject
 	{
 		#region 繼承物件所沒有的屬性
 		public String ObjectName = "";   //物件名稱：文字、方型、線條
