@@ -224,7 +224,9 @@ namespace LannoVel
         /// </summary>
         private bool OpenBook(string openfilename)
         {
-            if ((openfilename.ToLower().EndsWith(".xls")) || (openfilename.ToLower().EndsWith(".xlsx")))
+            // The extension tests are on the lowercased name, so its case does not matter.
+            string lowername = openfilename.ToLower();
+            if ((lowername.EndsWith(".xls")) || (lowername.EndsWith(".xlsx")))
             {
                 try
                 {
@@ -234,11 +236,10 @@ namespace LannoVel
                             using (FileStream fs = (new FileStream(openfilename, FileMode.Open, FileAccess.Read)))
                             {
                                 // ".xlsx" must be tested before ".xls", because ".xls" is also
-                                // found inside every ".xlsx" name. The test is on the lowercased name,
-                                // so the case of the extension does not matter.
-                                if (openfilename.ToLower().IndexOf(".xlsx") > 0) // 2007 버전
+                                // found inside every ".xlsx" name.
+                                if (lowername.IndexOf(".xlsx") > 0) // 2007 버전
                                     m_Xls = new XSSFWorkbook(fs);
-                                else if (openfilename.ToLower().IndexOf(".xls") > 0) // 2003 버전
+                                else if (lowername.IndexOf(".xls") > 0) // 2003 버전
                                     m_Xls = new HSSFWorkbook(fs);
 
                                 fs.Close();
