@@ -13,7 +13,7 @@ namespace cyriZa.DAL
         }
         static string DefaultConnection()
         {
-            return GetSC("select Lstr from lt_connStr").ToString();
+            return Convert.ToString(GetSC("select Lstr from lt_connStr"));
         }
         private static string ConnString
         {
@@ -36,9 +36,9 @@ namespace cyriZa.DAL
                 returnValue = cmd.ExecuteScalar();
                 conn.Close();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                returnValue = e.Message;
+                returnValue = null;
             }
             return returnValue;
         }

@@ -142,7 +142,7 @@ namespace cyriZa.DLL
         public string GetSerPath()
         {
             object obj= SqllikeDBHelper.GetSC("select Lstr from lt_connStr");
-            return obj.ToString();
+            return Convert.ToString(obj);
         }
 
         public void SetSerPath(string path)
