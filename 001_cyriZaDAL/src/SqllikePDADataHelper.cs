@@ -150,9 +150,14 @@ namespace cyriZa.DAL
                 foreach (PropertyInfo p in ProPerty)
                 {
 
+                    if (!dt.Columns.Contains(p.Name))
+                        continue;
                     object value = dr[p.Name];
                     if (value != DBNull.Value)
-                        p.SetValue(ts, value, null);
+                    {
+                        Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+                        p.SetValue(ts, t.IsInstanceOfType(value) ? value : Convert.ChangeType(value, t), null);
+                    }
 
                 }
             }
