@@ -68,7 +68,7 @@ namespace cyriZa.DAL
                 PropertyInfo[] ProPerty = entity.GetType().GetProperties();    //获得此模型的公共属性 
                 foreach (PropertyInfo p in ProPerty)
                 {
-                    if (p.Name.Contains(LuidName))
+                    if (p.Name == LuidName)
                     {
                         Luid = p.GetValue(entity, null).ToString();
                         sql = string.Format("delete from {0} where {1} = @Luid", TableName, LuidName);
@@ -168,6 +168,8 @@ namespace cyriZa.DAL
                 PropertyInfo[] ProPerty = t.GetType().GetProperties();    //获得此模型的公共属性 
                 foreach (PropertyInfo p in ProPerty)
                 {
+                    if (!dt.Columns.Contains(p.Name) || !p.CanWrite)
+                        continue;
                     object value = dr[p.Name];
                     if (value != DBNull.Value)
                         p.SetValue(t, value, null);
@@ -299,7 +301,7 @@ namespace cyriZa.DAL
                 {
                     if (p.GetValue(entity, null) == null)
                     { continue; }
-                    if (p.Name.Contains("Luid"))
+                    if (p.Name == "Luid")
                     {
                         Luid = p.GetValue(entity, null).ToString();
                     }
