@@ -56,7 +56,9 @@ namespace cyriZa.Storage
             if (this.cbo_Ltype.Text.Trim() != "")
                 str += " and Ltype = '" + this.cbo_Ltype.Text.Trim().Replace("'", "''") + "'";
             if (this.txt_date1.Text.Trim() != "")
-                str += string.Format(" and (LPdate >= '{0}' and LPdate <= '{1}')", this.txt_date1.Text, this.txt_date2.Text);
+                str += string.Format(" and LPdate >= '{0}'", this.txt_date1.Text);
+            if (this.txt_date2.Text.Trim() != "")
+                str += string.Format(" and LPdate <= '{0}'", this.txt_date2.Text);
             this.listviewitemPage1 = dLLInventory.GetInfo(str, listviewitemPage1, listviewitemPageUpdate);
         }
         ///<summary>
