@@ -127,7 +127,19 @@ namespace cyriZa.Storage
                 // The whole list is replaced here on the worker thread. QXSH_Click reads it on the
                 // UI thread, so until this finishes it still holds the previous order's rows, or
                 // none.
-                mInventoryQuerySubs = dLLInventory.GetUpdateInfo_Sub(Val_Luid);
+                try
+                {
+                    mInventoryQuerySubs = dLLInventory.GetUpdateInfo_Sub(Val_Luid);
+                }
+                catch (Exception ex)
+                {
+                    this.BeginInvoke(new Action(() =>
+                    {
+                        Pan_load.Visible = false;
+                        MessageBox.Show(ex.Message);
+                    }));
+                    return;
+                }
                 this.BeginInvoke(new Action(() =>
                 {
                     for (int i = 0; i < mInventoryQuerySubs.Count; i++)
