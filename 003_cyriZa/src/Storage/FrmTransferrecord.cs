@@ -80,8 +80,12 @@ namespace cyriZa.Storage
 			if (this.txt_date1.Text.Trim() != "")
 			{
 				// The range applies only when a start date is filled in, and both ends are
-				// inclusive.
-				text += string.Format(" and (LDatetime >= '{0}' and LDatetime <= '{1}')", this.txt_date1.Text.Replace("'", "''"), this.txt_date2.Text.Replace("'", "''"));
+				// inclusive; the end date, when filled in, covers its whole day.
+				text += string.Format(" and LDatetime >= '{0}'", this.txt_date1.Text.Replace("'", "''"));
+				if (this.txt_date2.Text.Trim() != "")
+				{
+					text += string.Format(" and LDatetime <= '{0} 23:59:59'", this.txt_date2.Text.Replace("'", "''"));
+				}
 			}
 			// GetInfo returns the list control and the field is replaced with it, so the export
 			// reads the refreshed list.
@@ -177,7 +181,7 @@ namespace cyriZa.Storage
 			this.txt_date2.ButtonDropDown.Visible = true;
 			this.txt_date2.CustomFormat = "yyyy-MM-dd";
 			this.txt_date2.Font = new System.Drawing.Font("宋体", 12f);
-			this.txt_date2.Format = DevComponents.Editors.eDateTimePickerFormat.ShortDate;
+			this.txt_date2.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
 			this.txt_date2.IsPopupCalendarOpen = false;
 			this.txt_date2.Location = new System.Drawing.Point(857, 11);
 			this.txt_date2.MonthCalendar.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -245,7 +249,7 @@ namespace cyriZa.Storage
 			this.txt_date1.ButtonDropDown.Visible = true;
 			this.txt_date1.CustomFormat = "yyyy-MM-dd";
 			this.txt_date1.Font = new System.Drawing.Font("宋体", 12f);
-			this.txt_date1.Format = DevComponents.Editors.eDateTimePickerFormat.ShortDate;
+			this.txt_date1.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
 			this.txt_date1.IsPopupCalendarOpen = false;
 			this.txt_date1.Location = new System.Drawing.Point(699, 10);
 			this.txt_date1.MonthCalendar.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
