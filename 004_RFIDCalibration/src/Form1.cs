@@ -841,6 +841,11 @@ namespace RFIDCalibration
 
 		private void btsendcmd_Click(object sender, EventArgs e)
 		{
+			if (CommonClass.usbprinterslist.Count == 0)
+			{
+				MessageBox.Show(CommonClass.systemlanguage.StartsWith("zh") ? "设备初始化失败!" : "Device initialization failed!", "RFID calibration", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
 			if (MessageBox.Show(CommonClass.systemlanguage.StartsWith("zh") ? StringLookup.LocalizedStrings.rknkMnl7PN(4582) : StringLookup.LocalizedStrings.rknkMnl7PN(4486), "RFID calibration", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
 			{
 				int selectedIndex = cbTableUHFTypes.SelectedIndex;
@@ -882,6 +887,11 @@ namespace RFIDCalibration
 
 		private void btsendlbl_Click(object sender, EventArgs e)
 		{
+			if (CommonClass.usbprinterslist.Count == 0)
+			{
+				MessageBox.Show(CommonClass.systemlanguage.StartsWith("zh") ? "设备初始化失败!" : "Device initialization failed!", "RFID calibration", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
 			string text = txtlbl.Text;
 			if (text.Length == 0)
 			{
@@ -912,6 +922,11 @@ namespace RFIDCalibration
 		/// </summary>
 		private void btrestartdevice_Click(object sender, EventArgs e)
 		{
+			if (CommonClass.usbprinterslist.Count == 0)
+			{
+				MessageBox.Show(CommonClass.systemlanguage.StartsWith("zh") ? "设备初始化失败!" : "Device initialization failed!", "RFID calibration", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
 			if (MessageBox.Show(CommonClass.systemlanguage.StartsWith("zh") ? "这将重新启动锁具。确定要启动吗?" : "This will restart the lock,Are you sure you want to restart it?", "RFID calibration", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
 			{
 				// Raw bytes go straight to the device, with no text encoding involved.
@@ -1113,7 +1128,7 @@ namespace RFIDCalibration
 		private void ppimage_MouseClick(object sender, MouseEventArgs e)
 		{
 			// Firmware below 2.31 leaves the image unchanged.
-			if (!(firmwareVersion < 2.31f))
+			if (!(firmwareVersion < 2.31f) && r20 != null)
 			{
 				int hpointnum = 0;
 				int wpointnum = 0;
