@@ -255,7 +255,7 @@ namespace LannoVel
 					g.DrawImage(m_bmpImage, 0, 0, m_Header.Width, m_Header.Height);
 					g.Dispose();
 					BitmapData btcBitmapData = bTrueColor.LockBits(new Rectangle(0, 0, m_Header.Width, m_Header.Height), ImageLockMode.ReadOnly, bTrueColor.PixelFormat);
-					m_Header.BytesPerLine = (UInt16) btcBitmapData.Stride;
+					m_Header.BytesPerLine = (UInt16) m_Header.Width;
 					byte[] trueColordata = new byte[btcBitmapData.Stride * btcBitmapData.Height];
 					Marshal.Copy(btcBitmapData.Scan0, trueColordata, 0, trueColordata.Length);
 					bTrueColor.UnlockBits(btcBitmapData);
@@ -359,7 +359,7 @@ namespace LannoVel
 					g.DrawImage(m_bmpImage, 0, 0, m_Header.Width, m_Header.Height);
 					g.Dispose();
 					BitmapData btcBitmapData = bTrueColor.LockBits(new Rectangle(0, 0, m_Header.Width, m_Header.Height), ImageLockMode.ReadOnly, bTrueColor.PixelFormat);
-					m_Header.BytesPerLine = (UInt16) btcBitmapData.Stride;
+					m_Header.BytesPerLine = (UInt16) m_Header.Width;
 					byte[] trueColordata = new byte[btcBitmapData.Stride * btcBitmapData.Height];
 					Marshal.Copy(btcBitmapData.Scan0, trueColordata, 0, trueColordata.Length);
 					bTrueColor.UnlockBits(btcBitmapData);
