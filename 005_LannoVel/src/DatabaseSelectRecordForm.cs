@@ -613,7 +613,7 @@ namespace LannoVel
             {
                 find();
             }
-            else if (e.KeyCode == Keys.Space)
+            else if (e.KeyCode == Keys.Space && this.m_txtSearchwords.TextLength == 0)
             {
                 SelectCurrentItem();
             }
