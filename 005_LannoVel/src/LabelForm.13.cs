@@ -216,7 +216,7 @@ namespace LannoVel
                 {
                     s00BeVILxT = 1;
                 }
-                list = doc.SelectNodes("/layoutformat/printersetup");
+                list = doc.SelectNodes("/layoutformat/printersetup/printer");
                 foreach (XmlElement node in list)
                 {
                     if (node.Name.ToLower() == "printer")
