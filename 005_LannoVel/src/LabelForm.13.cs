@@ -48,7 +48,7 @@ namespace LannoVel
             // Without a level, ZOutputStream inflates what is written to it, so writing compressed
             // input produces the original bytes.
             ZOutputStream outZStream = new ZOutputStream(stream);
-            FileStream stream2 = new FileStream(sourceFile, FileMode.Open);
+            FileStream stream2 = new FileStream(sourceFile, FileMode.Open, FileAccess.Read);
             try
             {
                 byte[] buffer = new byte[0x7d0];

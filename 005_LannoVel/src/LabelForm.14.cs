@@ -43,7 +43,7 @@ namespace LannoVel
                 int num2;
                 byte[] buffer3 = null;
                 int nLen = 0;
-                using (FileStream f = new FileStream(filename, FileMode.Open))
+                using (FileStream f = new FileStream(filename, FileMode.Open, FileAccess.Read))
                 {
                     f.Seek(0, SeekOrigin.Begin);
 
