@@ -500,8 +500,14 @@ namespace LannoVel
                                 {
                                     if (serverlistener != null)
                                     {
-                                        // AcceptSocket has no timeout here. It blocks this thread
-                                        // until the printer connects back.
+                                        // Waits, keeping the UI responsive, until the printer
+                                        // connects back or the job is cancelled.
+                                        while (!serverlistener.Pending() && !CommonClass.cancelprint)
+                                        {
+                                            Delay(100);
+                                        }
+                                        if (!CommonClass.cancelprint)
+                                        {
                                         System.Net.Sockets.Socket localsocket = serverlistener.AcceptSocket();
                                         // Exactly two bytes are read and compared as ASCII.
                                         byte[] bytes = new byte[2];
@@ -513,6 +519,7 @@ namespace LannoVel
                                             MessageBox.Show(CommonClass.LannoVelLanguage.StartsWith("ZH")? "打印机Net模块的返回值出错, Return = " + readvalue + ".原因可能是IP不正确或退出“本软件”并关闭打印机电源,或重起整机再尝试" : "The return value of the printer Net module is incorrect, Return=" + readvalue + ".The reason may be IP is incorrect or Exit this software and close printer power, or restart the machine and try again", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                         }
                                         localsocket.Close();
+                                        }
                                         serverlistener.Stop();
                                     }
                                 }
