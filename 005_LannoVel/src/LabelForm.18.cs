@@ -270,16 +270,16 @@ namespace LannoVel
 						// back by the bound so the symbol stays in the area drawn on screen.
 						if (rotation == 1)
 						{
-							barcodePosition.Y -= bound.Height;
+							barcodePosition.Y -= (int)((float)bound.Height * (float)printerDpi / screenDpi / zoomScale + 0.5f);
 						}
 						else if (rotation == 2)
 						{
-							barcodePosition.X -= bound.Width;
-							barcodePosition.Y -= bound.Height;
+							barcodePosition.X -= (int)((float)bound.Width * (float)printerDpi / screenDpi / zoomScale + 0.5f);
+							barcodePosition.Y -= (int)((float)bound.Height * (float)printerDpi / screenDpi / zoomScale + 0.5f);
 						}
 						else if (rotation == 3)
 						{
-							barcodePosition.X -= bound.Width;
+							barcodePosition.X -= (int)((float)bound.Width * (float)printerDpi / screenDpi / zoomScale + 0.5f);
 						}
 						command = StringPool.Strings.Get(6228) + barcodePosition.X + StringPool.Strings.Get(4158) + barcodePosition.Y + StringPool.Strings.Get(86074) + rotation + StringPool.Strings.Get(86096) + labelObjects[i].barcodescale + StringPool.Strings.Get(86104) + labelObjects[i].errorcorrection + StringPool.Strings.Get(86118) + barcodeData + StringPool.Strings.Get(86044);
 					}
@@ -439,11 +439,12 @@ namespace LannoVel
 					byte[] imageBytes = labelObjects[i].imagedata;
 					float scale = labelObjects[i].scale;
 					Image sourceImage;
-					// The stream is disposed right after loading, while sourceImage is still used
-					// below.
+					// The stream is disposed right after loading; sourceImage is an independent
+					// copy, so it is still usable below.
 					using (MemoryStream stream = new MemoryStream(imageBytes))
+					using (Image streamImage = Image.FromStream(stream))
 					{
-						sourceImage = Image.FromStream(stream);
+						sourceImage = new Bitmap(streamImage);
 					}
 					int scaledWidth = (int)((float)sourceImage.Width * scale + 0.5f);
 					int scaledHeight = (int)((float)sourceImage.Height * scale + 0.5f);
