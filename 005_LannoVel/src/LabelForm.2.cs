@@ -45,7 +45,7 @@ namespace LannoVel
                     {
                         PrivateFontCollection pf = new PrivateFontCollection();
                         pf.AddFontFile(filename);
-                        if (!CommonClass.myfontlist.Contains(pf))
+                        if (!CommonClass.fontnamelist.Contains(pf.Families[0].Name + " (PF)"))
                         {
                             CommonClass.myfontlist.Add(pf);
                             // Only the first family in the file is listed. The " (PF)" suffix
@@ -65,7 +65,7 @@ namespace LannoVel
             foreach (FontFamily ff in ifc.Families)
             {
                 // Families with an empty name are left out of the list.
-                if (!string.IsNullOrEmpty(ff.GetName(1)))
+                if (!string.IsNullOrEmpty(ff.GetName(1)) && !CommonClass.fontnamelist.Contains(ff.GetName(1)))
                 {
                     CommonClass.fontnamelist.Add(ff.GetName(1));
                 }
