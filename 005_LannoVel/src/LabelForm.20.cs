@@ -103,13 +103,13 @@ namespace LannoVel
                                         mvalue = mvalue.Substring(mvalue.Length - 6, 6);
                                         long newvalue = KNyjLk8XFP(mvalue) + _variable.serialstep;
                                         //获取前缀
-                                        string serialstring = mc[0].Value.Substring(0, mc[0].Value.Length - mvalue.Length) + JEpj7YmDJp(newvalue);
-                                        newnumber = System.Text.RegularExpressions.Regex.Replace(data, @"(\d)+", serialstring);
+                                        string serialstring = mc[0].Value.Substring(0, mc[0].Value.Length - mvalue.Length) + JEpj7YmDJp(newvalue).PadLeft(mvalue.Length, '0');
+                                        newnumber = re.Replace(data, serialstring, 1);
                                     }
                                     else
                                     {
                                         long newvalue = KNyjLk8XFP(mvalue) + _variable.serialstep;
-                                        newnumber = System.Text.RegularExpressions.Regex.Replace(data, @"(\d)+", JEpj7YmDJp(newvalue).PadLeft(mc[0].Value.Length, '0'));
+                                        newnumber = re.Replace(data, JEpj7YmDJp(newvalue).PadLeft(mc[0].Value.Length, '0'), 1);
 
                                     }
                                     _variable.data = newnumber;
@@ -189,7 +189,7 @@ namespace LannoVel
                             else if (_variable.serialtype == 2)
                             {
                                 string data = _variable.data;
-                                Regex re = new Regex(@"[a-fA-F0-9]+");
+                                Regex re = new Regex(@"[a-fA-F0-9]+", RegexOptions.RightToLeft);
                                 if (re.IsMatch(data))
                                 {
                                     MatchCollection mc = re.Matches(data); //前缀+数字后缀(没有前缀)
@@ -212,12 +212,12 @@ namespace LannoVel
                                             }
                                         }
                                         serialstring = mc[0].Value.Substring(0, mc[0].Value.Length - mvalue.Length) + serialstring;
-                                        newnumber = System.Text.RegularExpressions.Regex.Replace(data, @"[a-fA-F0-9]+", serialstring);
+                                        newnumber = re.Replace(data, serialstring, 1);
                                     }
                                     else
                                     {
                                         long newvalue = rM7jFg0P7d(mvalue) + _variable.serialstep;
-                                        newnumber = System.Text.RegularExpressions.Regex.Replace(data, @"[a-fA-F0-9]+", uprjYoLr2K(newvalue).PadLeft(mc[0].Value.Length, '0'));
+                                        newnumber = re.Replace(data, uprjYoLr2K(newvalue).PadLeft(mc[0].Value.Length, '0'), 1);
                                     }
                                     _variable.data = newnumber;
                                 }
@@ -230,9 +230,10 @@ namespace LannoVel
                             else if (_variable.serialtype == 3)
                             {
                                 string data = _variable.data;
-                                // Matches a whole word of at least four letters or digits that
-                                // ends in at least one digit.
-                                Regex re = new Regex(@"\b[0-9A-Za-z]{4,}[0-9]+\b");
+                                // Matches a whole word of at least four letters or digits, then a
+                                // digit, then any letters or digits, so a count that has turned a
+                                // letter at its end still matches.
+                                Regex re = new Regex(@"\b[0-9A-Za-z]{4,}[0-9][0-9A-Za-z]*\b");
                                 if (re.IsMatch(data))
                                 {
                                     MatchCollection mc = re.Matches(data); //前缀+数字后缀(没有前缀)
@@ -242,8 +243,8 @@ namespace LannoVel
                                     {
                                         //永远以10位数字为序列号,PPPPPPPPPPPSSSSSSSSSS
                                         mvalue = mvalue.Substring(mvalue.Length - 10, 10);
-                                        long newvalue = Convert.ToInt64(mvalue, 16) + _variable.serialstep;
-                                        string serialstring = newvalue.ToString("d");
+                                        long newvalue = ParseBase36(mvalue) + _variable.serialstep;
+                                        string serialstring = FormatBase36(newvalue);
                                         int testdata = mvalue.Length - serialstring.Length;
                                         if (testdata > 0)
                                         {
@@ -253,12 +254,12 @@ namespace LannoVel
                                             }
                                         }
                                         serialstring = mc[0].Value.Substring(0, mc[0].Value.Length - mvalue.Length) + serialstring;
-                                        newnumber = System.Text.RegularExpressions.Regex.Replace(data, @"\b[0-9A-Za-z]{4,}[0-9]+\b", serialstring);
+                                        newnumber = re.Replace(data, serialstring, 1);
                                     }
                                     else
                                     {
-                                        long newvalue = Convert.ToInt64(mvalue, 16) + _variable.serialstep;
-                                        newnumber = System.Text.RegularExpressions.Regex.Replace(data, @"\b[0-9A-Za-z]{4,}[0-9]+\b", newvalue.ToString("d").PadLeft(mc[0].Value.Length, '0'));
+                                        long newvalue = ParseBase36(mvalue) + _variable.serialstep;
+                                        newnumber = re.Replace(data, FormatBase36(newvalue).PadLeft(mc[0].Value.Length, '0'), 1);
                                     }
                                     _variable.data = newnumber;
                                 }
@@ -280,6 +281,33 @@ namespace LannoVel
                 // values, and every later variable and object stays unchanged until the next call.
                 MessageBox.Show(ex.Message, @"逻辑修改控件", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        private const string Base36Digits = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ";
+
+        private static long ParseBase36(string s)
+        {
+            long v = 0;
+            foreach (char c in s.ToUpperInvariant())
+            {
+                v = v * 36 + Base36Digits.IndexOf(c);
+            }
+            return v;
+        }
+
+        private static string FormatBase36(long v)
+        {
+            if (v < 0)
+            {
+                return "-" + FormatBase36(-v);
+            }
+            string s = "";
+            do
+            {
+                s = Base36Digits[(int)(v % 36)] + s;
+                v /= 36;
+            } while (v > 0);
+            return s;
         }
 
 
