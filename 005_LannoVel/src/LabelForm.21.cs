@@ -392,7 +392,7 @@ namespace LannoVel
                                     if (data.StartsWith("urn:epc:bin:"))
                                     {
                                         epcHeader = "79";
-                                        epcBody = data.Substring(11, data.Length - 11);
+                                        epcBody = data.Substring(12, data.Length - 12);
                                         epcBody = this.StringToHex(epcBody, "ASCII");
                                     }
                                     else if (data.StartsWith("urn:epc:hex:"))
@@ -404,7 +404,7 @@ namespace LannoVel
                                     else if (data.StartsWith("epc:bin:"))
                                     {
                                         epcHeader = "80";
-                                        epcBody = data.Substring(7, data.Length - 7);
+                                        epcBody = data.Substring(8, data.Length - 8);
                                         epcBody = this.StringToHex(epcBody, "ASCII");
                                     }
                                     else if (data.StartsWith("epc:hex:"))
@@ -956,6 +956,7 @@ namespace LannoVel
                 // The bitmap is placed at the cell origin at its physical size, which follows from
                 // the resolution set when it was created.
                 pageGraphics.DrawImageUnscaled(labelBitmap, labelOrigin);
+                labelBitmap.Dispose();
             }
 
             this.labelsOnPage++;
