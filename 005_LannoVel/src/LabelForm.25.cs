@@ -192,7 +192,7 @@ namespace LannoVel
 								y1 = System.Convert.ToSingle(Math.Round(Global.UnitLogicalHeight * rr[i].ResultPoints[0].Y / oImage.Height, 2)) - 1;
 
 								//表达式大小
-								if (lo.barcodekind.IndexOf("QR") == -1)
+								if (lo.barcodekind.IndexOf("QR") == -1 && lo.barcodekind.IndexOf("Matrix") == -1 && lo.barcodekind.IndexOf("PDF") == -1 && lo.barcodekind.IndexOf("Aztec", StringComparison.OrdinalIgnoreCase) == -1)
 								{
 									float iBarcodeWidth = rr[i].ResultPoints[1].X - rr[i].ResultPoints[0].X;
 									// Converts the pixel span between the first two result points
@@ -449,7 +449,7 @@ namespace LannoVel
 											w = w + 1;
 										}
 									}
-									else if (lo.barcodekind.IndexOf("Aztec") != -1)
+									else if (lo.barcodekind.IndexOf("Aztec", StringComparison.OrdinalIgnoreCase) != -1)
 									{
 										int barcodeHeight = Global.CreateAztecSize(t, (int)lo.errorcorrection).Height;
 										float h = rr[i].ResultPoints[0].X - rr[i].ResultPoints[3].X;
@@ -615,9 +615,9 @@ namespace LannoVel
 					else
 					{
 						string[] lines = sBarcode.Split(new string[] { "words" + "\":" }, StringSplitOptions.RemoveEmptyEntries);
-						for (int i = 0; i < lines.Length; i++)
+						for (int i = 1; i < lines.Length; i++)
 						{
-							string sWord = lines[0];
+							string sWord = lines[i];
 
 							LabelObject lo = new LabelObject();
 							Global.maxToolObjectID = Global.maxToolObjectID + 1;
