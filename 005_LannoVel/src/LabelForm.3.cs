@@ -564,7 +564,7 @@ namespace LannoVel
                                         // The along-text axis is vertical in this direction, so
                                         // vertical movement drives charHZoom.
                                         if (target.texttype == 0) { target.charHZoom = origCharHZoom * (textWidth + (lastMousePoint.Y - e.Y)) / textWidth; if (target.charHZoom < 0.2f) target.charHZoom = 0.2f; }
-                                        else { int origSpan = lastMousePoint.Y - origBounds.Bottom; if (origSpan < 3) return; target.textwidth = origTextWidth * (e.Y - origBounds.Bottom) / origSpan; if (target.textwidth < 3f) target.textwidth = 3f; }
+                                        else { int origSpan = origBounds.Bottom - lastMousePoint.Y; if (origSpan < 3) return; target.textwidth = origTextWidth * (origBounds.Bottom - e.Y) / origSpan; if (target.textwidth < 3f) target.textwidth = 3f; }
                                     }
                                     else if (activeHandle == 7)
                                     {
@@ -619,7 +619,7 @@ namespace LannoVel
                                     else if (activeHandle == 8)
                                     {
                                         if (target.texttype == 0) { target.charHZoom = origCharHZoom * (textWidth + (lastMousePoint.X - e.X)) / textWidth; if (target.charHZoom < 0.2f) target.charHZoom = 0.2f; }
-                                        else { int origSpan = lastMousePoint.X - origBounds.Right; if (origSpan < 3) return; target.textwidth = origTextWidth * (e.X - origBounds.Right) / origSpan; if (target.textwidth < 3f) target.textwidth = 3f; }
+                                        else { int origSpan = origBounds.Right - lastMousePoint.X; if (origSpan < 3) return; target.textwidth = origTextWidth * (origBounds.Right - e.X) / origSpan; if (target.textwidth < 3f) target.textwidth = 3f; }
                                     }
                                 }
                                 else if (target.direction == 3)
@@ -650,7 +650,7 @@ namespace LannoVel
                                     }
                                     else if (activeHandle == 5)
                                     {
-                                        if (target.texttype == 0) { target.charHZoom = origCharHZoom * (textWidth + (lastMousePoint.X - e.X)) / textWidth; if (target.charHZoom < 0.2f) target.charHZoom = 0.2f; target.Yposition = System.Convert.ToSingle(Math.Round((double)((float)(origBounds.Bottom - labelRect.Top - textWidth * target.charHZoom) / labelRect.Width * labelWidthMm), 2)); }
+                                        if (target.texttype == 0) { target.charHZoom = origCharHZoom * (textWidth + (lastMousePoint.Y - e.Y)) / textWidth; if (target.charHZoom < 0.2f) target.charHZoom = 0.2f; target.Yposition = System.Convert.ToSingle(Math.Round((double)((float)(origBounds.Bottom - labelRect.Top - textWidth * target.charHZoom) / labelRect.Width * labelWidthMm), 2)); }
                                     }
                                     else if (activeHandle == 7)
                                     {
