@@ -647,15 +647,15 @@ namespace LannoVel
                 }
                 else if (lo.linegapindex == 1)
                 {
-                    theTextLeft = theTextHeight * 1.5f * i;
+                    theTextLeft = theTextHeight * i;
                 }
                 else if (lo.linegapindex == 2)
                 {
-                    theTextLeft = theTextHeight * 2f * i;
+                    theTextLeft = theTextHeight * i;
                 }
                 else if (lo.linegapindex == 3)
                 {
-                    theTextLeft = (theTextHeight + lineGap) * i;
+                    theTextLeft = theTextHeight * i;
                 }
                 PointF textLeftTop;
                 // Alignment is within outWidth: 0 is left, 1 is centred, anything else is right.
