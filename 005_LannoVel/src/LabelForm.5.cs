@@ -972,12 +972,11 @@ namespace LannoVel
 				// Callers get the Graphics back with an identity transform, not with whatever
 				// transform they had before.
 				g.ResetTransform();
-				// The box is spanned by corners 0 and 2, which are opposite corners for the 90
-				// degree steps.
-				int left = (corners[0].X < corners[2].X) ? corners[0].X : corners[2].X;
-				int top = (corners[0].Y < corners[2].Y) ? corners[0].Y : corners[2].Y;
-				int right = (corners[0].X < corners[2].X) ? corners[2].X : corners[0].X;
-				int bottom = (corners[0].Y < corners[2].Y) ? corners[2].Y : corners[0].Y;
+				// All four corners are compared, so the box spans the turned barcode at any angle.
+				int left = Math.Min(Math.Min(corners[0].X, corners[1].X), Math.Min(corners[2].X, corners[3].X));
+				int top = Math.Min(Math.Min(corners[0].Y, corners[1].Y), Math.Min(corners[2].Y, corners[3].Y));
+				int right = Math.Max(Math.Max(corners[0].X, corners[1].X), Math.Max(corners[2].X, corners[3].X));
+				int bottom = Math.Max(Math.Max(corners[0].Y, corners[1].Y), Math.Max(corners[2].Y, corners[3].Y));
 				actsize = Rectangle.FromLTRB(left, top, right, bottom);
 			}
 			catch (Exception ex)

@@ -296,10 +296,10 @@ namespace LannoVel
                 // Callers always get the Graphics back with an identity transform, whatever it
                 // held on entry.
                 g.ResetTransform();
-                int l = pts[0].X < pts[2].X ? pts[0].X : pts[2].X;
-                int t = pts[0].Y < pts[2].Y ? pts[0].Y : pts[2].Y;
-                int r = pts[0].X < pts[2].X ? pts[2].X : pts[0].X;
-                int b = pts[0].Y < pts[2].Y ? pts[2].Y : pts[0].Y;
+                int l = Math.Min(Math.Min(pts[0].X, pts[1].X), Math.Min(pts[2].X, pts[3].X));
+                int t = Math.Min(Math.Min(pts[0].Y, pts[1].Y), Math.Min(pts[2].Y, pts[3].Y));
+                int r = Math.Max(Math.Max(pts[0].X, pts[1].X), Math.Max(pts[2].X, pts[3].X));
+                int b = Math.Max(Math.Max(pts[0].Y, pts[1].Y), Math.Max(pts[2].Y, pts[3].Y));
                 rcBound = Rectangle.FromLTRB(l, t, r, b);
             }
             catch (Exception ex)
@@ -704,10 +704,10 @@ namespace LannoVel
 			};
             g.Transform.TransformPoints(pts);
             g.ResetTransform();
-            int l = pts[0].X < pts[2].X ? pts[0].X : pts[2].X;
-            int t = pts[0].Y < pts[2].Y ? pts[0].Y : pts[2].Y;
-            int r = pts[0].X < pts[2].X ? pts[2].X : pts[0].X;
-            int b = pts[0].Y < pts[2].Y ? pts[2].Y : pts[0].Y;
+            int l = Math.Min(Math.Min(pts[0].X, pts[1].X), Math.Min(pts[2].X, pts[3].X));
+            int t = Math.Min(Math.Min(pts[0].Y, pts[1].Y), Math.Min(pts[2].Y, pts[3].Y));
+            int r = Math.Max(Math.Max(pts[0].X, pts[1].X), Math.Max(pts[2].X, pts[3].X));
+            int b = Math.Max(Math.Max(pts[0].Y, pts[1].Y), Math.Max(pts[2].Y, pts[3].Y));
             rcBound = Rectangle.FromLTRB(l, t, r, b);
         }
 
@@ -926,10 +926,10 @@ namespace LannoVel
 			};
             // The Graphics is handed back with an identity transform.
             g.ResetTransform();
-            int l = pts[0].X < pts[2].X ? pts[0].X : pts[2].X;
-            int t = pts[0].Y < pts[2].Y ? pts[0].Y : pts[2].Y;
-            int r = pts[0].X < pts[2].X ? pts[2].X : pts[0].X;
-            int b = pts[0].Y < pts[2].Y ? pts[2].Y : pts[0].Y;
+            int l = Math.Min(Math.Min(pts[0].X, pts[1].X), Math.Min(pts[2].X, pts[3].X));
+            int t = Math.Min(Math.Min(pts[0].Y, pts[1].Y), Math.Min(pts[2].Y, pts[3].Y));
+            int r = Math.Max(Math.Max(pts[0].X, pts[1].X), Math.Max(pts[2].X, pts[3].X));
+            int b = Math.Max(Math.Max(pts[0].Y, pts[1].Y), Math.Max(pts[2].Y, pts[3].Y));
             rcBound = Rectangle.FromLTRB(l, t, r, b);
         }
 

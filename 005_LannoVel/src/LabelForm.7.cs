@@ -226,13 +226,13 @@ namespace LannoVel
 				target.Transform.TransformPoints(corners);
 				// Clears every transform on target, including any the caller set before this call.
 				target.ResetTransform();
-				// Only the diagonal corners 0 and 2 are compared. For multiples of 90 degrees they
-				// span the whole turned rectangle: a 40×20 bitmap at (100,100) turned 270 has
-				// corners (100,100) and (120,60), so bounds is (100,60)-(120,100).
-				int left = (corners[0].X < corners[2].X) ? corners[0].X : corners[2].X;
-				int top = (corners[0].Y < corners[2].Y) ? corners[0].Y : corners[2].Y;
-				int right = (corners[0].X < corners[2].X) ? corners[2].X : corners[0].X;
-				int bottom = (corners[0].Y < corners[2].Y) ? corners[2].Y : corners[0].Y;
+				// All four corners are compared, so the box spans the whole turned rectangle at
+				// any angle: a 40×20 bitmap at (100,100) turned 270 has corners (100,100) and
+				// (120,60) among others, so bounds is (100,60)-(120,100).
+				int left = Math.Min(Math.Min(corners[0].X, corners[1].X), Math.Min(corners[2].X, corners[3].X));
+				int top = Math.Min(Math.Min(corners[0].Y, corners[1].Y), Math.Min(corners[2].Y, corners[3].Y));
+				int right = Math.Max(Math.Max(corners[0].X, corners[1].X), Math.Max(corners[2].X, corners[3].X));
+				int bottom = Math.Max(Math.Max(corners[0].Y, corners[1].Y), Math.Max(corners[2].Y, corners[3].Y));
 				bounds = Rectangle.FromLTRB(left, top, right, bottom);
 			}
 			catch (Exception ex)
