@@ -197,8 +197,8 @@ namespace LannoVel
             StringBuilder builder = new StringBuilder();
             foreach (byte value in bytes)
             {
-                // Bytes below 16 give a single digit, so 5 becomes "5" and 171 becomes "ab".
-                builder.Append(Convert.ToString(value, 16));
+                // Every byte gives two digits, so 5 becomes "05" and 171 becomes "ab".
+                builder.Append(value.ToString("x2"));
             }
             return builder.ToString();
         }

@@ -45,7 +45,7 @@ namespace LannoVel
             byte[] strencode = Encoding.GetEncoding(charset).GetBytes(instr);
             for (int i = 0; i < strencode.Length; i++)
             {
-                hexresult += Convert.ToString(strencode[i], 16);
+                hexresult += strencode[i].ToString("X2");
             }
             return hexresult.ToUpper();
         }
