@@ -82,7 +82,7 @@ namespace LannoVel
                         }
                         else if (tmpval.datetimetype == 7)
                         {
-                            tmpval.data = nowtime.Month.ToString();
+                            tmpval.data = nowtime.Month.ToString("D2");
                         }
                         else if (tmpval.datetimetype == 8)
                         {
@@ -90,7 +90,7 @@ namespace LannoVel
                         }
                         else if (tmpval.datetimetype == 9)
                         {
-                            tmpval.data = nowtime.Day.ToString();
+                            tmpval.data = nowtime.Day.ToString("D2");
                         }
                         else if (tmpval.datetimetype == 10)
                         {
@@ -104,7 +104,7 @@ namespace LannoVel
                         }
                         else if (tmpval.datetimetype == 12)
                         {
-                            tmpval.data = nowtime.Hour.ToString();
+                            tmpval.data = nowtime.Hour.ToString("D2");
                         }
                         else if (tmpval.datetimetype == 13)
                         {
@@ -112,7 +112,7 @@ namespace LannoVel
                         }
                         else if (tmpval.datetimetype == 14)
                         {
-                            tmpval.data = nowtime.Minute.ToString();
+                            tmpval.data = nowtime.Minute.ToString("D2");
                         }
                         else if (tmpval.datetimetype == 15)
                         {
@@ -120,7 +120,7 @@ namespace LannoVel
                         }
                         else if (tmpval.datetimetype == 16)
                         {
-                            tmpval.data = nowtime.Second.ToString();
+                            tmpval.data = nowtime.Second.ToString("D2");
                         }
                         else if (tmpval.datetimetype == 17)
                         {
@@ -128,7 +128,7 @@ namespace LannoVel
                         }
                         else if (tmpval.datetimetype == 18)
                         {
-                            tmpval.data = CommonClass.GetWeekOfYear().ToString();
+                            tmpval.data = CommonClass.GetWeekOfYear().ToString("D2");
                         }
                         else if (tmpval.datetimetype == 19)
                         {
