@@ -228,6 +228,11 @@ namespace LannoVel
                 float realRoundRadius = roundRadius < tempSize ? roundRadius : tempSize;
 
                 GraphicsPath path = new GraphicsPath();
+                if (realRoundRadius <= 0)
+                {
+                    path.AddRectangle(rect);
+                    return path;
+                }
                 path.AddArc(rect.X, rect.Y, realRoundRadius * 2, realRoundRadius * 2, 180, 90);
                 path.AddLine(rect.X + realRoundRadius, rect.Y, rect.Right - realRoundRadius * 2, rect.Y);
                 path.AddArc(rect.X + rect.Width - realRoundRadius * 2, rect.Y, realRoundRadius * 2, realRoundRadius * 2, 270, 90);

@@ -634,6 +634,12 @@ namespace LannoVel
 
                 GraphicsPath path = new GraphicsPath();
 
+                if (r <= 0)
+                {
+                    path.AddRectangle(rect);
+                    return path;
+                }
+
                 path.AddArc(rect.X, rect.Y, r * 2, r * 2, 180F, 90F);
                 path.AddLine(rect.X + r, rect.Y, rect.Right - r * 2, rect.Y);
                 path.AddArc(rect.X + rect.Width - r * 2, rect.Y, r * 2, r * 2, 270F, 90F);
