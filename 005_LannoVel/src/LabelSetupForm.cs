@@ -574,6 +574,10 @@ namespace LannoVel
             // This centres the scaled sheet inside panelPreview.
             panelLabels.Left = (int)((panelPreview.Width - panelLabels.Width) / 2f + 0.5f);
             panelLabels.Top = (int)((panelPreview.Height - panelLabels.Height) / 2f + 0.5f);
+            for (int k = panelLabels.Controls.Count - 1; k >= 0; k--)
+            {
+                panelLabels.Controls[k].Dispose();
+            }
             panelLabels.Controls.Clear();
             labels = 0;
             // Cells are always placed by grid row i and column j. The order and the start corner
@@ -945,6 +949,10 @@ namespace LannoVel
             // In driverless mode the stored entry is edited through PrinterSettingForm. In driver
             // mode the driver's own properties dialog opens and its result is stored with
             // SetPrinter at level 9.
+            if (cmbPrinters.SelectedIndex == -1)
+            {
+                return;
+            }
             if (CommonClass.UsePrinterNoDriver)
             {
                 PrinterSettingForm printerconfig = new PrinterSettingForm();
@@ -1137,10 +1145,11 @@ namespace LannoVel
             {
                 //判断有无打印机驱动
                 int indexD = 0;
-                CommonClass.printerdriverlist = CommonClass.GetPrinterDrivers();
+                var driverlist = CommonClass.GetPrinterDrivers();
 
-                if (CommonClass.printerdriverlist.Count > 0)
+                if (driverlist.Count > 0)
                 {
+                    CommonClass.printerdriverlist = driverlist;
                     cmbPrinters.Items.Clear();
                     for (int i = 0; i < CommonClass.printerdriverlist.Count; i++)
                     {
