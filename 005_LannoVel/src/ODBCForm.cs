@@ -37,9 +37,9 @@ namespace LannoVel
         void ODBCFormLoad(object sender, EventArgs e)
         {
             Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE");
-            Microsoft.Win32.RegistryKey odbcKey = regKey.OpenSubKey("ODBC");
-            Microsoft.Win32.RegistryKey odbcinstKey = odbcKey.OpenSubKey("ODBCINST.INI");
-            Microsoft.Win32.RegistryKey odbcdsnKey = odbcinstKey.OpenSubKey("ODBC Data Sources");
+            Microsoft.Win32.RegistryKey odbcKey = regKey != null ? regKey.OpenSubKey("ODBC") : null;
+            Microsoft.Win32.RegistryKey odbcinstKey = odbcKey != null ? odbcKey.OpenSubKey("ODBC.INI") : null;
+            Microsoft.Win32.RegistryKey odbcdsnKey = odbcinstKey != null ? odbcinstKey.OpenSubKey("ODBC Data Sources") : null;
             if (odbcdsnKey != null)
             {
                 string[] aa = odbcdsnKey.GetValueNames();
@@ -91,7 +91,7 @@ namespace LannoVel
             LabelDatabase_ODBC.loginpass = CommonClass.my_LSGetEn.LSGetEnString(this.LabelLoginPassword.Text);
             try
             {
-                using (System.Data.Odbc.OdbcConnection odbcCon = new System.Data.Odbc.OdbcConnection("Driver={SQL Server};Server=" + LabelDatabase_ODBC.datasourcename + ";" + "Uid=" + LabelDatabase_ODBC.loginname + ";Pwd=" + CommonClass.my_LSGetEn.LSGetDeString(LabelDatabase_ODBC.loginpass)))
+                using (System.Data.Odbc.OdbcConnection odbcCon = new System.Data.Odbc.OdbcConnection("DSN=" + LabelDatabase_ODBC.datasourcename + ";" + "Uid=" + LabelDatabase_ODBC.loginname + ";Pwd=" + CommonClass.my_LSGetEn.LSGetDeString(LabelDatabase_ODBC.loginpass)))
                 {
                     odbcCon.Open();
                     // sp_tables also returns views and system tables; only TABLE rows are kept.
