@@ -387,7 +387,7 @@ namespace LannoVel
             // Setting the index raises cboPrinter_SelectedIndexChanged. That handler may clear and
             // hide both output checkboxes. The assignments below then restore their checked state
             // from the fields, but they stay hidden.
-            cboPrinter.SelectedIndex = selectedIndex;
+            cboPrinter.SelectedIndex = printerDrivers.Count > 0 ? selectedIndex : -1;
             if (printerOnline == true)
             {
                 statusText = "";
@@ -698,6 +698,10 @@ namespace LannoVel
             PrinterClass.DEVMODE dEVMODE;
             IntPtr hPrinter = IntPtr.Zero;
             IntPtr ptrDevMode = IntPtr.Zero;
+            if (cboPrinter.SelectedIndex == -1)
+            {
+                return;
+            }
             if (CommonClass.UsePrinterNoDriver)
             {
                 // In driverless mode printerdriverlist is the list behind cboPrinter, so the combo
