@@ -513,21 +513,21 @@ namespace LannoVel
                             {
                                 if (lastopen.Length >= 7)
                                 {
-                                    CommonClass.docparametersCMD = lastopen.Substring(3);
+                                    CommonClass.docparametersCMD = lastopen.Substring(lastopen.IndexOf("=") + 1);
                                 }
                             }
                             else if (lastopen.StartsWith("-printnum=") || lastopen.StartsWith("-Printnum="))
                             {
                                 if (lastopen.Length >= 4)
                                 {
-                                    CommonClass.printnumCMD = int.Parse(lastopen.Substring(3));
+                                    CommonClass.printnumCMD = int.Parse(lastopen.Substring(lastopen.IndexOf("=") + 1));
                                 }
                             }
                             else if (lastopen.StartsWith("-copynum=") || lastopen.StartsWith("-Copynum="))
                             {
                                 if (lastopen.Length >= 4)
                                 {
-                                    CommonClass.copynumCMD = int.Parse(lastopen.Substring(3));
+                                    CommonClass.copynumCMD = int.Parse(lastopen.Substring(lastopen.IndexOf("=") + 1));
                                 }
                             }
                         }
