@@ -123,6 +123,7 @@ namespace LannoVel
                         // The first format is preselected so the combo box never shows an empty
                         // choice.
                         this.TJIVBla6F6.SelectedIndex = 0;
+                        variable.datetimetype = this.TJIVBla6F6.SelectedIndex;
                     }
                     else if (this.H36N7SNkQo.SelectedIndex == 3)
                     {

@@ -593,6 +593,9 @@ namespace LannoVel
                     // DateTimeFormatComboBox_SelectedIndexChanged, which stores format 0 and puts
                     // that entry into the data box.
                     dateTimeFormatComboBox.SelectedIndex = 0;
+                    // temp was read before the format handler ran, so the new format is copied
+                    // into it here, as for the field below.
+                    temp.datetimetype = dateTimeFormatComboBox.SelectedIndex;
                 }
                 else if (variableTypeComboBox.SelectedIndex == 3)
                 {
@@ -1098,6 +1101,13 @@ namespace LannoVel
                     MessageBox.Show(null, agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(114542), agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(25754), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 tabControl.SelectedIndex = 3;
+                return;
+            }
+            float fontSizeValue;
+            if (!float.TryParse(fontSizeComboBox.Text, out fontSizeValue))
+            {
+                tabControl.SelectedIndex = 1;
+                fontSizeComboBox.Focus();
                 return;
             }
             // enable is set only for a fresh element; an edited element keeps its state.
