@@ -425,12 +425,12 @@ namespace LannoVel
                 // VV16cAyojg is used as a 1-based row number, so 1 reads Rows[0]. It must lie
                 // between 1 and the row count. The column is picked by O3EkGoCFRF.SelectedIndex,
                 // so that list must hold the columns in table order, and with nothing selected
-                // (-1) the lookup throws. A non-string cell makes the cast throw, and DBNull
+                // (-1) the lookup throws. A cell of any type is shown in its text form, and DBNull
                 // leaves the box empty.
                 object o1 = FfM64Q0hWM.Rows[VV16cAyojg - 1][O3EkGoCFRF.SelectedIndex];
                 if (o1 != System.DBNull.Value)
                 {
-                    kp4kwbbfNJ.Text = (string)o1;
+                    kp4kwbbfNJ.Text = o1.ToString();
                 }
                 else
                 {
@@ -448,7 +448,7 @@ namespace LannoVel
                 object o1 = FfM64Q0hWM.Rows[VV16cAyojg - 1][lHNkIqLBDN.SelectedIndex];
                 if (o1 != System.DBNull.Value)
                 {
-                    M3IkBBpMtl.Text = (string)o1;
+                    M3IkBBpMtl.Text = o1.ToString();
                 }
                 else
                 {

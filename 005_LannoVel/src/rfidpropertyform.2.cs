@@ -136,6 +136,7 @@ namespace LannoVel
                     }
                     // The list always holds 20 entries here, so index 0 is always valid.
                     rBN69V7w39.SelectedIndex = 0;
+                    v.datetimetype = rBN69V7w39.SelectedIndex;
                 }
                 else if (YrT6L0qcc9.SelectedIndex == 3)
                 {
@@ -294,9 +295,9 @@ namespace LannoVel
                 object objValue = FfM64Q0hWM.Rows[VV16cAyojg - 1][Yb66O4l3lw.SelectedIndex];
                 if (objValue != DBNull.Value)
                 {
-                    // The cast expects the column to hold strings. Other value types throw here,
+                    // The value is shown in its text form, whatever the column type,
                     // and DBNull shows as empty text.
-                    Wji6umEDae.Text = (string)objValue;
+                    Wji6umEDae.Text = objValue.ToString();
                 }
                 else
                     Wji6umEDae.Text = "";
