@@ -98,12 +98,18 @@ namespace cyriZa.DLL
 
             for (int i = 0; i < mCharacterNames.Count; i++)
             {
-                dataGridViewX1.Rows[i].Cells[2].Value = mCharacterNames[i].Lqx_in;
-                dataGridViewX1.Rows[i].Cells[3].Value = mCharacterNames[i].Lqx_up;
-                dataGridViewX1.Rows[i].Cells[4].Value = mCharacterNames[i].Lqx_de;
-                dataGridViewX1.Rows[i].Cells[5].Value = mCharacterNames[i].Lqx_cx;
-                dataGridViewX1.Rows[i].Cells[6].Value = mCharacterNames[i].Lqx_sh;
-                dataGridViewX1.Rows[i].Cells[7].Value = mCharacterNames[i].Lqx_fsh;
+                MCharacterName item = mCharacterNames[i];
+                DataGridViewRow row = dataGridViewX1.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.DataBoundItem is MCharacterNames && ((MCharacterNames)r.DataBoundItem).Luid == item.LnameUid);
+                if (row == null)
+                {
+                    continue;
+                }
+                row.Cells[2].Value = mCharacterNames[i].Lqx_in;
+                row.Cells[3].Value = mCharacterNames[i].Lqx_up;
+                row.Cells[4].Value = mCharacterNames[i].Lqx_de;
+                row.Cells[5].Value = mCharacterNames[i].Lqx_cx;
+                row.Cells[6].Value = mCharacterNames[i].Lqx_sh;
+                row.Cells[7].Value = mCharacterNames[i].Lqx_fsh;
             }
 
             return dataGridViewX1;
