@@ -154,7 +154,7 @@ namespace cyriZa.DLL
         {
             try
             {
-                string wherestr = "select Lepc from lt_inventory_sub where LSuid = " + LPuid;
+                string wherestr = "select Lepc from lt_inventory_sub where LStatus = 1 and LSuid = " + LPuid;
                 DataTable dt = warehouseBase_sub.GetDataTable(wherestr);
                 msg = "";
                 List<string> sqllist = new List<string>();
