@@ -124,7 +124,8 @@ namespace cyriZa.DLL
                            LEFT JOIN lt_warehouse u2 on u1.LWuid = u2.Luid";
             if (blg)
                 wherestr = @"select u1.* from  lt_positions  u1
-                           LEFT JOIN lt_warehouse u2 on u1.LWuid = u2.Luid";
+                           LEFT JOIN lt_warehouse u2 on u1.LWuid = u2.Luid
+                           where u1.LEnabled = 1";
             var mSupplier = warehouseBase.FindList(wherestr);
 
             return mSupplier;
