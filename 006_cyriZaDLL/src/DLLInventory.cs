@@ -64,7 +64,7 @@ namespace cyriZa.DLL
                     Lno = GetLno();
                     mArrivalNotice.Lno = Lno;
                     warehouseBase.GetInsert(mArrivalNotice);
-                    NewLuid = GetMArrivalNotice();
+                    NewLuid = warehouseBase.FindList("select * from lt_Inventory where Lno = @Lno order by Luid DESC limit 1", new Dictionary<string, object> { { "@Lno", Lno } })[0].Luid;
                     msg = "新增成功！";
                     string sql = GetLuid(mArrivalNotice.LWuid);
                     if (!string.IsNullOrEmpty(sql))

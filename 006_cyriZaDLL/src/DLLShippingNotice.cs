@@ -51,7 +51,7 @@ namespace cyriZa.DLL
                     Lno = GetLno();
                     mShippingNotice.Lno = Lno;
                     warehouseBase.GetInsert(mShippingNotice);
-                    NewLuid = GetNewMShippingNotice().Luid;
+                    NewLuid = warehouseBase.FindList("select * from lt_ShippingNotice where Lno = @Lno order by Luid DESC limit 1", new Dictionary<string, object> { { "@Lno", Lno } })[0].Luid;
                     msg = "新增成功！";
                 }
                 else
