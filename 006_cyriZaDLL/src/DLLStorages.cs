@@ -94,7 +94,7 @@ namespace cyriZa.DLL
                 }
 
                 List<string> strSqls = new List<string>();
-                if (mWmsdata_Subsidiaries.Count > 0)
+                if (!IsInsert || mWmsdata_Subsidiaries.Count > 0)
                     strSqls.Add("delete from lt_wmsdata_subsidiary where Lsuid = " + NewLuid.ToString());
                 for (int i = 0; i < mWmsdata_Subsidiaries.Count; i++)
                 {
