@@ -92,8 +92,12 @@ namespace cyriZa.DLL
                 {
                     ICell cell = head.GetCell(j);
 
-                    dt.Columns.Add(cell.StringCellValue);
+                    dt.Columns.Add(cell == null ? "" : cell.CellType == CellType.Formula ? cell.StringCellValue : cell.ToString());
 
+                }
+                for (int j = dt.Columns.Count; j < maxColumn; j++)
+                {
+                    dt.Columns.Add();
                 }
             }
             catch
