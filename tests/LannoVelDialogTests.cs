@@ -69,7 +69,7 @@ namespace cyriZa.Tests
         }
 
         [Fact]
-        public void TextPropertyForm_refuses_an_empty_text_part()
+        public void TextPropertyForm_refuses_an_empty_text_part_or_a_font_size_that_is_no_number()
         {
             using (LannoVelUi ui = new LannoVelUi())
             {
@@ -80,6 +80,12 @@ namespace cyriZa.Tests
 
                 Assert.NotEqual(DialogResult.Yes, form.DialogResult);
                 Assert.Single(ui.Messages);
+                Assert.Empty(text.Variables);
+
+                LannoVelUi.Get<TextBox>(form, "variableTextBox").Text = "LOT-42";
+                LannoVelUi.Get<ComboBox>(form, "fontSizeComboBox").Text = "abc";
+                LannoVelUi.Click(form, "OK_Click");
+                Assert.NotEqual(DialogResult.Yes, form.DialogResult);
                 Assert.Empty(text.Variables);
                 form.Close();
             }

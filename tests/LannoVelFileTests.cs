@@ -314,31 +314,42 @@ namespace cyriZa.Tests
                 typeof(LabelForm).GetField("fXf4C8ly91", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(label, 3);
                 typeof(LabelForm).GetField("Tij4HaBhoZ", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(label, 1);
                 float width = label.LabelWidth * 3 + label.LabelColumnGap * 2;
-                using (Bitmap page = new Bitmap((int)(width * 300 / 25.4f + 0.5f), (int)(label.LabelHeight * 300 / 25.4f + 0.5f)))
+                Func<string[]> printedCodes = () =>
                 {
-                    page.SetResolution(300, 300);
-                    using (Graphics g = Graphics.FromImage(page))
+                    using (Bitmap page = new Bitmap((int)(width * 300 / 25.4f + 0.5f), (int)(label.LabelHeight * 300 / 25.4f + 0.5f)))
                     {
-                        g.Clear(Color.White);
-                        PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(Point.Empty, page.Size), new Rectangle(Point.Empty, page.Size), null);
-                        typeof(LabelForm).GetMethod("PrintDocument1_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { null, e });
-                        Assert.False(e.HasMorePages);
-                    }
-                    string[] codes = new string[3];
-                    for (int column = 0; column < 3; column++)
-                    {
-                        int left = (int)((label.LabelWidth + label.LabelColumnGap) * column * 300 / 25.4f);
-                        using (Bitmap cell = page.Clone(new Rectangle(left, 0, (int)(label.LabelWidth * 300 / 25.4f), page.Height), page.PixelFormat))
+                        page.SetResolution(300, 300);
+                        using (Graphics g = Graphics.FromImage(page))
                         {
-                            BarcodeReader reader = new BarcodeReader();
-                            reader.Options.TryHarder = true;
-                            reader.Options.PossibleFormats = new[] { BarcodeFormat.CODE_128 };
-                            Result result = reader.Decode(cell);
-                            codes[column] = result == null ? null : result.Text;
+                            g.Clear(Color.White);
+                            PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(Point.Empty, page.Size), new Rectangle(Point.Empty, page.Size), null);
+                            typeof(LabelForm).GetMethod("PrintDocument1_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { null, e });
+                            Assert.False(e.HasMorePages);
                         }
+                        string[] codes = new string[3];
+                        for (int column = 0; column < 3; column++)
+                        {
+                            int left = (int)((label.LabelWidth + label.LabelColumnGap) * column * 300 / 25.4f);
+                            using (Bitmap cell = page.Clone(new Rectangle(left, 0, (int)(label.LabelWidth * 300 / 25.4f), page.Height), page.PixelFormat))
+                            {
+                                BarcodeReader reader = new BarcodeReader();
+                                reader.Options.TryHarder = true;
+                                reader.Options.PossibleFormats = new[] { BarcodeFormat.CODE_128 };
+                                Result result = reader.Decode(cell);
+                                codes[column] = result == null ? null : result.Text;
+                            }
+                        }
+                        return codes;
                     }
-                    Assert.Equal(new[] { "SN008", "SN009", "SN010" }, codes);
-                }
+                };
+                Assert.Equal(new[] { "SN008", "SN009", "SN010" }, printedCodes());
+
+                // Decimal (type 1): a count longer than six digits keeps its leading zeros
+                CommonClass.Variable serial = ui.Objects[0].Variables[0];
+                serial.serialtype = 1;
+                serial.data = "SN0000001";
+                ui.Objects[0].Variables[0] = serial;
+                Assert.Equal(new[] { "SN0000001", "SN0000002", "SN0000003" }, printedCodes());
                 Assert.Empty(ui.Errors);
             }
         }

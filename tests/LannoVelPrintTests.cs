@@ -386,8 +386,9 @@ namespace cyriZa.Tests
                 label = ui.Form.savefilepathname;
             }
             // As a user starts it (LannoVel.exe.config points the online check at this machine):
-            // online, the trial gate's server check fails, so the program ends without printing.
-            using (Process p = Process.Start(new ProcessStartInfo("mono", "LannoVel.exe \"" + label + "\" -printername=USB_Label_Printer") { UseShellExecute = false }))
+            // online, the trial gate's server check fails, so the program ends without printing. The
+            // copy count after the printer name is read from behind its '='.
+            using (Process p = Process.Start(new ProcessStartInfo("mono", "LannoVel.exe \"" + label + "\" -printername=USB_Label_Printer -copynum=2") { UseShellExecute = false }))
             {
                 bool ended = p.WaitForExit(60000);
                 if (!ended) p.Kill();

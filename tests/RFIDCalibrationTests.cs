@@ -23,6 +23,15 @@ namespace cyriZa.Tests
                 Assert.False(ui.Get<Button>("btcalibtest").Enabled);
                 Assert.False(ui.Get<Button>("btimage").Enabled);
                 Assert.False(ui.Get<GroupBox>("groupBox2").Enabled);
+
+                // the jobs that send to the printer say the same and send nothing
+                ui.Get<TextBox>("txtlbl").Text = "A";
+                foreach (string job in new[] { "btsendlbl_Click", "btrestartdevice_Click", "btsendcmd_Click" })
+                {
+                    ui.Click(job);
+                    Assert.Equal("Device initialization failed!", ui.Messages.Last());
+                }
+                Assert.Empty(ui.Jobs());
             }
         }
 

@@ -270,6 +270,8 @@ namespace cyriZa.Tests
             {
                 list.Show();
                 WmsFormsUi.Get<TextBox>(list, "txt_Lno").Text = no;
+                // a start date alone finds the order made today
+                WmsFormsUi.Get<DevComponents.Editors.DateTimeAdv.DateTimeInput>(list, "txt_date1").Text = DateTime.Now.ToString("yyyy-MM-dd");
                 WmsFormsUi.Click(list, "QXCX_Click");
                 ListView rows = WmsFormsUi.Get<ListviewitemPage>(list, "listviewitemPage1").GetListView();
                 ListViewItem row = Assert.Single(rows.Items.Cast<ListViewItem>());
@@ -325,6 +327,14 @@ namespace cyriZa.Tests
                 WmsFormsUi.PumpUntil(() => !WmsFormsUi.Get<Panel>(add, "Pan_load").Visible);
                 ListViewItem line = WmsFormsUi.Get<ListView>(add, "lvdata").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == lnos[0]);
                 Assert.Equal("1", line.SubItems[5].Text);
+
+                // 导入库存 puts back in stock the counted tag only, not the two the handheld missed
+                string inList = "'" + string.Join("','", tags.Rows.Cast<DataRow>().Select(r => r["Lepc"].ToString())) + "'";
+                db.UpdateSql($"update lt_Stock set LStatus = 1 where Lepc in ({inList})");
+                WmsFormsUi.Click(add, "QXSH_Click");
+                Assert.Equal("更新成功，请查看库存！", ui.LastMessage);
+                DataTable inStock = db.GetDataTable($"select Lepc from lt_Stock where LStatus = 0 and Lepc in ({inList})");
+                Assert.Equal(new[] { epc }, inStock.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             }
         }
 

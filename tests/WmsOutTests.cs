@@ -236,6 +236,14 @@ namespace cyriZa.Tests
                 WmsFormsUi.Click(transfers, "QXCX_Click");
                 ListViewItem row = Assert.Single(WmsFormsUi.Get<ListviewitemPage>(transfers, "listviewitemPage1").GetListView().Items.Cast<ListViewItem>());
                 Assert.Equal(name, row.SubItems[1].Text);
+                // today as the start and end date, then as the start date alone, finds the record of today
+                foreach (string to in new[] { DateTime.Now.ToString("yyyy-MM-dd"), "" })
+                {
+                    WmsFormsUi.Get<DevComponents.Editors.DateTimeAdv.DateTimeInput>(transfers, "txt_date1").Text = DateTime.Now.ToString("yyyy-MM-dd");
+                    WmsFormsUi.Get<DevComponents.Editors.DateTimeAdv.DateTimeInput>(transfers, "txt_date2").Text = to;
+                    WmsFormsUi.Click(transfers, "QXCX_Click");
+                    Assert.Single(WmsFormsUi.Get<ListviewitemPage>(transfers, "listviewitemPage1").GetListView().Items.Cast<ListViewItem>());
+                }
 
                 // 领用 (FrmBorrow) is the outbound records screen
                 WmsFormsUi.Click(main, "buttonItem11_Click");
