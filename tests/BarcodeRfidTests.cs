@@ -322,7 +322,7 @@ namespace cyriZa.Tests
             }
         }
 
-        // LabelForm.8.cs SetNewRFID and LabelForm.4.cs DesignPanel_MouseDoubleClick.
+        // LabelForm.Canvas.cs SetNewRFID and LabelForm.DesignPanelAndTextDrawing.cs DesignPanel_MouseDoubleClick.
         static RFIDPropertyForm Rfid(LabelObject tag, List<LabelObject> objects, bool isNew)
         {
             RFIDPropertyForm form = new RFIDPropertyForm();

@@ -201,7 +201,7 @@ namespace cyriZa.Tests
                 string[] before = ui.Objects.Select(Saved).ToArray();
                 ui.Label.savefilepathname = Path.Combine(dir, "Box");
                 ui.Main.Menu("File", "Save");
-                // A package: the label file packed by LabelForm.13's CompressFile, named with the
+                // A package: the label file packed by LabelForm.LfnImport's CompressFile, named with the
                 // extension OpenLabel tests for (a hidden string: its digits, README).
                 string package = Path.Combine(dir, "Box.78840");
                 typeof(LabelForm).GetMethod("CompressFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ui.Label, new object[] { ui.Label.savefilepathname, package });

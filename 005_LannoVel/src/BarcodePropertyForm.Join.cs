@@ -9,12 +9,12 @@ namespace LannoVel
 {
 	/// <summary>
 	/// The pieces of this dialog name one control or value under up to three names: the readable
-	/// fields of BarcodePropertyForm.cs, the designer defaults of BarcodePropertyForm.4.cs and the
-	/// obfuscated names of .2, .3 and .5. The readable field holds it; the other names lead to it.
+	/// fields of BarcodePropertyForm.cs, the designer defaults of BarcodePropertyForm.Ok.cs and the
+	/// obfuscated names of BarcodePropertyForm.Variables.cs, .VariableEvents.cs and .Commands.cs. The readable field holds it; the other names lead to it.
 	/// </summary>
 	public partial class BarcodePropertyForm : System.Windows.Forms.Form
 	{
-		#region Names of BarcodePropertyForm.4.cs
+		#region Names of BarcodePropertyForm.Ok.cs
 		private TextBox textBox1 => textbox_leftspace;
 		private TextBox textBox2 => textbox_datacell;
 		private ComboBox comboBox1 => combobox_barcodekind;
@@ -53,7 +53,7 @@ namespace LannoVel
 		private TextBox textBox9 => textbox_refY;
 		#endregion
 
-		#region Obfuscated names of BarcodePropertyForm.2.cs, .3.cs and .5.cs
+		#region Obfuscated names of BarcodePropertyForm.Variables.cs, .3.cs and .5.cs
 		private ListView C1fV2PAmyg => listview1;
 		private List<CommonClass.Variable> Pt7NqeVXfD => variablelist;
 		private ComboBox H36N7SNkQo => combobox_variabletype;
@@ -96,7 +96,7 @@ namespace LannoVel
 			return long.TryParse(text, NumberStyles.None, CultureInfo.InvariantCulture, out value);
 		}
 
-		#region Id matchers of BarcodePropertyForm.3.cs: each finds the variable whose id it holds
+		#region Id matchers of BarcodePropertyForm.VariableEvents.cs: each finds the variable whose id it holds
 		private sealed class iNkyc6YYrUdaMSQawYE
 		{
 			public int SxJLraeUoe;

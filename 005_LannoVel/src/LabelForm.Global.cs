@@ -8,7 +8,7 @@ namespace LannoVel
     public partial class LabelForm
     {
         /// <summary>
-        /// The names the image import (LabelForm.25) reaches through Global: the form's object list,
+        /// The names the image import (LabelForm.ImageImport) reaches through Global: the form's object list,
         /// next object id, label size and printer dpi, and the form's own bitmap helpers.
         /// </summary>
         private sealed class LabelGlobal

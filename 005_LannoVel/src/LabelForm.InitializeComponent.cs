@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace LannoVel
 {
     /// <summary>
-    /// The design window's controls (LabelForm.23 builds another window's toolbar and stays out of the
+    /// The design window's controls (LabelForm.ToolbarLayout builds another window's toolbar and stays out of the
     /// build): the object toolbar that mainForm merges into its own (font, size, bold, italic, black
     /// background, rotation, alignment), the design panel's context menu with the item names
     /// DesignPanelContextMenu_Opening looks up, the scroll bars, the dialogs and the print document,

@@ -864,10 +864,10 @@ namespace LannoVel
         // ---- activation, OCR -------------------------------------------------------------------------
         /// <summary>True while this form is the active child.</summary>
         private bool cBXB6wcVHM;
-        /// <summary>Set by the worker once LabelForm.25's import has run.</summary>
+        /// <summary>Set by the worker once LabelForm.ImageImport's import has run.</summary>
         private volatile bool workloopflag;
 
-        // ---- Global: the names the image import (LabelForm.25) uses ------------------------------------
+        // ---- Global: the names the image import (LabelForm.ImageImport) uses ------------------------------------
         private LabelGlobal global;
 
         private LabelGlobal Global

@@ -63,7 +63,7 @@ namespace LannoVel
             labelsPerBatch = CopiesOfRecord();
         }
 
-        /// <summary>After the last copy of a record: the serial variables step on (LabelForm.20), so the next label gets the next number.</summary>
+        /// <summary>After the last copy of a record: the serial variables step on (LabelForm.Serials), so the next label gets the next number.</summary>
         private void EndBatch()
         {
             AddObjctsForDesignByVirtual();

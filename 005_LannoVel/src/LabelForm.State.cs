@@ -63,7 +63,7 @@ namespace LannoVel
         private ref int printerHorizontalDpi => ref _PrinterDpi;
 
         // ---- label layout ---------------------------------------------------------------------------
-        // labelwidth/labelheight, rowspace/columnspace and sizerows/sizecolumns are LabelForm.15's driver page size
+        // labelwidth/labelheight, rowspace/columnspace and sizerows/sizecolumns are LabelForm.PrintLabel's driver page size
         // only, which names the sheet turned: its drawheight (with the left and right page edges) is the width across.
         private ref float IaBBLnYQ3F => ref _LabelWidth;
         private ref float labelWidth => ref _LabelWidth;

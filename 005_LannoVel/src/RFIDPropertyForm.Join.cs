@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace LannoVel
 {
 	/// <summary>
-	/// rfidpropertyform.2.cs, .4 and RFIDPropertyForm.5.cs name this dialog's controls and state by
+	/// RFIDPropertyForm.Variables.cs, RFIDPropertyForm.OkAndSettings.cs and RFIDPropertyForm.TagType.cs name this dialog's controls and state by
 	/// obfuscated names; RFIDPropertyForm.cs holds them under readable ones, and each obfuscated
 	/// name leads to the readable field.
 	/// </summary>

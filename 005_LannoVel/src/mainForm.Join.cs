@@ -8,7 +8,7 @@ namespace LannoVel
 {
     /// <summary>
     /// The pieces of mainForm name one piece of state in several ways (Program.cs's readable names, the
-    /// obfuscated names of .2/.3, the designer-style fields of mainForm.cs). Each is declared once (in
+    /// obfuscated names of mainForm.UpgradeAndAutoRun.cs and mainForm.MenuHandlers.cs, the designer-style fields of mainForm.cs). Each is declared once (in
     /// mainForm.cs, or below) and every other name forwards to it; the methods the pieces call under
     /// another name forward to the one that does the job.
     /// </summary>
@@ -206,7 +206,7 @@ namespace LannoVel
         }
     }
 
-    /// <summary>The tool codes mainForm.4 hands to LabelForm.LabelObjectModel, as DesignPanel_MouseDown reads them.</summary>
+    /// <summary>The tool codes mainForm.ToolHandlers hands to LabelForm.LabelObjectModel, as DesignPanel_MouseDown reads them.</summary>
     public static class arrowmodel
     {
         public const int barcodemodel = 11;

@@ -1,4 +1,4 @@
-// Stand-in (stubs/): the cloud text recognition service LabelForm.25's image import calls. The
+// Stand-in (stubs/): the cloud text recognition service LabelForm.ImageImport's image import calls. The
 // service is remote and not here; the stand-in hands the image to Debian's tesseract-ocr (languages
 // eng and chi_sim) on this machine and answers with the lines tesseract read (its words of 60% confidence
 // or more), in the reply form the import parses. It makes up no text: an image tesseract reads nothing

@@ -1,4 +1,4 @@
-// Stand-in for the Pdf417Class library LabelForm.7 calls (not served): setText, paintCode, Options,
+// Stand-in for the Pdf417Class library LabelForm.DrawImagesAndCodes calls (not served): setText, paintCode, Options,
 // CodeRows, CodeColumns, ErrorLevel, BitColumns and OutBits only. paintCode hands the encoding to
 // ZXing.Net's PDF417 writer; OutBits holds the symbol row by row, each row padded to whole bytes,
 // the most significant bit the leftmost module. Options bits as the caller sets them: 2 = use

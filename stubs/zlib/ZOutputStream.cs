@@ -1,4 +1,4 @@
-// Stand-in for the zlib port's ZOutputStream that LabelForm.13/.14 call (not served): a write-only
+// Stand-in for the zlib port's ZOutputStream that LabelForm.LfnImport/LabelForm.Open call (not served): a write-only
 // stream over another stream. Made with a level it deflates what is written (zlib format, RFC 1950);
 // made without one it inflates what is written. finish() ends the data, Close() also closes the
 // stream beneath. The work is done by SharpZipLib's Deflater and Inflater.

@@ -535,7 +535,7 @@ namespace LannoVel
             }
         }
 
-#if MAINFORM3_SECOND_COPIES // a second copy: .4/.5 hold the copy that is built (README)
+#if MENUHANDLERS_SECOND_COPIES // a second copy: mainForm.ToolHandlers.cs/mainForm.SettingsAndToolbar.cs hold the copy that is built (README)
         private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             LabelForm activeChild = (LabelForm)this.ActiveMdiChild;
@@ -597,7 +597,7 @@ namespace LannoVel
 
 
         //绘图项：文字
-#if MAINFORM3_SECOND_COPIES // a second copy: .4/.5 hold the copy that is built (README)
+#if MENUHANDLERS_SECOND_COPIES // a second copy: mainForm.ToolHandlers.cs/mainForm.SettingsAndToolbar.cs hold the copy that is built (README)
         private void textToolStripButton_Click(object sender, EventArgs e)
         {
             LabelForm activeChild = (LabelForm)this.ActiveMdiChild;
@@ -675,7 +675,7 @@ namespace LannoVel
         /// Unlike the text and barcode tools, the line, image and rectangle tools do nothing and
         /// show no message when no label is open.
         /// </summary>
-#if MAINFORM3_SECOND_COPIES // a second copy: .4/.5 hold the copy that is built (README)
+#if MENUHANDLERS_SECOND_COPIES // a second copy: mainForm.ToolHandlers.cs/mainForm.SettingsAndToolbar.cs hold the copy that is built (README)
         private void lineToolStripButton_Click(object sender, EventArgs e)
         {
             LabelForm activeChild = (LabelForm)this.ActiveMdiChild;

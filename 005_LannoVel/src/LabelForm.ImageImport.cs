@@ -467,7 +467,7 @@ namespace LannoVel
 								lo.Yposition = y1;
 
 								int iConvertSeial = 1;
-								// Named as a hand-placed barcode (LabelForm.Designer.cs, LabelForm.12): the
+								// Named as a hand-placed barcode (LabelForm.Designer.cs, LabelForm.ParseObjects): the
 								// barcode marker, 2 for QR and 1 for the other codes, the separator, the id.
 								if (lo.barcodekind.IndexOf("QR") != -1)
 								{

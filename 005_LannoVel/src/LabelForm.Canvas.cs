@@ -766,7 +766,7 @@ namespace LannoVel
 
                     startWorkLoop(originimage);
 
-                    // Waits until the worker has run LabelForm.25's import.
+                    // Waits until the worker has run LabelForm.ImageImport's import.
                     while (workloopflag != true)
                     {
                         threadSleep(100);
@@ -831,7 +831,7 @@ namespace LannoVel
             Thread loopThread = new Thread(() =>
             {
                 /* 识别图片转换成文本 */
-                // LabelForm.25's import reads the codes (ZXing.Net) and the text (BaiduAIHelper) and adds
+                // LabelForm.ImageImport's import reads the codes (ZXing.Net) and the text (BaiduAIHelper) and adds
                 // their objects.
                 this.UpdateFormUI(() =>
                 {
