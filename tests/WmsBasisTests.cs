@@ -13,7 +13,7 @@ using Xunit;
 
 namespace cyriZa.Tests
 {
-    /// <summary>基础数据 (issue 5): the area, warehouse and position screens driven under Xvfb against MariaDB, signed in as admin.</summary>
+    /// <summary>基础数据: the area, warehouse and position screens driven under Xvfb against MariaDB, signed in as admin.</summary>
     public class WmsBasisTests : IDisposable
     {
         static WmsBasisTests()

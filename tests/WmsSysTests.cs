@@ -15,7 +15,7 @@ using Xunit;
 
 namespace cyriZa.Tests
 {
-    /// <summary>系统设置 (issue 6): users, roles, settings, WeChat users and label templates, driven under Xvfb against MariaDB.</summary>
+    /// <summary>系统设置: users, roles, settings, WeChat users and label templates, driven under Xvfb against MariaDB.</summary>
     public class WmsSysTests : IDisposable
     {
         static WmsSysTests()
