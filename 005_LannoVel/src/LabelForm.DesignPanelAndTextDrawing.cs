@@ -22,23 +22,23 @@ namespace LannoVel
                 if (text.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73240)) != -1)
                 {
                     BarcodePropertyForm barcodePropertyForm = new BarcodePropertyForm();
-                    barcodePropertyForm.PrinterDpi = shGB9UvSq3;
+                    barcodePropertyForm.PrinterDpi = _PrinterDpi;
                     barcodePropertyForm.BarcodeNewSet = false;
                     barcodePropertyForm.LabelObjectList = BvyBMilNGe;
                     barcodePropertyForm.BarcodeObject = labelObject;
-                    barcodePropertyForm.LabelDatabase = CZu4fLkmyC;
-                    barcodePropertyForm.CurrentDatabaseRecordIndex = qGn4rcVp9k;
+                    barcodePropertyForm.LabelDatabase = _printDataTable;
+                    barcodePropertyForm.CurrentDatabaseRecordIndex = _currentRow;
                     barcodePropertyForm.RFIDEncodertype = gVK4KXgHgx;
                     barcodePropertyForm.ShowDialog();
-                    // On Yes, E8s4FKXFQc is cleared. On any other result, including closing the
-                    // dialog, one entry is popped from vCm4OQMPDm.
+                    // On Yes, _redoStack is cleared. On any other result, including closing the
+                    // dialog, one entry is popped from _undoStack.
                     if (barcodePropertyForm.DialogResult == DialogResult.Yes)
                     {
-                        E8s4FKXFQc.Clear();
+                        _redoStack.Clear();
                     }
                     else
                     {
-                        vCm4OQMPDm.Pop();
+                        _undoStack.Pop();
                     }
                 }
                 else if (text.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(60826)) != -1)
@@ -47,17 +47,17 @@ namespace LannoVel
                     textPropertyForm.TextNewSet = false;
                     textPropertyForm.LabelObjectList = BvyBMilNGe;
                     textPropertyForm.TextObject = labelObject;
-                    textPropertyForm.LabelDatabase = CZu4fLkmyC;
-                    textPropertyForm.CurrentDatabaseRecordIndex = qGn4rcVp9k;
+                    textPropertyForm.LabelDatabase = _printDataTable;
+                    textPropertyForm.CurrentDatabaseRecordIndex = _currentRow;
                     textPropertyForm.RFIDEncodertype = gVK4KXgHgx;
                     textPropertyForm.ShowDialog();
                     if (textPropertyForm.DialogResult == DialogResult.Yes)
                     {
-                        E8s4FKXFQc.Clear();
+                        _redoStack.Clear();
                     }
                     else
                     {
-                        vCm4OQMPDm.Pop();
+                        _undoStack.Pop();
                     }
                 }
                 else if (text.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258)) != -1)
@@ -67,12 +67,12 @@ namespace LannoVel
                     linePropertyForm.ShowDialog();
                     if (linePropertyForm.DialogResult == DialogResult.Yes)
                     {
-                        E8s4FKXFQc.Clear();
+                        _redoStack.Clear();
                         SvKBDQoCak = 0;
                     }
                     else
                     {
-                        vCm4OQMPDm.Pop();
+                        _undoStack.Pop();
                     }
                 }
                 else if (text.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270)) != -1)
@@ -84,14 +84,14 @@ namespace LannoVel
                     linePropertyForm.ShowDialog();
                     if (linePropertyForm.DialogResult == DialogResult.Yes)
                     {
-                        E8s4FKXFQc.Clear();
+                        _redoStack.Clear();
                         SvKBDQoCak = 0;
                         labelObject.ForeColor = linePropertyForm.LineRectObject.lineColor;
                         // The width is converted from millimetres to dots at 25.4 mm per inch,
-                        // multiplied by YtEB8rrksU, and rounded by adding 0.5 before truncation.
+                        // multiplied by _scale, and rounded by adding 0.5 before truncation.
                         // For example, 0.5 mm at 96 dpi with factor 1 gives 1.89 + 0.5, which
                         // becomes 2.
-                        labelObject.LineWidth = (int)(linePropertyForm.LineRectObject.lineWidth * GraphicsDpi / 25.4f * YtEB8rrksU + 0.5f);
+                        labelObject.LineWidth = (int)(linePropertyForm.LineRectObject.lineWidth * GraphicsDpi / 25.4f * _scale + 0.5f);
                         // A dash style outside 0..4 leaves LineStyle as it was.
                         switch (linePropertyForm.LineRectObject.lineDashStyle)
                         {
@@ -125,30 +125,30 @@ namespace LannoVel
                         labelObject.rectangleclass = linePropertyForm.LineRectObject.rectangleclass;
                         // The corner radius uses the same mm-to-dot conversion and rounding as the
                         // line width.
-                        labelObject.CornerRadius = (int)(linePropertyForm.LineRectObject.cornerRadius * GraphicsDpi / 25.4f * YtEB8rrksU + 0.5f);
+                        labelObject.CornerRadius = (int)(linePropertyForm.LineRectObject.cornerRadius * GraphicsDpi / 25.4f * _scale + 0.5f);
                     }
                     else
                     {
-                        vCm4OQMPDm.Pop();
+                        _undoStack.Pop();
                     }
                 }
                 else if (text.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(22582)) != -1)
                 {
                     ImagePropertyForm imagePropertyForm = new ImagePropertyForm();
                     imagePropertyForm.ImageObject = labelObject;
-                    imagePropertyForm.LabelDatabase = CZu4fLkmyC;
-                    imagePropertyForm.CurrentDatabaseRecordIndex = qGn4rcVp9k;
-                    imagePropertyForm.PrinterDpi = shGB9UvSq3;
-                    imagePropertyForm.LabelWidth = IaBBLnYQ3F;
-                    imagePropertyForm.LabelHeight = woIBYZhcu7;
+                    imagePropertyForm.LabelDatabase = _printDataTable;
+                    imagePropertyForm.CurrentDatabaseRecordIndex = _currentRow;
+                    imagePropertyForm.PrinterDpi = _PrinterDpi;
+                    imagePropertyForm.LabelWidth = _LabelWidth;
+                    imagePropertyForm.LabelHeight = _LabelHeight;
                     imagePropertyForm.ShowDialog(this);
                     if (imagePropertyForm.DialogResult == DialogResult.Yes)
                     {
-                        E8s4FKXFQc.Clear();
+                        _redoStack.Clear();
                     }
                     else
                     {
-                        vCm4OQMPDm.Pop();
+                        _undoStack.Pop();
                     }
                 }
                 else if (text.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73292)) != -1)
@@ -157,9 +157,9 @@ namespace LannoVel
                     rFIDPropertyForm.RfidNewSet = false;
                     rFIDPropertyForm.LabelObjectList = BvyBMilNGe;
                     rFIDPropertyForm.RFIDObject = labelObject;
-                    rFIDPropertyForm.LabelDatabase = CZu4fLkmyC;
-                    rFIDPropertyForm.CurrentDatabaseRecordIndex = qGn4rcVp9k;
-                    rFIDPropertyForm.PrinterName = oHRBaa0WRm;
+                    rFIDPropertyForm.LabelDatabase = _printDataTable;
+                    rFIDPropertyForm.CurrentDatabaseRecordIndex = _currentRow;
+                    rFIDPropertyForm.PrinterName = _PrinterName;
                     rFIDPropertyForm.RFIDEncodertype = gVK4KXgHgx;
                     rFIDPropertyForm.ReadIDOnly_type = wZy4eerOXY;
                     rFIDPropertyForm.RFIDerrortimes = YO34tRjf03;
@@ -179,16 +179,16 @@ namespace LannoVel
                         op548OUmre = rFIDPropertyForm.HFmodulepower;
                         gBb4bYfbST = rFIDPropertyForm.ReadIDSave2File;
                         hqX40UK26D = rFIDPropertyForm.ReadIDSave2File_path;
-                        E8s4FKXFQc.Clear();
+                        _redoStack.Clear();
                     }
                     else
                     {
-                        vCm4OQMPDm.Pop();
+                        _undoStack.Pop();
                     }
                 }
                 // The view is repainted whatever the dialog result, and also when the name matched
                 // no branch.
-                zBwB0vKNHp.Invalidate();
+                _labelDesignPanel.Invalidate();
             }
             else
             {
@@ -219,40 +219,40 @@ namespace LannoVel
                 {
                     // Each wheel event moves 20 units, whatever its Delta. The value is clamped to
                     // 0..Maximum because assigning outside the scrollbar's range throws.
-                    int scrollvalue = qg64sGWBIw.Value + 20;
-                    if (scrollvalue > qg64sGWBIw.Maximum)
+                    int scrollvalue = vScrollBar1.Value + 20;
+                    if (scrollvalue > vScrollBar1.Maximum)
                     {
-                        qg64sGWBIw.Value = qg64sGWBIw.Maximum;
+                        vScrollBar1.Value = vScrollBar1.Maximum;
                     }
                     else
                     {
-                        qg64sGWBIw.Value = scrollvalue;
+                        vScrollBar1.Value = scrollvalue;
                     }
                 }
                 else
                 {
-                    int scrollvalue = qg64sGWBIw.Value - 20;
+                    int scrollvalue = vScrollBar1.Value - 20;
                     if (scrollvalue < 0)
                     {
-                        qg64sGWBIw.Value = 0;
+                        vScrollBar1.Value = 0;
                     }
                     else
                     {
-                        qg64sGWBIw.Value = scrollvalue;
+                        vScrollBar1.Value = scrollvalue;
                     }
                 }
                 // A value of Maximum/2 gives offset 0, which centres the panel vertically in
-                // QxSBbj5bQx. For example, with Maximum 200 and Value 120, the offset is -20 and
+                // _backDesignPanel. For example, with Maximum 200 and Value 120, the offset is -20 and
                 // the panel moves 20 up.
-                i = (qg64sGWBIw.Maximum / 2) - qg64sGWBIw.Value;
-                zBwB0vKNHp.Top = -1 * (zBwB0vKNHp.Height - QxSBbj5bQx.Height) / 2 + i;
+                i = (vScrollBar1.Maximum / 2) - vScrollBar1.Value;
+                _labelDesignPanel.Top = -1 * (_labelDesignPanel.Height - _backDesignPanel.Height) / 2 + i;
                 Invalidate(false);
             }
         }
 
         void FocusDesignPanel(object sender, EventArgs e)
         {
-            zBwB0vKNHp.Focus();
+            _labelDesignPanel.Focus();
         }
 
         string ComposeVariableText(string variableIds, List<CommonClass.Variable> variables)
@@ -355,10 +355,10 @@ namespace LannoVel
         {
             GraphicsPath graphicsPath = new GraphicsPath();
             Pen pen = new Pen(lineColor);
-            // lineWidth is counted in dots at shGB9UvSq3, the value also handed to dialogs as
+            // lineWidth is counted in dots at _PrinterDpi, the value also handed to dialogs as
             // PrinterDpi, and is rescaled to this surface. For example, with scale 2, lineWidth 3,
-            // DpiX 96 and shGB9UvSq3 300, the width is 2*3*96/300 = 1.92.
-            pen.Width = scale * lineWidth * graphics.DpiX / shGB9UvSq3;
+            // DpiX 96 and _PrinterDpi 300, the width is 2*3*96/300 = 1.92.
+            pen.Width = scale * lineWidth * graphics.DpiX / _PrinterDpi;
             // A lineStyle outside 0..4 keeps the pen's default solid style.
             switch (lineStyle)
             {

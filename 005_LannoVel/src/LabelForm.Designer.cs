@@ -22,19 +22,19 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 		if (e.Button == MouseButtons.Left && SvKBDQoCak > 0)
 		{
 			WyOBESaIjv.Clear();
-			WZGBJd2oAa = e.Location;
+			_lastPoint = e.Location;
 			if (SvKBDQoCak == 11 || SvKBDQoCak == 21)
 			{
 				LabelObject barcodeObject = new LabelObject();
 				XfC4Nxx5fd++;
 				barcodeObject.id = XfC4Nxx5fd;
 				barcodeForm = new BarcodePropertyForm();
-				barcodeForm.PrinterDpi = shGB9UvSq3;
+				barcodeForm.PrinterDpi = _PrinterDpi;
 				barcodeForm.BarcodeNewSet = true;
 				barcodeForm.LabelObjectList = BvyBMilNGe;
 				barcodeForm.BarcodeObject = barcodeObject;
-				barcodeForm.LabelDatabase = CZu4fLkmyC;
-				barcodeForm.CurrentDatabaseRecordIndex = qGn4rcVp9k;
+				barcodeForm.LabelDatabase = _printDataTable;
+				barcodeForm.CurrentDatabaseRecordIndex = _currentRow;
 				if (SvKBDQoCak == 21)
 				{
 					barcodeForm.barcodekind = 2;
@@ -47,8 +47,8 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 				barcodeForm.ShowDialog();
 				if (barcodeForm.DialogResult == DialogResult.Yes)
 				{
-					barcodeObject.Xposition = Convert.ToSingle(Math.Round((float)(e.X - nlUBig0ouQ.Left) / (float)nlUBig0ouQ.Width * IaBBLnYQ3F, 2));
-					barcodeObject.Yposition = Convert.ToSingle(Math.Round((float)(e.Y - nlUBig0ouQ.Top) / (float)nlUBig0ouQ.Height * woIBYZhcu7, 2));
+					barcodeObject.Xposition = Convert.ToSingle(Math.Round((float)(e.X - _drawRectangle.Left) / (float)_drawRectangle.Width * _LabelWidth, 2));
+					barcodeObject.Yposition = Convert.ToSingle(Math.Round((float)(e.Y - _drawRectangle.Top) / (float)_drawRectangle.Height * _LabelHeight, 2));
 					barcodeObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73240) + barcodeForm.barcodekind.ToString() + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + barcodeObject.id.ToString();
 					G0o5erGebm();
 					BvyBMilNGe.Add(barcodeObject);
@@ -57,7 +57,7 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 				{
 					XfC4Nxx5fd--;
 					SvKBDQoCak = 0;
-					zBwB0vKNHp.Cursor = Cursors.Default;
+					_labelDesignPanel.Cursor = Cursors.Default;
 					return;
 				}
 			}
@@ -70,14 +70,14 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 				textForm.TextNewSet = true;
 				textForm.LabelObjectList = BvyBMilNGe;
 				textForm.TextObject = textObject;
-				textForm.LabelDatabase = CZu4fLkmyC;
-				textForm.CurrentDatabaseRecordIndex = qGn4rcVp9k;
+				textForm.LabelDatabase = _printDataTable;
+				textForm.CurrentDatabaseRecordIndex = _currentRow;
 				textForm.RFIDEncodertype = gVK4KXgHgx;
 				textForm.ShowDialog();
 				if (textForm.DialogResult == DialogResult.Yes)
 				{
-					textObject.Xposition = Convert.ToSingle(Math.Round((float)(e.X - nlUBig0ouQ.Left) / (float)nlUBig0ouQ.Width * IaBBLnYQ3F, 2));
-					textObject.Yposition = Convert.ToSingle(Math.Round((float)(e.Y - nlUBig0ouQ.Top) / (float)nlUBig0ouQ.Height * woIBYZhcu7, 2));
+					textObject.Xposition = Convert.ToSingle(Math.Round((float)(e.X - _drawRectangle.Left) / (float)_drawRectangle.Width * _LabelWidth, 2));
+					textObject.Yposition = Convert.ToSingle(Math.Round((float)(e.Y - _drawRectangle.Top) / (float)_drawRectangle.Height * _LabelHeight, 2));
 					textObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(60826) + textObject.id.ToString();
 					G0o5erGebm();
 					BvyBMilNGe.Add(textObject);
@@ -86,14 +86,14 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 				{
 					XfC4Nxx5fd--;
 					SvKBDQoCak = 0;
-					zBwB0vKNHp.Cursor = Cursors.Default;
+					_labelDesignPanel.Cursor = Cursors.Default;
 					return;
 				}
 			}
 			else if (SvKBDQoCak == 41 || SvKBDQoCak == 51 || SvKBDQoCak == 61)
 			{
-				ro2BmtHVfh.Clear();
-				ro2BmtHVfh.Add(e.Location);
+				_points.Clear();
+				_points.Add(e.Location);
 				return;
 			}
 			if (SvKBDQoCak == 71)
@@ -103,16 +103,16 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 				imageObject.id = XfC4Nxx5fd;
 				ImagePropertyForm imageForm = new ImagePropertyForm();
 				imageForm.ImageObject = imageObject;
-				imageForm.LabelDatabase = CZu4fLkmyC;
-				imageForm.CurrentDatabaseRecordIndex = qGn4rcVp9k;
-				imageForm.PrinterDpi = shGB9UvSq3;
-				imageForm.LabelWidth = IaBBLnYQ3F;
-				imageForm.LabelHeight = woIBYZhcu7;
+				imageForm.LabelDatabase = _printDataTable;
+				imageForm.CurrentDatabaseRecordIndex = _currentRow;
+				imageForm.PrinterDpi = _PrinterDpi;
+				imageForm.LabelWidth = _LabelWidth;
+				imageForm.LabelHeight = _LabelHeight;
 				imageForm.ShowDialog(this);
 				if (imageForm.DialogResult == DialogResult.Yes)
 				{
-					imageObject.Xposition = Convert.ToSingle(Math.Round((float)(e.X - nlUBig0ouQ.Left) / (float)nlUBig0ouQ.Width * IaBBLnYQ3F, 2));
-					imageObject.Yposition = Convert.ToSingle(Math.Round((float)(e.Y - nlUBig0ouQ.Top) / (float)nlUBig0ouQ.Height * woIBYZhcu7, 2));
+					imageObject.Xposition = Convert.ToSingle(Math.Round((float)(e.X - _drawRectangle.Left) / (float)_drawRectangle.Width * _LabelWidth, 2));
+					imageObject.Yposition = Convert.ToSingle(Math.Round((float)(e.Y - _drawRectangle.Top) / (float)_drawRectangle.Height * _LabelHeight, 2));
 					imageObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(22582) + imageObject.id.ToString();
 					G0o5erGebm();
 					BvyBMilNGe.Add(imageObject);
@@ -121,16 +121,16 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 				{
 					XfC4Nxx5fd--;
 					SvKBDQoCak = 0;
-					zBwB0vKNHp.Cursor = Cursors.Default;
+					_labelDesignPanel.Cursor = Cursors.Default;
 					return;
 				}
 			}
 			else if (SvKBDQoCak == 81)
 			{
 				TableForm tableForm = new TableForm();
-				tableForm.PrinterDpi = shGB9UvSq3;
-				tableForm.LabelWidth = IaBBLnYQ3F;
-				tableForm.LabelHeight = woIBYZhcu7;
+				tableForm.PrinterDpi = _PrinterDpi;
+				tableForm.LabelWidth = _LabelWidth;
+				tableForm.LabelHeight = _LabelHeight;
 				tableForm.ShowDialog();
 				if (tableForm.DialogResult == DialogResult.Yes)
 				{
@@ -147,10 +147,10 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 					tableFrame.rectangleclass = 0;
 					tableFrame.cornerRadius = 2f;
 					tableFrame.startXposition = 3f;
-					tableFrame.startYposition = woIBYZhcu7 - (tableHeight + 3f);
+					tableFrame.startYposition = _LabelHeight - (tableHeight + 3f);
 					tableFrame.endXposition = 3f + tableWidth;
-					tableFrame.endYposition = woIBYZhcu7 - 3f;
-					tableFrame.lineWidth = Convert.ToSingle(Math.Round((float)lineWidthDots / ((float)shGB9UvSq3 / 25.4f), 2));
+					tableFrame.endYposition = _LabelHeight - 3f;
+					tableFrame.lineWidth = Convert.ToSingle(Math.Round((float)lineWidthDots / ((float)_PrinterDpi / 25.4f), 2));
 					tableFrame.lineDashStyle = 0;
 					tableFrame.lineColor = Color.Black;
 					tableFrame.fillRectangle = false;
@@ -158,7 +158,7 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 					tableFrame.LineWidth = lineWidthDots;
 					tableFrame.LineStyle = DashStyle.Solid;
 					tableFrame.rectangleclass = 0;
-					tableFrame.CornerRadius = (int)(2f * ((float)shGB9UvSq3 / 25.4f) + 0.5f);
+					tableFrame.CornerRadius = (int)(2f * ((float)_PrinterDpi / 25.4f) + 0.5f);
 					tableFrame.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270) + tableFrame.id.ToString();
 					G0o5erGebm();
 					BvyBMilNGe.Add(tableFrame);
@@ -174,10 +174,10 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 							rowLine.objectclass = 1;
 							rowLine.lineclass = rowLineClass;
 							rowLine.startXposition = 3f;
-							rowLine.startYposition = woIBYZhcu7 - (tableHeight / (float)rowCount * (float)(rowCount - 1 - i) + 3f);
+							rowLine.startYposition = _LabelHeight - (tableHeight / (float)rowCount * (float)(rowCount - 1 - i) + 3f);
 							rowLine.endXposition = 3f + tableWidth;
 							rowLine.endYposition = rowLine.startYposition;
-							rowLine.lineWidth = Convert.ToSingle(Math.Round((float)lineWidthDots / ((float)shGB9UvSq3 / 25.4f), 2));
+							rowLine.lineWidth = Convert.ToSingle(Math.Round((float)lineWidthDots / ((float)_PrinterDpi / 25.4f), 2));
 							rowLine.lineDashStyle = 0;
 							rowLine.lineColor = Color.Black;
 							rowLine.fillRectangle = false;
@@ -202,10 +202,10 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 							columnLine.objectclass = 1;
 							columnLine.lineclass = columnLineClass;
 							columnLine.startXposition = 3f + tableWidth / (float)columnCount * (float)(j + 1);
-							columnLine.startYposition = woIBYZhcu7 - (tableHeight + 3f);
+							columnLine.startYposition = _LabelHeight - (tableHeight + 3f);
 							columnLine.endXposition = columnLine.startXposition;
-							columnLine.endYposition = woIBYZhcu7 - 3f;
-							columnLine.lineWidth = Convert.ToSingle(Math.Round((float)lineWidthDots / ((float)shGB9UvSq3 / 25.4f), 2));
+							columnLine.endYposition = _LabelHeight - 3f;
+							columnLine.lineWidth = Convert.ToSingle(Math.Round((float)lineWidthDots / ((float)_PrinterDpi / 25.4f), 2));
 							columnLine.lineDashStyle = 0;
 							columnLine.lineColor = Color.Black;
 							columnLine.fillRectangle = false;
@@ -218,19 +218,19 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 							BvyBMilNGe.Add(columnLine);
 						}
 					}
-					ro2BmtHVfh.Clear();
+					_points.Clear();
 					SvKBDQoCak = 0;
-					zBwB0vKNHp.Cursor = Cursors.Default;
+					_labelDesignPanel.Cursor = Cursors.Default;
 				}
 				else
 				{
 					SvKBDQoCak = 0;
-					zBwB0vKNHp.Cursor = Cursors.Default;
+					_labelDesignPanel.Cursor = Cursors.Default;
 					return;
 				}
 			}
 			SvKBDQoCak = 0;
-			zBwB0vKNHp.Cursor = Cursors.Default;
+			_labelDesignPanel.Cursor = Cursors.Default;
 		}
 		else
 		{
@@ -263,37 +263,37 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 				NwuBWpxFJI = e.Location;
 				if (hitObject.ObjectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73240)) != -1)
 				{
-					SRD4VREvvx = hitObject.barcodeheight;
-					Eyp4UHHaf6 = hitObject.barcodescale;
+					origBarcodeHeight = hitObject.barcodeheight;
+					origBarcodeScale = hitObject.barcodescale;
 				}
 				else if (hitObject.ObjectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(60826)) != -1)
 				{
-					Twn4n7YeCX = hitObject.fontsize;
-					eWy4wFqK8F = hitObject.charHZoom;
-					JnH42UYuvs = hitObject.textwidth;
-					hnf4Xg4943 = hitObject.Xposition;
-					b3L4lwYWNG = hitObject.Yposition;
-					rDy4haBEaB = hitObject.circularradius;
+					origFontSize = hitObject.fontsize;
+					origCharHZoom = hitObject.charHZoom;
+					origTextWidth = hitObject.textwidth;
+					origXposition = hitObject.Xposition;
+					origYposition = hitObject.Yposition;
+					origCircularRadius = hitObject.circularradius;
 				}
 				else if (hitObject.ObjectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258)) != -1)
 				{
-					vty459XN65 = hitObject.startXposition;
-					W4M4j9kceh = hitObject.startYposition;
-					EQI4Bg6KQO = hitObject.endXposition;
-					lbq44Zmyd9 = hitObject.endYposition;
+					origStartX = hitObject.startXposition;
+					origStartY = hitObject.startYposition;
+					origEndX = hitObject.endXposition;
+					origEndY = hitObject.endYposition;
 				}
 				else if (hitObject.ObjectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270)) != -1)
 				{
-					vty459XN65 = hitObject.startXposition;
-					W4M4j9kceh = hitObject.startYposition;
-					EQI4Bg6KQO = hitObject.endXposition;
-					lbq44Zmyd9 = hitObject.endYposition;
+					origStartX = hitObject.startXposition;
+					origStartY = hitObject.startYposition;
+					origEndX = hitObject.endXposition;
+					origEndY = hitObject.endYposition;
 				}
 				else if (hitObject.ObjectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(22582)) != -1)
 				{
-					LJd4cJgltu = hitObject.scale;
-					e1j4SBIihL = CdDBsULxoD.Width;
-					sNT431KnOg = CdDBsULxoD.Height;
+					origImageScale = hitObject.scale;
+					origImageWidth = CdDBsULxoD.Width;
+					origImageHeight = CdDBsULxoD.Height;
 				}
 			}
 			else
@@ -304,18 +304,18 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 					{
 						WyOBESaIjv.Clear();
 					}
-					WZGBJd2oAa = e.Location;
-					ro2BmtHVfh.Clear();
-					ro2BmtHVfh.Add(e.Location);
+					_lastPoint = e.Location;
+					_points.Clear();
+					_points.Add(e.Location);
 					return;
 				}
 				WyOBESaIjv.Clear();
 				SvKBDQoCak = 0;
-				zBwB0vKNHp.Cursor = Cursors.Default;
+				_labelDesignPanel.Cursor = Cursors.Default;
 				return;
 			}
 		}
-		zBwB0vKNHp.Invalidate();
+		_labelDesignPanel.Invalidate();
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -323,23 +323,23 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 	{
 		if (WyOBESaIjv.Count == 0)
 		{
-			if (ro2BmtHVfh.Count == 1)
+			if (_points.Count == 1)
 			{
 				if (SvKBDQoCak == 41 || SvKBDQoCak == 51)
 				{
 					int lineClass;
 					Point endPoint;
 					int endY;
-					if (Math.Abs(WZGBJd2oAa.X - ro2BmtHVfh[0].X) < 5)
+					if (Math.Abs(_lastPoint.X - _points[0].X) < 5)
 					{
-						if (Math.Abs(WZGBJd2oAa.Y - ro2BmtHVfh[0].Y) < 5)
+						if (Math.Abs(_lastPoint.Y - _points[0].Y) < 5)
 						{
-							Rectangle dotRect = new Rectangle(WZGBJd2oAa, new Size(1, 1));
+							Rectangle dotRect = new Rectangle(_lastPoint, new Size(1, 1));
 							dotRect.Inflate(5, 5);
-							zBwB0vKNHp.Invalidate(dotRect);
-							ro2BmtHVfh.Clear();
+							_labelDesignPanel.Invalidate(dotRect);
+							_points.Clear();
 							SvKBDQoCak = 0;
-							zBwB0vKNHp.Cursor = Cursors.Default;
+							_labelDesignPanel.Cursor = Cursors.Default;
 							return;
 						}
 					}
@@ -347,39 +347,39 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 					int endX;
 					if (SvKBDQoCak == 41)
 					{
-						if (Math.Abs(WZGBJd2oAa.X - ro2BmtHVfh[0].X) > Math.Abs(WZGBJd2oAa.Y - ro2BmtHVfh[0].Y))
+						if (Math.Abs(_lastPoint.X - _points[0].X) > Math.Abs(_lastPoint.Y - _points[0].Y))
 						{
-							endX = WZGBJd2oAa.X;
-							endY = ro2BmtHVfh[0].Y;
+							endX = _lastPoint.X;
+							endY = _points[0].Y;
 							lineClass = 1;
 						}
 						else
 						{
-							endX = ro2BmtHVfh[0].X;
-							endY = WZGBJd2oAa.Y;
+							endX = _points[0].X;
+							endY = _lastPoint.Y;
 							lineClass = 2;
 						}
 					}
 					else
 					{
-						endX = WZGBJd2oAa.X;
-						endY = WZGBJd2oAa.Y;
+						endX = _lastPoint.X;
+						endY = _lastPoint.Y;
 						lineClass = 3;
 					}
 					endPoint = new Point(endX, endY);
-					ro2BmtHVfh.Add(endPoint);
+					_points.Add(endPoint);
 					int lineWidthDots = 4;
-					LabelObject lineObject = new LabelObject(ro2BmtHVfh[0], ro2BmtHVfh[1]);
+					LabelObject lineObject = new LabelObject(_points[0], _points[1]);
 					XfC4Nxx5fd++;
 					lineObject.id = XfC4Nxx5fd;
 					lineObject.enable = true;
 					lineObject.objectclass = 1;
 					lineObject.lineclass = lineClass;
-					lineObject.startXposition = Convert.ToSingle(Math.Round((float)(ro2BmtHVfh[0].X - nlUBig0ouQ.Left) / (float)nlUBig0ouQ.Width * IaBBLnYQ3F, 2));
-					lineObject.startYposition = Convert.ToSingle(Math.Round((float)(ro2BmtHVfh[0].Y - nlUBig0ouQ.Top) / (float)nlUBig0ouQ.Height * woIBYZhcu7, 2));
-					lineObject.endXposition = Convert.ToSingle(Math.Round((float)(ro2BmtHVfh[1].X - nlUBig0ouQ.Left) / (float)nlUBig0ouQ.Width * IaBBLnYQ3F, 2));
-					lineObject.endYposition = Convert.ToSingle(Math.Round((float)(ro2BmtHVfh[1].Y - nlUBig0ouQ.Top) / (float)nlUBig0ouQ.Height * woIBYZhcu7, 2));
-					lineObject.lineWidth = Convert.ToSingle(Math.Round((float)lineWidthDots / ((float)shGB9UvSq3 / 25.4f), 2));
+					lineObject.startXposition = Convert.ToSingle(Math.Round((float)(_points[0].X - _drawRectangle.Left) / (float)_drawRectangle.Width * _LabelWidth, 2));
+					lineObject.startYposition = Convert.ToSingle(Math.Round((float)(_points[0].Y - _drawRectangle.Top) / (float)_drawRectangle.Height * _LabelHeight, 2));
+					lineObject.endXposition = Convert.ToSingle(Math.Round((float)(_points[1].X - _drawRectangle.Left) / (float)_drawRectangle.Width * _LabelWidth, 2));
+					lineObject.endYposition = Convert.ToSingle(Math.Round((float)(_points[1].Y - _drawRectangle.Top) / (float)_drawRectangle.Height * _LabelHeight, 2));
+					lineObject.lineWidth = Convert.ToSingle(Math.Round((float)lineWidthDots / ((float)_PrinterDpi / 25.4f), 2));
 					lineObject.lineDashStyle = 0;
 					lineObject.lineColor = Color.Black;
 					lineObject.fillRectangle = false;
@@ -390,43 +390,43 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 					lineObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258) + lineClass + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + lineObject.id;
 					G0o5erGebm();
 					BvyBMilNGe.Add(lineObject);
-					ro2BmtHVfh.Clear();
+					_points.Clear();
 					SvKBDQoCak = 0;
-					zBwB0vKNHp.Cursor = Cursors.Default;
+					_labelDesignPanel.Cursor = Cursors.Default;
 				}
 				else if (SvKBDQoCak == 61)
 				{
-					if (Math.Abs(WZGBJd2oAa.X - ro2BmtHVfh[0].X) < 5)
+					if (Math.Abs(_lastPoint.X - _points[0].X) < 5)
 					{
-						if (Math.Abs(WZGBJd2oAa.Y - ro2BmtHVfh[0].Y) < 5)
+						if (Math.Abs(_lastPoint.Y - _points[0].Y) < 5)
 						{
-							Rectangle dotRect = new Rectangle(WZGBJd2oAa, new Size(1, 1));
+							Rectangle dotRect = new Rectangle(_lastPoint, new Size(1, 1));
 							dotRect.Inflate(5, 5);
-							zBwB0vKNHp.Invalidate(dotRect);
-							ro2BmtHVfh.Clear();
+							_labelDesignPanel.Invalidate(dotRect);
+							_points.Clear();
 							SvKBDQoCak = 0;
-							zBwB0vKNHp.Cursor = Cursors.Default;
+							_labelDesignPanel.Cursor = Cursors.Default;
 							return;
 						}
 					}
-					ro2BmtHVfh.Add(WZGBJd2oAa);
-					int left = ((ro2BmtHVfh[0].X < ro2BmtHVfh[1].X) ? ro2BmtHVfh[0].X : ro2BmtHVfh[1].X);
-					int top = ((ro2BmtHVfh[0].Y < ro2BmtHVfh[1].Y) ? ro2BmtHVfh[0].Y : ro2BmtHVfh[1].Y);
-					int right = ((ro2BmtHVfh[0].X < ro2BmtHVfh[1].X) ? ro2BmtHVfh[1].X : ro2BmtHVfh[0].X);
-					int bottom = ((ro2BmtHVfh[0].Y < ro2BmtHVfh[1].Y) ? ro2BmtHVfh[1].Y : ro2BmtHVfh[0].Y);
+					_points.Add(_lastPoint);
+					int left = ((_points[0].X < _points[1].X) ? _points[0].X : _points[1].X);
+					int top = ((_points[0].Y < _points[1].Y) ? _points[0].Y : _points[1].Y);
+					int right = ((_points[0].X < _points[1].X) ? _points[1].X : _points[0].X);
+					int bottom = ((_points[0].Y < _points[1].Y) ? _points[1].Y : _points[0].Y);
 					int lineWidthDots = 4;
-					LabelObject rectangleObject = new LabelObject(ro2BmtHVfh[0], ro2BmtHVfh[1]);
+					LabelObject rectangleObject = new LabelObject(_points[0], _points[1]);
 					XfC4Nxx5fd++;
 					rectangleObject.id = XfC4Nxx5fd;
 					rectangleObject.enable = true;
 					rectangleObject.objectclass = 2;
 					rectangleObject.rectangleclass = 0;
 					rectangleObject.cornerRadius = 2f;
-					rectangleObject.startXposition = Convert.ToSingle(Math.Round((float)(left - nlUBig0ouQ.Left) / (float)nlUBig0ouQ.Width * IaBBLnYQ3F, 2));
-					rectangleObject.startYposition = Convert.ToSingle(Math.Round((float)(top - nlUBig0ouQ.Top) / (float)nlUBig0ouQ.Height * woIBYZhcu7, 2));
-					rectangleObject.endXposition = Convert.ToSingle(Math.Round((float)(right - nlUBig0ouQ.Left) / (float)nlUBig0ouQ.Width * IaBBLnYQ3F, 2));
-					rectangleObject.endYposition = Convert.ToSingle(Math.Round((float)(bottom - nlUBig0ouQ.Top) / (float)nlUBig0ouQ.Height * woIBYZhcu7, 2));
-					rectangleObject.lineWidth = Convert.ToSingle(Math.Round((float)lineWidthDots / ((float)shGB9UvSq3 / 25.4f), 2));
+					rectangleObject.startXposition = Convert.ToSingle(Math.Round((float)(left - _drawRectangle.Left) / (float)_drawRectangle.Width * _LabelWidth, 2));
+					rectangleObject.startYposition = Convert.ToSingle(Math.Round((float)(top - _drawRectangle.Top) / (float)_drawRectangle.Height * _LabelHeight, 2));
+					rectangleObject.endXposition = Convert.ToSingle(Math.Round((float)(right - _drawRectangle.Left) / (float)_drawRectangle.Width * _LabelWidth, 2));
+					rectangleObject.endYposition = Convert.ToSingle(Math.Round((float)(bottom - _drawRectangle.Top) / (float)_drawRectangle.Height * _LabelHeight, 2));
+					rectangleObject.lineWidth = Convert.ToSingle(Math.Round((float)lineWidthDots / ((float)_PrinterDpi / 25.4f), 2));
 					rectangleObject.lineDashStyle = 0;
 					rectangleObject.lineColor = Color.Black;
 					rectangleObject.fillRectangle = false;
@@ -434,30 +434,30 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 					rectangleObject.LineWidth = lineWidthDots;
 					rectangleObject.LineStyle = DashStyle.Solid;
 					rectangleObject.rectangleclass = 0;
-					rectangleObject.CornerRadius = (int)(2f * ((float)shGB9UvSq3 / 25.4f) + 0.5f);
+					rectangleObject.CornerRadius = (int)(2f * ((float)_PrinterDpi / 25.4f) + 0.5f);
 					rectangleObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270) + rectangleObject.id;
 					G0o5erGebm();
 					BvyBMilNGe.Add(rectangleObject);
-					ro2BmtHVfh.Clear();
+					_points.Clear();
 					SvKBDQoCak = 0;
-					zBwB0vKNHp.Cursor = Cursors.Default;
+					_labelDesignPanel.Cursor = Cursors.Default;
 				}
 				else
 				{
-					ro2BmtHVfh.Add(WZGBJd2oAa);
-					int left = ((ro2BmtHVfh[0].X < ro2BmtHVfh[1].X) ? ro2BmtHVfh[0].X : ro2BmtHVfh[1].X);
-					int top = ((ro2BmtHVfh[0].Y < ro2BmtHVfh[1].Y) ? ro2BmtHVfh[0].Y : ro2BmtHVfh[1].Y);
-					int right = ((ro2BmtHVfh[0].X < ro2BmtHVfh[1].X) ? ro2BmtHVfh[1].X : ro2BmtHVfh[0].X);
-					int bottom = ((ro2BmtHVfh[0].Y < ro2BmtHVfh[1].Y) ? ro2BmtHVfh[1].Y : ro2BmtHVfh[0].Y);
+					_points.Add(_lastPoint);
+					int left = ((_points[0].X < _points[1].X) ? _points[0].X : _points[1].X);
+					int top = ((_points[0].Y < _points[1].Y) ? _points[0].Y : _points[1].Y);
+					int right = ((_points[0].X < _points[1].X) ? _points[1].X : _points[0].X);
+					int bottom = ((_points[0].Y < _points[1].Y) ? _points[1].Y : _points[0].Y);
 					Rectangle selectionRect = Rectangle.FromLTRB(left, top, right, bottom);
 					foreach (LabelObject labelObject in BvyBMilNGe)
 					{
 						if (labelObject.ObjectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258)) != -1)
 						{
-							float startX = (float)nlUBig0ouQ.Left + labelObject.startXposition * QjhBkC445o / 25.4f * YtEB8rrksU;
-							float startY = (float)nlUBig0ouQ.Top + labelObject.startYposition * QjhBkC445o / 25.4f * YtEB8rrksU;
-							float endX = (float)nlUBig0ouQ.Left + labelObject.endXposition * QjhBkC445o / 25.4f * YtEB8rrksU;
-							float endY = (float)nlUBig0ouQ.Top + labelObject.endYposition * QjhBkC445o / 25.4f * YtEB8rrksU;
+							float startX = (float)_drawRectangle.Left + labelObject.startXposition * _GraphicsDpi / 25.4f * _scale;
+							float startY = (float)_drawRectangle.Top + labelObject.startYposition * _GraphicsDpi / 25.4f * _scale;
+							float endX = (float)_drawRectangle.Left + labelObject.endXposition * _GraphicsDpi / 25.4f * _scale;
+							float endY = (float)_drawRectangle.Top + labelObject.endYposition * _GraphicsDpi / 25.4f * _scale;
 							Point startPoint = new Point((int)(startX + 0.5f), (int)(startY + 0.5f));
 							Point endPoint = new Point((int)(endX + 0.5f), (int)(endY + 0.5f));
 							if ((selectionRect.Contains(startPoint) || selectionRect.Contains(endPoint)) && !WyOBESaIjv.Contains(labelObject))
@@ -480,20 +480,20 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 							WyOBESaIjv.Add(labelObject);
 						}
 					}
-					ro2BmtHVfh.Clear();
+					_points.Clear();
 				}
 			}
-			zBwB0vKNHp.Invalidate();
+			_labelDesignPanel.Invalidate();
 		}
 		else if (!D994Y5qZ9l)
 		{
-			vCm4OQMPDm.Pop();
+			_undoStack.Pop();
 		}
 		else
 		{
 			u0x4IGjWeY = true;
 			jJ8BrehViy.Invoke(true);
-			E8s4FKXFQc.Clear();
+			_redoStack.Clear();
 		}
 	}
 }

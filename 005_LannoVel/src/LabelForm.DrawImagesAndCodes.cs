@@ -55,11 +55,11 @@ namespace LannoVel
 						image = Resources.noimage;
 					}
 					float scale = labelObject.scale;
-					// Pixel size scales by dpi / shGB9UvSq3 × scale × zoom, rounded to nearest; if
-					// shGB9UvSq3 were 150, 120 px at dpi 300 with scale and zoom 1 gives 240. A
+					// Pixel size scales by dpi / _PrinterDpi × scale × zoom, rounded to nearest; if
+					// _PrinterDpi were 150, 120 px at dpi 300 with scale and zoom 1 gives 240. A
 					// result of 0 makes the Bitmap constructor throw.
-					int width = (int)((float)image.Width * dpi / (float)shGB9UvSq3 * scale * zoom + 0.5f);
-					int height = (int)((float)image.Height * dpi / (float)shGB9UvSq3 * scale * zoom + 0.5f);
+					int width = (int)((float)image.Width * dpi / (float)_PrinterDpi * scale * zoom + 0.5f);
+					int height = (int)((float)image.Height * dpi / (float)_PrinterDpi * scale * zoom + 0.5f);
 					bitmap = new Bitmap(width, height, PixelFormat.Format32bppArgb);
 					// DrawImageUnscaled draws at the image's physical size, so the resolution has
 					// to equal dpi for one bitmap pixel to fill one output dot.
@@ -110,7 +110,7 @@ namespace LannoVel
 						// usings close the image before the stream.
 						using (Image sourceImage = Image.FromStream(dataStream))
 						{
-							double ratio = (double)(dpi / (float)shGB9UvSq3 * scale * zoom);
+							double ratio = (double)(dpi / (float)_PrinterDpi * scale * zoom);
 							int width = (int)((double)sourceImage.Width * ratio + 0.5);
 							int height = (int)((double)sourceImage.Height * ratio + 0.5);
 							bitmap = new Bitmap(width, height, PixelFormat.Format32bppArgb);
@@ -452,8 +452,8 @@ namespace LannoVel
 				// 3 spare bits of the last byte are skipped by the break below.
 				int bytesPerRow = (pdf417Class.BitColumns - 1) / 8 + 1;
 				// rowHeight is in source pixels and may be fractional; the whole symbol is about
-				// heightMm × shGB9UvSq3 / 25.4 pixels high.
-				float rowHeight = heightMm * (float)shGB9UvSq3 / 25.4f / (float)pdf417Class.CodeRows;
+				// heightMm × _PrinterDpi / 25.4 pixels high.
+				float rowHeight = heightMm * (float)_PrinterDpi / 25.4f / (float)pdf417Class.CodeRows;
 				int width = pdf417Class.BitColumns * moduleWidth;
 
 				int height = (int)((float)pdf417Class.CodeRows * rowHeight + 0.5f);
@@ -495,8 +495,8 @@ namespace LannoVel
 				}
 				graphics.Dispose();
 				// 新規のビットマップで印刷解像度に上げる
-				int scaledWidth = (int)((float)source.Width * dpi / (float)shGB9UvSq3 * zoom + 0.5f);
-				int scaledHeight = (int)((float)source.Height * dpi / (float)shGB9UvSq3 * zoom + 0.5f);
+				int scaledWidth = (int)((float)source.Width * dpi / (float)_PrinterDpi * zoom + 0.5f);
+				int scaledHeight = (int)((float)source.Height * dpi / (float)_PrinterDpi * zoom + 0.5f);
 				bitmap = new Bitmap(scaledWidth, scaledHeight);
 				bitmap.SetResolution(dpi, dpi);
 				graphics = Graphics.FromImage(bitmap);
@@ -766,9 +766,9 @@ namespace LannoVel
 				dmtxImageEncoderOptions.BackColor = backColor;
 				dmtxImageEncoderOptions.MarginSize = 0;
 				// Module size is worked out at print resolution, so the encoder output needs no
-				// later scaling; e.g. moduleSize 3 with dpi equal to shGB9UvSq3 and zoom 1 gives 3
+				// later scaling; e.g. moduleSize 3 with dpi equal to _PrinterDpi and zoom 1 gives 3
 				// dots. The clamp below catches a small zoom rounding it to 0.
-				dmtxImageEncoderOptions.ModuleSize = (int)((float)moduleSize * dpi / (float)shGB9UvSq3 * zoom + 0.5f);
+				dmtxImageEncoderOptions.ModuleSize = (int)((float)moduleSize * dpi / (float)_PrinterDpi * zoom + 0.5f);
 				if (dmtxImageEncoderOptions.ModuleSize < 1)
 				{
 					dmtxImageEncoderOptions.ModuleSize = 1;
@@ -851,8 +851,8 @@ namespace LannoVel
 					}
 					graphics.Dispose();
 					// 印刷解像度のビットマップで表示
-					int scaledWidth = (int)((float)source.Width * dpi / (float)shGB9UvSq3 * zoom + 0.5f);
-					int scaledHeight = (int)((float)source.Height * dpi / (float)shGB9UvSq3 * zoom + 0.5f);
+					int scaledWidth = (int)((float)source.Width * dpi / (float)_PrinterDpi * zoom + 0.5f);
+					int scaledHeight = (int)((float)source.Height * dpi / (float)_PrinterDpi * zoom + 0.5f);
 					bitmap = new Bitmap(scaledWidth, scaledHeight);
 					bitmap.SetResolution(dpi, dpi);
 					graphics = Graphics.FromImage(bitmap);

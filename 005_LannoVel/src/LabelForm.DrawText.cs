@@ -944,9 +944,9 @@ namespace LannoVel
         {
             float outWidth = 0;
             float outHeight = 0;
-            // The gaps arrive in millimetres and are scaled by QjhBkC445o / 25.4 * YtEB8rrksU, the
+            // The gaps arrive in millimetres and are scaled by _GraphicsDpi / 25.4 * _scale, the
             // same form as screenrate in the draw methods.
-            float curZoomrate = QjhBkC445o / 25.4f * YtEB8rrksU;
+            float curZoomrate = _GraphicsDpi / 25.4f * _scale;
             float charGap2 = charGap * curZoomrate;
             float lineGap2 = lineGap * curZoomrate;
             float charGapTotal = 0;
@@ -963,10 +963,10 @@ namespace LannoVel
             }
             for (int i = 0; i < textlines.Length; i++)
             {
-                // A 1x1 bitmap set to QjhBkC445o dpi gives a Graphics to measure with at that
+                // A 1x1 bitmap set to _GraphicsDpi dpi gives a Graphics to measure with at that
                 // resolution. It is disposed after each line.
                 Bitmap bitmap = new Bitmap(1, 1);
-                bitmap.SetResolution(QjhBkC445o, QjhBkC445o);
+                bitmap.SetResolution(_GraphicsDpi, _GraphicsDpi);
                 Graphics g = Graphics.FromImage(bitmap);
                 SizeF s = g.MeasureString(textlines[i], itemfont);
                 float theTextWidth = s.Width;

@@ -159,77 +159,77 @@ namespace LannoVel
                 doc.Load(filename);
                 XmlNodeList list = doc.SelectNodes("/layoutformat/paper");
                 // Layout values are stored in hundredths, so "5000" becomes 50.0.
-                IaBBLnYQ3F = Convert.ToSingle(list[0].Attributes["width"].Value) / 100f;
-                woIBYZhcu7 = Convert.ToSingle(list[0].Attributes["height"].Value) / 100f;
-                r2sBolNMy6 = Convert.ToInt32(list[0].Attributes["hmode"].Value);
-                N4ZBGFTRrX = Convert.ToInt32(list[0].Attributes["vmode"].Value);
-                EulBI1SHAO = Convert.ToSingle(list[0].Attributes["xoffset"].Value) / 100f;
+                _LabelWidth = Convert.ToSingle(list[0].Attributes["width"].Value) / 100f;
+                _LabelHeight = Convert.ToSingle(list[0].Attributes["height"].Value) / 100f;
+                _LabelRowNum = Convert.ToInt32(list[0].Attributes["hmode"].Value);
+                _LabelColumnNum = Convert.ToInt32(list[0].Attributes["vmode"].Value);
+                _LabelRowGap = Convert.ToSingle(list[0].Attributes["xoffset"].Value) / 100f;
                 GrLBxTmVvC = Convert.ToSingle(list[0].Attributes["yoffset"].Value) / 100f;
                 list = doc.SelectNodes("/layoutformat/printsettings");
-                XQeBAc0Ri8 = Convert.ToSingle(list[0].Attributes["gap"].Value) / 100f;
+                _PageLeftEdges = Convert.ToSingle(list[0].Attributes["gap"].Value) / 100f;
                 int printDirection = int.Parse(list[0].Attributes["direction"].Value);
                 // Directions 1 and 3 swap width and height and select orientation 2 (landscape in
                 // DEVMODE). Every other value keeps the size and selects 1 (portrait).
                 if ((printDirection == 1) || (printDirection == 3))
                 {
-                    float num = IaBBLnYQ3F;
-                    IaBBLnYQ3F = woIBYZhcu7;
-                    woIBYZhcu7 = num;
-                    MljBtdn8PR = 2;
+                    float num = _LabelWidth;
+                    _LabelWidth = _LabelHeight;
+                    _LabelHeight = num;
+                    _PageDirection = 2;
                 }
                 else
                 {
-                    MljBtdn8PR = 1;
+                    _PageDirection = 1;
                 }
                 list = doc.SelectNodes("/layoutformat/nonpapersettings");
                 BMVBTjSymq = Convert.ToSingle(list[0].Attributes["width"].Value) / 100f;
-                WyKBPf96K5 = Convert.ToSingle(list[0].Attributes["height"].Value) / 100f;
+                _TopOffset = Convert.ToSingle(list[0].Attributes["height"].Value) / 100f;
                 float num2 = Convert.ToSingle(list[0].Attributes["width"].Value) / 100f;
-                // Uses IaBBLnYQ3F after the possible swap above, so for directions 1 and 3 the
+                // Uses _LabelWidth after the possible swap above, so for directions 1 and 3 the
                 // height is subtracted. Example: width 10000, gap 300, label 5000 gives 100 - 3 -
                 // 50 = 47.
-                nMsBQjGTN8 = num2 - XQeBAc0Ri8 - IaBBLnYQ3F;
+                _PageRightEdges = num2 - _PageLeftEdges - _LabelWidth;
                 list = doc.SelectNodes("/layoutformat/rfidsettings");
                 string str = list[0].Attributes["direction"].Value;
                 // Only the prefix is checked. Anything other than Up, Left or Down maps to 3.
                 if (str.StartsWith("Up"))
                 {
-                    nxGBK7RiVh = 0;
+                    _PageStartLocation = 0;
                 }
                 else if (str.StartsWith("Left"))
                 {
-                    nxGBK7RiVh = 1;
+                    _PageStartLocation = 1;
                 }
                 else if (str.StartsWith("Down"))
                 {
-                    nxGBK7RiVh = 2;
+                    _PageStartLocation = 2;
                 }
                 else
                 {
-                    nxGBK7RiVh = 3;
+                    _PageStartLocation = 3;
                 }
                 if (str.EndsWith("Column First"))
                 {
-                    s00BeVILxT = 0;
+                    _PageLabelOrder = 0;
                 }
                 else
                 {
-                    s00BeVILxT = 1;
+                    _PageLabelOrder = 1;
                 }
                 list = doc.SelectNodes("/layoutformat/printersetup/printer");
                 foreach (XmlElement node in list)
                 {
                     if (node.Name.ToLower() == "printer")
                     {
-                        oHRBaa0WRm = node.Attributes["driver"].Value;
-                        shGB9UvSq3 = System.Convert.ToInt32(node.Attributes["defaultpaperwidth"].Value);
-                        jFnBRv2u9j = shGB9UvSq3;
+                        _PrinterName = node.Attributes["driver"].Value;
+                        _PrinterDpi = System.Convert.ToInt32(node.Attributes["defaultpaperwidth"].Value);
+                        jFnBRv2u9j = _PrinterDpi;
                     }
                 }
                 int num4 = 0;
                 List<CommonClass.PrinterDriverINFO> printerdriverlist = CommonClass.printerdriverlist;
                 // Printer choice runs in fallback order: exact driver name, then any printer whose
-                // status holds "(USB)" or "(LPT)", then a printerdpi equal to shGB9UvSq3, else
+                // status holds "(USB)" or "(LPT)", then a printerdpi equal to _PrinterDpi, else
                 // index 0. Each loop keeps scanning, so the last match in the list wins, not the
                 // first.
                 if (printerdriverlist.Count > 0)
@@ -239,7 +239,7 @@ namespace LannoVel
                     bool flag3 = false;
                     for (int i = 0; i < printerdriverlist.Count; i++)
                     {
-                        if (string.Compare(printerdriverlist[i].printername, oHRBaa0WRm) == 0)
+                        if (string.Compare(printerdriverlist[i].printername, _PrinterName) == 0)
                         {
                             num4 = i;
                             flag = true;
@@ -259,7 +259,7 @@ namespace LannoVel
                         {
                             for (int k = 0; k < printerdriverlist.Count; k++)
                             {
-                                if (printerdriverlist[k].printerdpi == shGB9UvSq3)
+                                if (printerdriverlist[k].printerdpi == _PrinterDpi)
                                 {
                                     num4 = k;
                                     flag2 = true;
@@ -271,10 +271,10 @@ namespace LannoVel
                             }
                         }
                     }
-                    oHRBaa0WRm = printerdriverlist[num4].printername;
-                    shGB9UvSq3 = printerdriverlist[num4].printerdpi;
+                    _PrinterName = printerdriverlist[num4].printername;
+                    _PrinterDpi = printerdriverlist[num4].printerdpi;
                     snrBvorLFF = printerdriverlist[num4].printerport;
-                    faFB7ItoHU = printerdriverlist[num4].printerstatus;
+                    _PrinterStatus = printerdriverlist[num4].printerstatus;
                 }
                 else
                 {
@@ -291,35 +291,35 @@ namespace LannoVel
                 // Orientation is pushed to the printer only when a driver is in use.
                 if (!CommonClass.UsePrinterNoDriver)
                 {
-                    SetPrinterOrientation(oHRBaa0WRm, MljBtdn8PR);
+                    SetPrinterOrientation(_PrinterName, _PageDirection);
                 }
                 list = doc.SelectNodes("/layoutformat/databasesetup");
-                Ja6BdWiVMC.databasefilename = list[0].Attributes["path"].Value;
-                Ja6BdWiVMC.sheetselectedindex = 0;
+                _databaseInfo.databasefilename = list[0].Attributes["path"].Value;
+                _databaseInfo.sheetselectedindex = 0;
                 if (list[0].Attributes["istitle"].Value.StartsWith("Yes"))
                 {
-                    Ja6BdWiVMC.isFirstRowColumn = true;
+                    _databaseInfo.isFirstRowColumn = true;
                 }
                 else
                 {
-                    Ja6BdWiVMC.isFirstRowColumn = false;
+                    _databaseInfo.isFirstRowColumn = false;
                 }
-                Ja6BdWiVMC.splitsymboltype = 0;
-                Ja6BdWiVMC.splitsymbolstring = ",";
+                _databaseInfo.splitsymboltype = 0;
+                _databaseInfo.splitsymbolstring = ",";
                 str = list[0].Attributes["type"].Value;
                 if (str == "access")
                 {
-                    Ja6BdWiVMC.databasetype = 0;
+                    _databaseInfo.databasetype = 0;
                 }
                 else if (str == "excel")
                 {
-                    Ja6BdWiVMC.databasetype = 1;
+                    _databaseInfo.databasetype = 1;
                 }
                 else
                 {
                     // Only "access" and "excel" are kept. Any other type clears the path, so
                     // SetDataBase below is skipped for it.
-                    Ja6BdWiVMC.databasefilename = "";
+                    _databaseInfo.databasefilename = "";
                     MessageBox.Show("不支持这种类型的数据库");
                 }
                 List<CommonClass.Variable> list_var = new List<CommonClass.Variable>();
@@ -488,12 +488,12 @@ namespace LannoVel
                     }
                 }
                 SetSelectedItem(0);
-                if ((Ja6BdWiVMC.databasefilename != null) && (Ja6BdWiVMC.databasefilename.Length > 0))
+                if ((_databaseInfo.databasefilename != null) && (_databaseInfo.databasefilename.Length > 0))
                 {
                     this.SetDataBase();
                 }
                 Reset();
-                zBwB0vKNHp.Invalidate();
+                _labelDesignPanel.Invalidate();
                 savefilepathname = "";
                 // Example: "c:\labels\box.lfn" gives the title "box". Clearing savefilepathname
                 // keeps the import from being saved over the .lfn file.

@@ -19,20 +19,20 @@ namespace LannoVel
         /// </summary>
         private void labelForm_Load(object sender, EventArgs e)
         {
-            QxSBbj5bQx = new LabelDesignPanel();
-            this.Controls.Add(QxSBbj5bQx);
-            zBwB0vKNHp = new LabelDesignPanel();
-            zBwB0vKNHp.Left = 0;
-            zBwB0vKNHp.Top = 0;
-            zBwB0vKNHp.Paint += new PaintEventHandler(panelTotal_Paint);
-            zBwB0vKNHp.MouseDoubleClick += new MouseEventHandler(panelTotal_MouseDoubleClick);
-            zBwB0vKNHp.MouseMove += new MouseEventHandler(panelTotal_MouseMove);
-            zBwB0vKNHp.MouseDown += new MouseEventHandler(panelTotal_MouseDown);
-            zBwB0vKNHp.MouseUp += new MouseEventHandler(panelTotal_MouseUp);
-            zBwB0vKNHp.MouseWheel += new MouseEventHandler(panelTotal_MouseWheel);
-            zBwB0vKNHp.MouseEnter += new EventHandler(panelTotal_MouseEnter); //Mouse Enter, but the focus on this form, or to keyboard event response mess
-            zBwB0vKNHp.ContextMenuStrip = this.rCWclgFTCZ; //Shortcut menu
-            QxSBbj5bQx.Controls.Add(zBwB0vKNHp);
+            _backDesignPanel = new LabelDesignPanel();
+            this.Controls.Add(_backDesignPanel);
+            _labelDesignPanel = new LabelDesignPanel();
+            _labelDesignPanel.Left = 0;
+            _labelDesignPanel.Top = 0;
+            _labelDesignPanel.Paint += new PaintEventHandler(panelTotal_Paint);
+            _labelDesignPanel.MouseDoubleClick += new MouseEventHandler(panelTotal_MouseDoubleClick);
+            _labelDesignPanel.MouseMove += new MouseEventHandler(panelTotal_MouseMove);
+            _labelDesignPanel.MouseDown += new MouseEventHandler(panelTotal_MouseDown);
+            _labelDesignPanel.MouseUp += new MouseEventHandler(panelTotal_MouseUp);
+            _labelDesignPanel.MouseWheel += new MouseEventHandler(panelTotal_MouseWheel);
+            _labelDesignPanel.MouseEnter += new EventHandler(panelTotal_MouseEnter); //Mouse Enter, but the focus on this form, or to keyboard event response mess
+            _labelDesignPanel.ContextMenuStrip = this.rCWclgFTCZ; //Shortcut menu
+            _backDesignPanel.Controls.Add(_labelDesignPanel);
             //Loading font list
             try
             {
@@ -88,9 +88,9 @@ namespace LannoVel
             {
                 CommonClass.defaultfontname = CommonClass.fontnamelist[0];
             }
-            sta4dVknl6.Text = CommonClass.defaultfontname;
-            sta4dVknl6.Items.AddRange(CommonClass.fontnamelist.ToArray());
-            wRvcyL5Ny8.Text = "75";
+            toolStripComboBox1.Text = CommonClass.defaultfontname;
+            toolStripComboBox1.Items.AddRange(CommonClass.fontnamelist.ToArray());
+            toolStripComboBox2.Text = "75";
             LabelObject.HalfGrab = 3;//Using 3 pixel area around the control to judge mouse status
             A86Bghn1J2 = true; //Default view adaptive
             // The panel is fitted before the window is maximized. Maximizing then raises Resize,
@@ -165,7 +165,7 @@ namespace LannoVel
         {
             // Resize can fire before Load has created the panel, so nothing is refitted until
             // then.
-            if (QxSBbj5bQx != null)
+            if (_backDesignPanel != null)
             {
                 if (A86Bghn1J2)
                 {
@@ -175,7 +175,7 @@ namespace LannoVel
                 {
                     // While the adaptive flag is clear, the current zoom is passed as a
                     // percentage, so 1.5 becomes 150. While it is set, 0 is passed instead.
-                    refreshSize((int)(YtEB8rrksU * 100));
+                    refreshSize((int)(_scale * 100));
                 }
             }
         }
@@ -197,17 +197,17 @@ namespace LannoVel
                     e.Graphics.FillRectangle(sb, 0, 0, distanceheader, this.ClientRectangle.Height); 
                 }
                 //Horizontal scale
-                float leftc = nlUBig0ouQ.Left + zBwB0vKNHp.Left + distanceheader;
-                // Marks per screen length: (QjhBkC445o / 25.4) * YtEB8rrksU pixels per millimetre,
+                float leftc = _drawRectangle.Left + _labelDesignPanel.Left + distanceheader;
+                // Marks per screen length: (_GraphicsDpi / 25.4) * _scale pixels per millimetre,
                 // and 0.5 is added so the cast rounds to the nearest mark. With 96 and 1.0 that is
                 // about 3.78 px per mark, so a form 800 wide with leftc at 100 gives (700 / 3.78)
                 // + 0.5 = 185 marks to the right.
-                int endnumberright = (int)((this.ClientRectangle.Width - leftc) / ((QjhBkC445o / 25.4f) * YtEB8rrksU) + 0.5f);
-                int endnumberleft = (int)((leftc - distanceheader) / ((QjhBkC445o / 25.4f) * YtEB8rrksU) + 0.5f);
+                int endnumberright = (int)((this.ClientRectangle.Width - leftc) / ((_GraphicsDpi / 25.4f) * _scale) + 0.5f);
+                int endnumberleft = (int)((leftc - distanceheader) / ((_GraphicsDpi / 25.4f) * _scale) + 0.5f);
                 for (int i = 0; i <= endnumberright; i++)
                 {
                     SizeF sf = e.Graphics.MeasureString(Convert.ToString(i), myfont);
-                    float goleft = leftc + (float)((QjhBkC445o / 25.4) * i * YtEB8rrksU);//Mark to start to the right
+                    float goleft = leftc + (float)((_GraphicsDpi / 25.4) * i * _scale);//Mark to start to the right
                     // Marks that would fall inside the 20 pixel ruler strip are skipped, so ticks
                     // never draw over the corner.
                     if (goleft >= distanceheader)
@@ -234,7 +234,7 @@ namespace LannoVel
                 for (int i = 0; i <= endnumberleft; i++)
                 {
                     SizeF sf = e.Graphics.MeasureString(Convert.ToString(i), myfont);
-                    float goleft = leftc - (float)((QjhBkC445o / 25.4) * i * YtEB8rrksU);//Scale to the beginning to the left
+                    float goleft = leftc - (float)((_GraphicsDpi / 25.4) * i * _scale);//Scale to the beginning to the left
                     if (goleft >= distanceheader)
                     {
                         PointF mystart = new PointF(goleft, distanceheader);
@@ -254,13 +254,13 @@ namespace LannoVel
                     }
                 }
                 //Vertical ruler
-                float goup = nlUBig0ouQ.Top + zBwB0vKNHp.Top + distanceheader;
-                int endnumberdown = (int)((this.ClientRectangle.Height - goup) / ((QjhBkC445o / 25.4f) * YtEB8rrksU) + 0.5f);
-                int endnumberup = (int)((goup - distanceheader) / ((QjhBkC445o / 25.4f) * YtEB8rrksU) + 0.5f);
+                float goup = _drawRectangle.Top + _labelDesignPanel.Top + distanceheader;
+                int endnumberdown = (int)((this.ClientRectangle.Height - goup) / ((_GraphicsDpi / 25.4f) * _scale) + 0.5f);
+                int endnumberup = (int)((goup - distanceheader) / ((_GraphicsDpi / 25.4f) * _scale) + 0.5f);
                 for (int i = 0; i <= endnumberdown; i++)
                 {
                     SizeF sf = e.Graphics.MeasureString(Convert.ToString(i), myfont);
-                    float goright = goup + (float)((QjhBkC445o / 25.4) * i * YtEB8rrksU);//Scale to the bottom
+                    float goright = goup + (float)((_GraphicsDpi / 25.4) * i * _scale);//Scale to the bottom
                     if (goright >= distanceheader)
                     {
                         PointF mystart = new PointF(distanceheader, goright);
@@ -281,7 +281,7 @@ namespace LannoVel
                 for (int i = 0; i <= endnumberup; i++)
                 {
                     SizeF sf = e.Graphics.MeasureString(Convert.ToString(i), myfont);
-                    float goright = goup - (float)((QjhBkC445o / 25.4) * i * YtEB8rrksU);//Scale to the top
+                    float goright = goup - (float)((_GraphicsDpi / 25.4) * i * _scale);//Scale to the top
                     if (goright >= distanceheader)
                     {
                         PointF mystart = new PointF(distanceheader, goright);
@@ -316,27 +316,27 @@ namespace LannoVel
             // through its driver.
             if (CommonClass.UsePrinterNoDriver) //This is not the use of the print driver
             {
-                if (CommonClass.CheckUSBPrinterOnline(oHRBaa0WRm))
+                if (CommonClass.CheckUSBPrinterOnline(_PrinterName))
                 {
-                    faFB7ItoHU = CommonClass.LannoVelLanguage.StartsWith("e") ? "Online" : "在線";
+                    _PrinterStatus = CommonClass.LannoVelLanguage.StartsWith("e") ? "Online" : "在線";
                 }
                 else
                 {
-                    faFB7ItoHU = CommonClass.LannoVelLanguage.StartsWith("e") ? "Offline" : "離線";
+                    _PrinterStatus = CommonClass.LannoVelLanguage.StartsWith("e") ? "Offline" : "離線";
                 }
             }
             else
             {
-                if (CommonClass.CheckPrinterDriverOnline(oHRBaa0WRm))
+                if (CommonClass.CheckPrinterDriverOnline(_PrinterName))
                 {
-                    faFB7ItoHU = CommonClass.LannoVelLanguage.StartsWith("e") ? "Online" : "在線";
+                    _PrinterStatus = CommonClass.LannoVelLanguage.StartsWith("e") ? "Online" : "在線";
                 }
                 else
                 {
-                    faFB7ItoHU = CommonClass.LannoVelLanguage.StartsWith("e") ? "Offline" : "離線";
+                    _PrinterStatus = CommonClass.LannoVelLanguage.StartsWith("e") ? "Offline" : "離線";
                 }
             }
-            if (CZu4fLkmyC != null)
+            if (_printDataTable != null)
             {
                 sI3BlQaVE3(true);
             }

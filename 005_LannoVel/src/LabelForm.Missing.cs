@@ -148,7 +148,7 @@ namespace LannoVel
             {
                 Icon.FromHandle(cursor.GetHicon()).Save(stream);
                 stream.Position = 0;
-                zBwB0vKNHp.Cursor = new Cursor(stream);
+                _labelDesignPanel.Cursor = new Cursor(stream);
             }
         }
 
@@ -185,13 +185,13 @@ namespace LannoVel
         {
             if (refit)
             {
-                scaleGUI(A86Bghn1J2 ? 0 : (int)(YtEB8rrksU * 100));
+                scaleGUI(A86Bghn1J2 ? 0 : (int)(_scale * 100));
             }
         }
 
         private void InvalidateMyRegion()
         {
-            zBwB0vKNHp.Invalidate();
+            _labelDesignPanel.Invalidate();
         }
 
         /// <summary>The printer's dpi may have changed: barcode and image sizes follow it.</summary>
@@ -304,8 +304,8 @@ namespace LannoVel
         /// <summary>After an import: no history, nothing unsaved, the view fitted again.</summary>
         private void Reset()
         {
-            vCm4OQMPDm.Clear();
-            E8s4FKXFQc.Clear();
+            _undoStack.Clear();
+            _redoStack.Clear();
             SetUndotoolStripButtonHandlerEvent(false);
             SetRedotoolStripButtonHandlerEvent(false);
             u0x4IGjWeY = false;
@@ -323,8 +323,8 @@ namespace LannoVel
                 }
             }
             WyOBESaIjv.Clear();
-            vCm4OQMPDm.Clear();
-            E8s4FKXFQc.Clear();
+            _undoStack.Clear();
+            _redoStack.Clear();
             SetUndotoolStripButtonHandlerEvent(false);
             SetRedotoolStripButtonHandlerEvent(false);
         }
@@ -573,7 +573,7 @@ namespace LannoVel
 
         private Bitmap PaintMatrix(BitMatrix matrix, int moduleSize, float dpi, float zoom, bool transparent, Color foreColor, Color backColor)
         {
-            int module = Math.Max(1, (int)((float)moduleSize * dpi / (float)shGB9UvSq3 * zoom + 0.5f));
+            int module = Math.Max(1, (int)((float)moduleSize * dpi / (float)_PrinterDpi * zoom + 0.5f));
             Bitmap bitmap = new Bitmap(matrix.Width * module, matrix.Height * module);
             bitmap.SetResolution(dpi, dpi);
             using (Graphics graphics = Graphics.FromImage(bitmap))

@@ -99,7 +99,7 @@ namespace LannoVel
 					this.WyOBESaIjv.Add(labelObject2);
 					this.BvyBMilNGe.Add(labelObject2);
 				}
-				this.zBwB0vKNHp.Invalidate();
+				this._labelDesignPanel.Invalidate();
 			}
 		}
 
@@ -131,7 +131,7 @@ namespace LannoVel
 					}
 					labelObject.fontstyle = num;
 				}
-				this.zBwB0vKNHp.Invalidate();
+				this._labelDesignPanel.Invalidate();
 			}
 		}
 
@@ -145,13 +145,13 @@ namespace LannoVel
 				{
 					labelObject.blackbackground = balckback;
 				}
-				this.zBwB0vKNHp.Invalidate();
+				this._labelDesignPanel.Invalidate();
 			}
 		}
 
 		/// <summary>
 		/// Rotates the whole page a quarter turn with the 90-degree setting of RotatePoint.
-		/// IaBBLnYQ3F and woIBYZhcu7 trade values, and every object except those with
+		/// _LabelWidth and _LabelHeight trade values, and every object except those with
 		/// FixedObjectPrefix names is turned about the old page centre. It is then shifted by the
 		/// gap between the new and old centres. Example: on a 40 by 30 page, the corner at (40, 0)
 		/// turns about (20, 15) to (5, -5). The shift of (-5, +5) then brings it to (0, 0) on the
@@ -160,13 +160,13 @@ namespace LannoVel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetPageRotate_left()
 		{
-			float num = this.IaBBLnYQ3F / 2f;
-			float num2 = this.woIBYZhcu7 / 2f;
-			float iaBBLnYQ3F = this.IaBBLnYQ3F;
-			this.IaBBLnYQ3F = this.woIBYZhcu7;
-			this.woIBYZhcu7 = iaBBLnYQ3F;
-			float num3 = this.IaBBLnYQ3F / 2f;
-			float num4 = this.woIBYZhcu7 / 2f;
+			float num = this._LabelWidth / 2f;
+			float num2 = this._LabelHeight / 2f;
+			float iaBBLnYQ3F = this._LabelWidth;
+			this._LabelWidth = this._LabelHeight;
+			this._LabelHeight = iaBBLnYQ3F;
+			float num3 = this._LabelWidth / 2f;
+			float num4 = this._LabelHeight / 2f;
 			// This is the offset between the centres after and before the swap. It is added to
 			// every rotated point so the content lands on the swapped page instead of round the
 			// old centre.
@@ -235,13 +235,13 @@ namespace LannoVel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetPageRotate_right()
 		{
-			float num = this.IaBBLnYQ3F / 2f;
-			float num2 = this.woIBYZhcu7 / 2f;
-			float iaBBLnYQ3F = this.IaBBLnYQ3F;
-			this.IaBBLnYQ3F = this.woIBYZhcu7;
-			this.woIBYZhcu7 = iaBBLnYQ3F;
-			float num3 = this.IaBBLnYQ3F / 2f;
-			float num4 = this.woIBYZhcu7 / 2f;
+			float num = this._LabelWidth / 2f;
+			float num2 = this._LabelHeight / 2f;
+			float iaBBLnYQ3F = this._LabelWidth;
+			this._LabelWidth = this._LabelHeight;
+			this._LabelHeight = iaBBLnYQ3F;
+			float num3 = this._LabelWidth / 2f;
+			float num4 = this._LabelHeight / 2f;
 			float num5 = num3 - num;
 			float num6 = num4 - num2;
 			for (int i = 0; i < this.BvyBMilNGe.Count; i++)
@@ -399,7 +399,7 @@ namespace LannoVel
 						}
 					}
 				}
-				this.zBwB0vKNHp.Invalidate();
+				this._labelDesignPanel.Invalidate();
 			}
 		}
 
@@ -500,7 +500,7 @@ namespace LannoVel
 						}
 					}
 				}
-				this.zBwB0vKNHp.Invalidate();
+				this._labelDesignPanel.Invalidate();
 			}
 		}
 
@@ -524,9 +524,9 @@ namespace LannoVel
 
 		/// <summary>
 		/// Aligns the left edges of the selection to the first selected object, which gets a shift
-		/// of 0. The edge gap comes from GetBound rectangles. It is scaled by IaBBLnYQ3F /
-		/// nlUBig0ouQ.Width and rounded to 2 decimals. Example: a gap of 50 with Width 400 and
-		/// IaBBLnYQ3F 80 gives a shift of 10.00.
+		/// of 0. The edge gap comes from GetBound rectangles. It is scaled by _LabelWidth /
+		/// _drawRectangle.Width and rounded to 2 decimals. Example: a gap of 50 with Width 400 and
+		/// _LabelWidth 80 gives a shift of 10.00.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetObjectAlignLeft()
@@ -536,14 +536,14 @@ namespace LannoVel
 			foreach (LabelObject labelObject in this.WyOBESaIjv)
 			{
 				Rectangle bound2 = labelObject.GetBound();
-				float num = Convert.ToSingle(Math.Round((double)((float)(bound.X - bound2.X) / (float)this.nlUBig0ouQ.Width * this.IaBBLnYQ3F), 2));
+				float num = Convert.ToSingle(Math.Round((double)((float)(bound.X - bound2.X) / (float)this._drawRectangle.Width * this._LabelWidth), 2));
 				// Anchor, start and end x are all shifted by the same amount, so lines, rectangles
 				// and anchored objects move alike.
 				labelObject.Xposition += num;
 				labelObject.startXposition += num;
 				labelObject.endXposition += num;
 			}
-			this.zBwB0vKNHp.Invalidate();
+			this._labelDesignPanel.Invalidate();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -554,12 +554,12 @@ namespace LannoVel
 			foreach (LabelObject labelObject in this.WyOBESaIjv)
 			{
 				Rectangle bound2 = labelObject.GetBound();
-				float num = Convert.ToSingle(Math.Round((double)((float)(bound.Right - bound2.Right) / (float)this.nlUBig0ouQ.Width * this.IaBBLnYQ3F), 2));
+				float num = Convert.ToSingle(Math.Round((double)((float)(bound.Right - bound2.Right) / (float)this._drawRectangle.Width * this._LabelWidth), 2));
 				labelObject.Xposition += num;
 				labelObject.startXposition += num;
 				labelObject.endXposition += num;
 			}
-			this.zBwB0vKNHp.Invalidate();
+			this._labelDesignPanel.Invalidate();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -572,17 +572,17 @@ namespace LannoVel
 				Rectangle bound2 = labelObject.GetBound();
 				// Bound.Width / 2 is integer division, so centres are compared in whole units. An
 				// odd width drops the half.
-				float num = Convert.ToSingle(Math.Round((double)((float)(bound.Left + bound.Width / 2 - (bound2.Left + bound2.Width / 2)) / (float)this.nlUBig0ouQ.Width * this.IaBBLnYQ3F), 2));
+				float num = Convert.ToSingle(Math.Round((double)((float)(bound.Left + bound.Width / 2 - (bound2.Left + bound2.Width / 2)) / (float)this._drawRectangle.Width * this._LabelWidth), 2));
 				labelObject.Xposition += num;
 				labelObject.startXposition += num;
 				labelObject.endXposition += num;
 			}
-			this.zBwB0vKNHp.Invalidate();
+			this._labelDesignPanel.Invalidate();
 		}
 
 		/// <summary>
 		/// The vertical alignments use the same method as the horizontal ones, with Height and
-		/// woIBYZhcu7 in place of Width and IaBBLnYQ3F.
+		/// _LabelHeight in place of Width and _LabelWidth.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetObjectAlignTop()
@@ -592,12 +592,12 @@ namespace LannoVel
 			foreach (LabelObject labelObject in this.WyOBESaIjv)
 			{
 				Rectangle bound2 = labelObject.GetBound();
-				float num = Convert.ToSingle(Math.Round((double)((float)(bound.Top - bound2.Top) / (float)this.nlUBig0ouQ.Height * this.woIBYZhcu7), 2));
+				float num = Convert.ToSingle(Math.Round((double)((float)(bound.Top - bound2.Top) / (float)this._drawRectangle.Height * this._LabelHeight), 2));
 				labelObject.Yposition += num;
 				labelObject.startYposition += num;
 				labelObject.endYposition += num;
 			}
-			this.zBwB0vKNHp.Invalidate();
+			this._labelDesignPanel.Invalidate();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -608,12 +608,12 @@ namespace LannoVel
 			foreach (LabelObject labelObject in this.WyOBESaIjv)
 			{
 				Rectangle bound2 = labelObject.GetBound();
-				float num = Convert.ToSingle(Math.Round((double)((float)(bound.Bottom - bound2.Bottom) / (float)this.nlUBig0ouQ.Height * this.woIBYZhcu7), 2));
+				float num = Convert.ToSingle(Math.Round((double)((float)(bound.Bottom - bound2.Bottom) / (float)this._drawRectangle.Height * this._LabelHeight), 2));
 				labelObject.Yposition += num;
 				labelObject.startYposition += num;
 				labelObject.endYposition += num;
 			}
-			this.zBwB0vKNHp.Invalidate();
+			this._labelDesignPanel.Invalidate();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -624,16 +624,16 @@ namespace LannoVel
 			foreach (LabelObject labelObject in this.WyOBESaIjv)
 			{
 				Rectangle bound2 = labelObject.GetBound();
-				float num = Convert.ToSingle(Math.Round((double)((float)(bound.Top + bound.Height / 2 - (bound2.Top + bound2.Height / 2)) / (float)this.nlUBig0ouQ.Height * this.woIBYZhcu7), 2));
+				float num = Convert.ToSingle(Math.Round((double)((float)(bound.Top + bound.Height / 2 - (bound2.Top + bound2.Height / 2)) / (float)this._drawRectangle.Height * this._LabelHeight), 2));
 				labelObject.Yposition += num;
 				labelObject.startYposition += num;
 				labelObject.endYposition += num;
 			}
-			this.zBwB0vKNHp.Invalidate();
+			this._labelDesignPanel.Invalidate();
 		}
 
 		/// <summary>
-		/// Centres the selection horizontally on nlUBig0ouQ. It first builds the union of the
+		/// Centres the selection horizontally on _drawRectangle. It first builds the union of the
 		/// extents of the non-fixed selected objects. Lines and rectangles use StartPoint/EndPoint,
 		/// and other objects use Bound. Min and max are taken because either point may be the
 		/// smaller one.
@@ -717,26 +717,26 @@ namespace LannoVel
 					}
 				}
 			}
-			// Example: union from 100 to 300 has its centre at 200. With nlUBig0ouQ Left 50 and
+			// Example: union from 100 to 300 has its centre at 200. With _drawRectangle Left 50 and
 			// Width 400 the target is 250, so the move is +50 before scaling.
 			int num13 = num + (num3 - num) / 2;
-			int num15 = this.nlUBig0ouQ.Left + this.nlUBig0ouQ.Width / 2;
+			int num15 = this._drawRectangle.Left + this._drawRectangle.Width / 2;
 			int num17 = num15 - num13;
 			foreach (LabelObject labelObject2 in this.WyOBESaIjv)
 			{
 				// The same scaled and rounded shift goes to every selected object, so their
 				// positions relative to each other stay as they are.
-				float num18 = Convert.ToSingle(Math.Round((double)((float)num17 / (float)this.nlUBig0ouQ.Width * this.IaBBLnYQ3F), 2));
+				float num18 = Convert.ToSingle(Math.Round((double)((float)num17 / (float)this._drawRectangle.Width * this._LabelWidth), 2));
 				labelObject2.Xposition += num18;
 				labelObject2.startXposition += num18;
 				labelObject2.endXposition += num18;
 			}
-			this.zBwB0vKNHp.Invalidate();
+			this._labelDesignPanel.Invalidate();
 		}
 
 		/// <summary>
 		/// The same as the horizontal page centring, worked on the y extents with Top, Height and
-		/// woIBYZhcu7.
+		/// _LabelHeight.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetObjectAlignPVMid()
@@ -817,15 +817,15 @@ namespace LannoVel
 				}
 			}
 			int num14 = num2 + (num4 - num2) / 2;
-			int num16 = this.nlUBig0ouQ.Top + this.nlUBig0ouQ.Height / 2 - num14;
+			int num16 = this._drawRectangle.Top + this._drawRectangle.Height / 2 - num14;
 			foreach (LabelObject labelObject2 in this.WyOBESaIjv)
 			{
-				float num17 = Convert.ToSingle(Math.Round((double)((float)num16 / (float)this.nlUBig0ouQ.Height * this.woIBYZhcu7), 2));
+				float num17 = Convert.ToSingle(Math.Round((double)((float)num16 / (float)this._drawRectangle.Height * this._LabelHeight), 2));
 				labelObject2.Yposition += num17;
 				labelObject2.startYposition += num17;
 				labelObject2.endYposition += num17;
 			}
-			this.zBwB0vKNHp.Invalidate();
+			this._labelDesignPanel.Invalidate();
 		}
 	}
 

@@ -59,13 +59,13 @@ namespace LannoVel
 
                     if (string.IsNullOrEmpty(CommonClass.printernameCMD))
                     {
-                        oHRBaa0WRm = tmp1.printername;
-                        shGB9UvSq3 = tmp1.printerDPI;
-                        if (shGB9UvSq3 <= 0)
+                        _PrinterName = tmp1.printername;
+                        _PrinterDpi = tmp1.printerDPI;
+                        if (_PrinterDpi <= 0)
                         {
-                            shGB9UvSq3 = 600;
+                            _PrinterDpi = 600;
                         }
-                        jFnBRv2u9j = shGB9UvSq3;
+                        jFnBRv2u9j = _PrinterDpi;
                         int index = 0;
                         List<CommonClass.PrinterDriverINFO> Printerdriverlist = CommonClass.printerdriverlist;
                         if (Printerdriverlist.Count > 0)
@@ -75,7 +75,7 @@ namespace LannoVel
                             bool isOn = false;
                             for (int i = 0; i < Printerdriverlist.Count; i++)
                             {
-                                if (string.Compare(Printerdriverlist[i].printername, oHRBaa0WRm) == 0)
+                                if (string.Compare(Printerdriverlist[i].printername, _PrinterName) == 0)
                                 {
                                     index = i;
                                     isSame = true;
@@ -97,7 +97,7 @@ namespace LannoVel
                                 {
                                     for (int i = 0; i < Printerdriverlist.Count; i++)
                                     {
-                                        if (Printerdriverlist[i].printerdpi == shGB9UvSq3)
+                                        if (Printerdriverlist[i].printerdpi == _PrinterDpi)
                                         {
                                             index = i;
                                             isSingle = true;
@@ -111,10 +111,10 @@ namespace LannoVel
                                 }
                             }
 
-                            oHRBaa0WRm = Printerdriverlist[index].printername;
-                            shGB9UvSq3 = Printerdriverlist[index].printerdpi;
+                            _PrinterName = Printerdriverlist[index].printername;
+                            _PrinterDpi = Printerdriverlist[index].printerdpi;
                             snrBvorLFF = Printerdriverlist[index].printerport;
-                            faFB7ItoHU = Printerdriverlist[index].printerstatus;
+                            _PrinterStatus = Printerdriverlist[index].printerstatus;
                             CommonClass.PrinterDriverINFO item = CommonClass.printerdriverlist[index];
                             item.printSpeed = tmp1.printSpeed;
                             item.printDarkness = tmp1.printDarkness;
@@ -136,31 +136,31 @@ namespace LannoVel
                     }
                     else
                     {
-                        oHRBaa0WRm = CommonClass.printernameCMD;
-                        CommonClass.PrinterDriverINFO info1 = CommonClass.GetPrinterDriverInfo(oHRBaa0WRm);
+                        _PrinterName = CommonClass.printernameCMD;
+                        CommonClass.PrinterDriverINFO info1 = CommonClass.GetPrinterDriverInfo(_PrinterName);
                         if (info1.printername == null)
                         {
-                            MessageBox.Show(oHRBaa0WRm + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(79232), agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(79258), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBox.Show(_PrinterName + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(79232), agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(79258), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return;
                         }
-                        shGB9UvSq3 = info1.printerdpi;
+                        _PrinterDpi = info1.printerdpi;
                         jFnBRv2u9j = tmp1.printerDPI;
                     }
                     num2 = tmp1.LabelObjectListLength;
-                    d9fBOLjNmY = tmp1.printSpeed;
-                    L3sBFqaVDH = tmp1.printDarkness;
-                    sWqBuf3CIA = tmp1.labelhavegap;
-                    IaBBLnYQ3F = tmp1.labelwidth;
-                    woIBYZhcu7 = tmp1.labelheight;
+                    _PrintSpeed = tmp1.printSpeed;
+                    _PrintDarkness = tmp1.printDarkness;
+                    _LabelHaveGap = tmp1.labelhavegap;
+                    _LabelWidth = tmp1.labelwidth;
+                    _LabelHeight = tmp1.labelheight;
                     GrLBxTmVvC = tmp1.labelcolumngap;
-                    EulBI1SHAO = tmp1.labelrowgap;
-                    N4ZBGFTRrX = tmp1.labelcolumnnum;
-                    r2sBolNMy6 = tmp1.labelrownum;
+                    _LabelRowGap = tmp1.labelrowgap;
+                    _LabelColumnNum = tmp1.labelcolumnnum;
+                    _LabelRowNum = tmp1.labelrownum;
                     BMVBTjSymq = tmp1.leftoffset;
-                    WyKBPf96K5 = tmp1.topoffset;
-                    XQeBAc0Ri8 = tmp1.pageleftedges;
-                    nxGBK7RiVh = tmp1.pagestartlocation;
-                    s00BeVILxT = tmp1.pagelabelorder;
+                    _TopOffset = tmp1.topoffset;
+                    _PageLeftEdges = tmp1.pageleftedges;
+                    _PageStartLocation = tmp1.pagestartlocation;
+                    _PageLabelOrder = tmp1.pagelabelorder;
 
                     try
                     {
@@ -210,16 +210,16 @@ namespace LannoVel
                         }
                         fXf4C8ly91 = System.Convert.ToInt32(p0, 16);
                         Tij4HaBhoZ = System.Convert.ToInt32(p1, 16);
-                        MljBtdn8PR = System.Convert.ToInt16(p2, 16);
-                        qGn4rcVp9k = System.Convert.ToInt32(p3, 16);
+                        _PageDirection = System.Convert.ToInt16(p2, 16);
+                        _currentRow = System.Convert.ToInt32(p3, 16);
                         try
                         {
                             int n = System.Convert.ToInt32(p4, 16);
-                            nMsBQjGTN8 = (float)n/100f;
+                            _PageRightEdges = (float)n/100f;
                         }
                         catch
                         {
-                            nMsBQjGTN8 = 0;
+                            _PageRightEdges = 0;
                         }
                         try
                         {
@@ -238,7 +238,7 @@ namespace LannoVel
 
                     if (!CommonClass.UsePrinterNoDriver)
                     {
-                        SetPrinterDefaultPaper(oHRBaa0WRm, MljBtdn8PR);
+                        SetPrinterDefaultPaper(_PrinterName, _PageDirection);
                     }
 
                     tmpLen = Marshal.SizeOf(typeof(CommonClass.Database_INFO));
@@ -246,7 +246,7 @@ namespace LannoVel
                     f.Read(data3, 0, tmpLen);
                     IntPtr intPtr2 = Marshal.AllocHGlobal(tmpLen);
                     Marshal.Copy(data3, 0, intPtr2, tmpLen);
-                    Ja6BdWiVMC = (CommonClass.Database_INFO)Marshal.PtrToStructure(intPtr2, typeof(CommonClass.Database_INFO));
+                    _databaseInfo = (CommonClass.Database_INFO)Marshal.PtrToStructure(intPtr2, typeof(CommonClass.Database_INFO));
                     Marshal.FreeHGlobal(intPtr2);
 
                     buffer2 = new byte[num2];
@@ -272,7 +272,7 @@ namespace LannoVel
                             Tij4HaBhoZ = file_Property.copynum;
                         }
 
-                        qGn4rcVp9k = file_Property.currentDatabaseRecordIndex;
+                        _currentRow = file_Property.currentDatabaseRecordIndex;
                         igE46BuBOE = file_Property.renewvar;
                         IaN4kD5iot = file_Property.reverse;
                         Qf44REY9Ga = file_Property.copynumfromdatabase;
@@ -283,7 +283,7 @@ namespace LannoVel
                     f.Read(data2, 0, tmpLen);
                     IntPtr ptr4 = Marshal.AllocHGlobal(tmpLen);
                     Marshal.Copy(data2, 0, ptr4, tmpLen);
-                    IcMBz2bkHL = (CommonClass.Database_ODBC)Marshal.PtrToStructure(ptr4, typeof(CommonClass.Database_ODBC));
+                    _databaseOdbc = (CommonClass.Database_ODBC)Marshal.PtrToStructure(ptr4, typeof(CommonClass.Database_ODBC));
                     Marshal.FreeHGlobal(ptr4);
 
                     if (nLen > 0)
@@ -452,18 +452,18 @@ namespace LannoVel
                         }
                     };
                     buffer3 = decompress(buffer3);
-                    V284qavsJd = (List<int>)Datadeserialize(buffer3);
+                    _rowIndexes = (List<int>)Datadeserialize(buffer3);
                 }
 
                 GetFileInfo(0);
 
-                if (Ja6BdWiVMC.databasetype == 2 || !string.IsNullOrEmpty(Ja6BdWiVMC.databasefilename))
+                if (_databaseInfo.databasetype == 2 || !string.IsNullOrEmpty(_databaseInfo.databasefilename))
                 {
                     SetDataBase();
                 }
 
                 ObjectToOperate();
-                zBwB0vKNHp.Invalidate();
+                _labelDesignPanel.Invalidate();
                 jJ8BrehViy(u0x4IGjWeY || string.IsNullOrEmpty(savefilepathname));
             }
             catch (Exception ioe)
@@ -491,32 +491,32 @@ namespace LannoVel
                     return;
                 }
             }
-            CommonClass.PrinterDriverINFO drv = CommonClass.GetPrinterDriverInfo(oHRBaa0WRm);
+            CommonClass.PrinterDriverINFO drv = CommonClass.GetPrinterDriverInfo(_PrinterName);
             emI41cV4qX = 0;
             List<LabelObject> labelobjlist = new List<LabelObject>();
             foreach (LabelObject obj in BvyBMilNGe)
             {
                 labelobjlist.Add(obj.Clone());
             }
-            int saveCurrentDatabaseRecordIndex = qGn4rcVp9k;
-            this.F3c4J6m4wC.PrinterSettings.PrinterName = drv.printername;
-            this.F3c4J6m4wC.DocumentName = this.Text;
+            int saveCurrentDatabaseRecordIndex = _currentRow;
+            this.printDocument1.PrinterSettings.PrinterName = drv.printername;
+            this.printDocument1.DocumentName = this.Text;
 
-            float w = XQeBAc0Ri8 + nMsBQjGTN8 + IaBBLnYQ3F * N4ZBGFTRrX + GrLBxTmVvC * (N4ZBGFTRrX - 1);
-            float h = woIBYZhcu7 * r2sBolNMy6 + EulBI1SHAO * (r2sBolNMy6 - 1);
+            float w = _PageLeftEdges + _PageRightEdges + _LabelWidth * _LabelColumnNum + GrLBxTmVvC * (_LabelColumnNum - 1);
+            float h = _LabelHeight * _LabelRowNum + _LabelRowGap * (_LabelRowNum - 1);
             if (drv.pageDirection == pageDirectionType.LANDSCAPE)
             {
                 PaperSize pgsize = new PaperSize(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(79694), (int)(100 * h / 25.4f + 0.5f), (int)(100 * w / 25.4f + 0.5f));
-                this.F3c4J6m4wC.DefaultPageSettings.Landscape = true;
+                this.printDocument1.DefaultPageSettings.Landscape = true;
                 pgsize.RawKind = 289;
-                this.F3c4J6m4wC.DefaultPageSettings.PaperSize = pgsize;
+                this.printDocument1.DefaultPageSettings.PaperSize = pgsize;
             }
             else
             {
                 PaperSize pgsize = new PaperSize(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(79694), (int)(100 * w / 25.4f + 0.5f), (int)(100 * h / 25.4f + 0.5f));
-                this.F3c4J6m4wC.DefaultPageSettings.Landscape = false;
+                this.printDocument1.DefaultPageSettings.Landscape = false;
                 pgsize.RawKind = 289;
-                this.F3c4J6m4wC.DefaultPageSettings.PaperSize = pgsize;
+                this.printDocument1.DefaultPageSettings.PaperSize = pgsize;
             }
 
             if (IaN4kD5iot)
@@ -531,21 +531,21 @@ namespace LannoVel
             {
                 ts.Items[agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(79728)].Visible = false;
             }
-            dlg.Document = this.F3c4J6m4wC;
+            dlg.Document = this.printDocument1;
             dlg.WindowState = FormWindowState.Maximized;
             // Mono's preview leaves its own (preview) print controller on the document; .NET puts the
             // document's back, so a driver print after a preview reaches the printer.
-            PrintController controller = this.F3c4J6m4wC.PrintController;
+            PrintController controller = this.printDocument1.PrintController;
             dlg.ShowDialog();
-            this.F3c4J6m4wC.PrintController = controller;
+            this.printDocument1.PrintController = controller;
 
             BvyBMilNGe.Clear();
             foreach (LabelObject labelobj in labelobjlist)
             {
                 BvyBMilNGe.Add(labelobj.Clone());
             }
-            qGn4rcVp9k = saveCurrentDatabaseRecordIndex;
-            zBwB0vKNHp.Invalidate();
+            _currentRow = saveCurrentDatabaseRecordIndex;
+            _labelDesignPanel.Invalidate();
         }
     }
 }

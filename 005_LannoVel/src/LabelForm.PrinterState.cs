@@ -387,14 +387,14 @@ namespace LannoVel
                 if (num != 0)
                 {
                     // The driverless path is used only when it is enabled and the selected entry
-                    // has a device path; otherwise the command goes through oHRBaa0WRm.
+                    // has a device path; otherwise the command goes through _PrinterName.
                     if (CommonClass.UsePrinterNoDriver && !string.IsNullOrEmpty(CommonClass.printerdriverlist[CommonClass.printerdriverlistindex].printerdevpath))
                     {
                         PrinterClass.SendBytestoPrinterNoDriver(CommonClass.printerdriverlist[CommonClass.printerdriverlistindex].printerdevpath, Encoding.Default.GetBytes("\u001b^FC^HT\r\n"), true);
                     }
                     else
                     {
-                        PrinterClass.SendBytesToPrinter(this.oHRBaa0WRm, Encoding.Default.GetBytes("\u001b^FC^HT\r\n"), "标签软件直接打印", false);
+                        PrinterClass.SendBytesToPrinter(this._PrinterName, Encoding.Default.GetBytes("\u001b^FC^HT\r\n"), "标签软件直接打印", false);
                     }
                     text = "";
                 }

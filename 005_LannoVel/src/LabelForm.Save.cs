@@ -33,20 +33,20 @@ namespace LannoVel
                 // changed even if the write later fails.
                 if (!CommonClass.UsePrinterNoDriver)
                 {
-                    CommonClass.PrinterDriverINFO driverInfo = CommonClass.GetPrinterDriverInfo(oHRBaa0WRm);
-                    MljBtdn8PR = driverInfo.pageDirection;
-                    shGB9UvSq3 = driverInfo.printerdpi;
-                    d9fBOLjNmY = driverInfo.printSpeed;
-                    L3sBFqaVDH = driverInfo.printDarkness;
-                    sWqBuf3CIA = driverInfo.labelhavegap;
+                    CommonClass.PrinterDriverINFO driverInfo = CommonClass.GetPrinterDriverInfo(_PrinterName);
+                    _PageDirection = driverInfo.pageDirection;
+                    _PrinterDpi = driverInfo.printerdpi;
+                    _PrintSpeed = driverInfo.printSpeed;
+                    _PrintDarkness = driverInfo.printDarkness;
+                    _LabelHaveGap = driverInfo.labelhavegap;
                 }
                 byte[] recordBytes = null;
                 // Records are serialized and compressed only when the list has at least one entry.
                 // Otherwise recordBytes stays null, no record section is appended, and the length
                 // text keeps its default string.
-                if (V284qavsJd != null && V284qavsJd.Count > 0)
+                if (_rowIndexes != null && _rowIndexes.Count > 0)
                 {
-                    recordBytes = dup50WWBSj(V284qavsJd);
+                    recordBytes = dup50WWBSj(_rowIndexes);
                     recordBytes = CommonClass.compress(recordBytes);
                 }
                 CommonClass.file_Head head = default(CommonClass.file_Head);
@@ -54,11 +54,11 @@ namespace LannoVel
                 head.fileversion = CommonClass.softwareversion;
                 string printNumText = fXf4C8ly91.ToString(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(5828));
                 string copyNumText = Tij4HaBhoZ.ToString(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(5828));
-                string directionText = MljBtdn8PR.ToString(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(5828));
-                string recordIndexText = qGn4rcVp9k.ToString(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(5828));
+                string directionText = _PageDirection.ToString(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(5828));
+                string recordIndexText = _currentRow.ToString(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(5828));
                 // The right edge is stored as a whole number of hundredths, truncated toward zero.
                 // For example, 1.5 becomes 150 and 0.127 becomes 12.
-                int rightEdges = (int)(nMsBQjGTN8 * 100.0f);
+                int rightEdges = (int)(_PageRightEdges * 100.0f);
                 string rightEdgesText = rightEdges.ToString(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(5828));
                 string recordLengthText = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(1942);
                 if (recordBytes != null)
@@ -69,23 +69,23 @@ namespace LannoVel
                 // copy count, direction, record index, right edge ×100, record length. Reordering
                 // them changes the stored header text.
                 head.copyright = printNumText + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(7268) + copyNumText + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(7268) + directionText + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(7268) + recordIndexText + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(7268) + rightEdgesText + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(7268) + recordLengthText + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76158);
-                head.printername = oHRBaa0WRm;
-                head.printerDPI = shGB9UvSq3;
+                head.printername = _PrinterName;
+                head.printerDPI = _PrinterDpi;
                 head.LabelObjectListLength = objectBytes.Length;
-                head.printSpeed = d9fBOLjNmY;
-                head.printDarkness = L3sBFqaVDH;
-                head.labelwidth = IaBBLnYQ3F;
-                head.labelheight = woIBYZhcu7;
-                head.labelhavegap = sWqBuf3CIA;
+                head.printSpeed = _PrintSpeed;
+                head.printDarkness = _PrintDarkness;
+                head.labelwidth = _LabelWidth;
+                head.labelheight = _LabelHeight;
+                head.labelhavegap = _LabelHaveGap;
                 head.labelcolumngap = GrLBxTmVvC;
-                head.labelrowgap = EulBI1SHAO;
-                head.labelcolumnnum = N4ZBGFTRrX;
-                head.labelrownum = r2sBolNMy6;
+                head.labelrowgap = _LabelRowGap;
+                head.labelcolumnnum = _LabelColumnNum;
+                head.labelrownum = _LabelRowNum;
                 head.leftoffset = BMVBTjSymq;
-                head.topoffset = WyKBPf96K5;
-                head.pageleftedges = XQeBAc0Ri8;
-                head.pagestartlocation = nxGBK7RiVh;
-                head.pagelabelorder = s00BeVILxT;
+                head.topoffset = _TopOffset;
+                head.pageleftedges = _PageLeftEdges;
+                head.pagestartlocation = _PageStartLocation;
+                head.pagelabelorder = _PageLabelOrder;
                 // Each struct is marshaled to bytes through an unmanaged buffer. Marshal.SizeOf
                 // sets the section size, so the bytes follow the struct's marshaling layout, not
                 // its managed field order.
@@ -98,19 +98,19 @@ namespace LannoVel
                 int databaseSize = Marshal.SizeOf(typeof(CommonClass.Database_INFO));
                 byte[] databaseBytes = new byte[databaseSize];
                 IntPtr databasePtr = Marshal.AllocHGlobal(databaseSize);
-                Marshal.StructureToPtr(Ja6BdWiVMC, databasePtr, false);
+                Marshal.StructureToPtr(_databaseInfo, databasePtr, false);
                 Marshal.Copy(databasePtr, databaseBytes, 0, databaseSize);
                 Marshal.FreeHGlobal(databasePtr);
                 int odbcSize = Marshal.SizeOf(typeof(CommonClass.Database_ODBC));
                 byte[] odbcBytes = new byte[odbcSize];
                 IntPtr odbcPtr = Marshal.AllocHGlobal(odbcSize);
-                Marshal.StructureToPtr(IcMBz2bkHL, odbcPtr, false);
+                Marshal.StructureToPtr(_databaseOdbc, odbcPtr, false);
                 Marshal.Copy(odbcPtr, odbcBytes, 0, odbcSize);
                 Marshal.FreeHGlobal(odbcPtr);
                 CommonClass.PrintProperty printProperty = default(CommonClass.PrintProperty);
                 printProperty.printnum = fXf4C8ly91;
                 printProperty.copynum = Tij4HaBhoZ;
-                printProperty.currentDatabaseRecordIndex = qGn4rcVp9k;
+                printProperty.currentDatabaseRecordIndex = _currentRow;
                 printProperty.renewvar = igE46BuBOE;
                 printProperty.reverse = IaN4kD5iot;
                 printProperty.copynumfromdatabase = Qf44REY9Ga;
@@ -171,22 +171,22 @@ namespace LannoVel
                 // As.
                 if (savefilepathname.Length == 0)
                 {
-                    j3P4ZWdrFX.FileName = Text + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76246);
+                    saveFileDialog1.FileName = Text + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76246);
                     // The language prefix selects the dialog filter and the failure messages. The
                     // same check is repeated in each save method.
                     if (CommonClass.LannoVelLanguage.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(21082)))
                     {
-                        j3P4ZWdrFX.Filter = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76282);
+                        saveFileDialog1.Filter = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76282);
                     }
                     else
                     {
-                        j3P4ZWdrFX.Filter = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76308);
+                        saveFileDialog1.Filter = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76308);
                     }
-                    if (j3P4ZWdrFX.ShowDialog() == DialogResult.OK)
+                    if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         // The chosen path is stored before the write, so it stays set even if the
                         // write fails. The next save then goes straight to this path.
-                        savefilepathname = j3P4ZWdrFX.FileName;
+                        savefilepathname = saveFileDialog1.FileName;
                         if (savefilepathname.Length != 0 && !WriteLabelFile(savefilepathname))
                         {
                             if (CommonClass.LannoVelLanguage.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(21082)))
@@ -236,18 +236,18 @@ namespace LannoVel
         {
             try
             {
-                j3P4ZWdrFX.FileName = Text + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76246);
+                saveFileDialog1.FileName = Text + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76246);
                 if (CommonClass.LannoVelLanguage.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(21082)))
                 {
-                    j3P4ZWdrFX.Filter = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76282);
+                    saveFileDialog1.Filter = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76282);
                 }
                 else
                 {
-                    j3P4ZWdrFX.Filter = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76308);
+                    saveFileDialog1.Filter = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76308);
                 }
-                if (j3P4ZWdrFX.ShowDialog() == DialogResult.OK)
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    savefilepathname = j3P4ZWdrFX.FileName;
+                    savefilepathname = saveFileDialog1.FileName;
                     if (savefilepathname.Length != 0 && !WriteLabelFile(savefilepathname))
                     {
                         if (CommonClass.LannoVelLanguage.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(21082)))
@@ -275,18 +275,18 @@ namespace LannoVel
         {
             try
             {
-                j3P4ZWdrFX.FileName = Text + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76460);
+                saveFileDialog1.FileName = Text + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76460);
                 if (CommonClass.LannoVelLanguage.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(21082)))
                 {
-                    j3P4ZWdrFX.Filter = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76472);
+                    saveFileDialog1.Filter = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76472);
                 }
                 else
                 {
-                    j3P4ZWdrFX.Filter = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76504);
+                    saveFileDialog1.Filter = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76504);
                 }
-                if (j3P4ZWdrFX.ShowDialog() == DialogResult.OK)
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    string fileName = j3P4ZWdrFX.FileName.ToLower();
+                    string fileName = saveFileDialog1.FileName.ToLower();
                     if (fileName.Length != 0)
                     {
                         CommonClass.PrinterDriverINFO printerInfo;
@@ -299,7 +299,7 @@ namespace LannoVel
                         }
                         else
                         {
-                            printerInfo = CommonClass.GetPrinterDriverInfo(oHRBaa0WRm);
+                            printerInfo = CommonClass.GetPrinterDriverInfo(_PrinterName);
                         }
                         byte[] commandBytes = C2hjBawjV9(printerInfo);
                         // A null result writes no file and shows no message.
@@ -326,18 +326,18 @@ namespace LannoVel
         {
             try
             {
-                j3P4ZWdrFX.FileName = Text + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76460);
+                saveFileDialog1.FileName = Text + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76460);
                 if (CommonClass.LannoVelLanguage.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(21082)))
                 {
-                    j3P4ZWdrFX.Filter = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76472);
+                    saveFileDialog1.Filter = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76472);
                 }
                 else
                 {
-                    j3P4ZWdrFX.Filter = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76504);
+                    saveFileDialog1.Filter = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(76504);
                 }
-                if (j3P4ZWdrFX.ShowDialog() == DialogResult.OK)
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    string fileName = j3P4ZWdrFX.FileName.ToLower();
+                    string fileName = saveFileDialog1.FileName.ToLower();
                     if (fileName.Length != 0)
                     {
                         byte[] commandBytes = C2hjBawjV9(printerinfo);
@@ -365,53 +365,53 @@ namespace LannoVel
         {
             LabelSetupForm setupForm = new LabelSetupForm();
             setupForm.ShowOpenfileButton = ShowOpenfileButton;
-            setupForm.PrinterDpi = shGB9UvSq3;
+            setupForm.PrinterDpi = _PrinterDpi;
             // Keeps the DPI that was in effect before the dialog, whatever the dialog's outcome.
-            jFnBRv2u9j = shGB9UvSq3;
-            setupForm.PrinterName = oHRBaa0WRm;
+            jFnBRv2u9j = _PrinterDpi;
+            setupForm.PrinterName = _PrinterName;
             setupForm.PrinterPort = snrBvorLFF;
-            setupForm.PrinterStatus = faFB7ItoHU;
-            setupForm.PrintSpeed = d9fBOLjNmY;
-            setupForm.PrintDarkness = L3sBFqaVDH;
-            setupForm.LabelWidth = IaBBLnYQ3F;
-            setupForm.LabelHeight = woIBYZhcu7;
-            setupForm.LabelHaveGap = sWqBuf3CIA;
+            setupForm.PrinterStatus = _PrinterStatus;
+            setupForm.PrintSpeed = _PrintSpeed;
+            setupForm.PrintDarkness = _PrintDarkness;
+            setupForm.LabelWidth = _LabelWidth;
+            setupForm.LabelHeight = _LabelHeight;
+            setupForm.LabelHaveGap = _LabelHaveGap;
             setupForm.LabelColumnGap = GrLBxTmVvC;
-            setupForm.LabelRowGap = EulBI1SHAO;
-            setupForm.LabelColumnNum = N4ZBGFTRrX;
-            setupForm.LabelRowNum = r2sBolNMy6;
+            setupForm.LabelRowGap = _LabelRowGap;
+            setupForm.LabelColumnNum = _LabelColumnNum;
+            setupForm.LabelRowNum = _LabelRowNum;
             setupForm.LeftOffset = BMVBTjSymq;
-            setupForm.TopOffset = WyKBPf96K5;
-            setupForm.PageLeftEdges = XQeBAc0Ri8;
-            setupForm.PageRightEdges = nMsBQjGTN8;
-            setupForm.PageStartLocation = nxGBK7RiVh;
-            setupForm.PageLabelOrder = s00BeVILxT;
-            setupForm.PageDirection = MljBtdn8PR;
+            setupForm.TopOffset = _TopOffset;
+            setupForm.PageLeftEdges = _PageLeftEdges;
+            setupForm.PageRightEdges = _PageRightEdges;
+            setupForm.PageStartLocation = _PageStartLocation;
+            setupForm.PageLabelOrder = _PageLabelOrder;
+            setupForm.PageDirection = _PageDirection;
             setupForm.ShowDialog();
             // Any other result, including closing the window, leaves every setting unchanged.
             if (setupForm.DialogResult != DialogResult.Yes)
             {
                 return;
             }
-            shGB9UvSq3 = setupForm.PrinterDpi;
-            oHRBaa0WRm = setupForm.PrinterName;
+            _PrinterDpi = setupForm.PrinterDpi;
+            _PrinterName = setupForm.PrinterName;
             snrBvorLFF = setupForm.PrinterPort;
-            faFB7ItoHU = setupForm.PrinterStatus;
-            d9fBOLjNmY = setupForm.PrintSpeed;
-            L3sBFqaVDH = setupForm.PrintDarkness;
-            IaBBLnYQ3F = setupForm.LabelWidth;
-            woIBYZhcu7 = setupForm.LabelHeight;
-            sWqBuf3CIA = setupForm.LabelHaveGap;
+            _PrinterStatus = setupForm.PrinterStatus;
+            _PrintSpeed = setupForm.PrintSpeed;
+            _PrintDarkness = setupForm.PrintDarkness;
+            _LabelWidth = setupForm.LabelWidth;
+            _LabelHeight = setupForm.LabelHeight;
+            _LabelHaveGap = setupForm.LabelHaveGap;
             GrLBxTmVvC = setupForm.LabelColumnGap;
-            EulBI1SHAO = setupForm.LabelRowGap;
-            N4ZBGFTRrX = setupForm.LabelColumnNum;
-            r2sBolNMy6 = setupForm.LabelRowNum;
+            _LabelRowGap = setupForm.LabelRowGap;
+            _LabelColumnNum = setupForm.LabelColumnNum;
+            _LabelRowNum = setupForm.LabelRowNum;
             BMVBTjSymq = setupForm.LeftOffset;
-            WyKBPf96K5 = setupForm.TopOffset;
-            XQeBAc0Ri8 = setupForm.PageLeftEdges;
-            nMsBQjGTN8 = setupForm.PageRightEdges;
-            nxGBK7RiVh = setupForm.PageStartLocation;
-            s00BeVILxT = setupForm.PageLabelOrder;
+            _TopOffset = setupForm.TopOffset;
+            _PageLeftEdges = setupForm.PageLeftEdges;
+            _PageRightEdges = setupForm.PageRightEdges;
+            _PageStartLocation = setupForm.PageStartLocation;
+            _PageLabelOrder = setupForm.PageLabelOrder;
             // These two calls run only after all the new values have been copied in, so they see
             // the complete new settings.
             zLD5itjr8F();

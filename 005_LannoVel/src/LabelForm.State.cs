@@ -30,32 +30,26 @@ namespace LannoVel
         private ref List<LabelObject> selectList => ref _selectedObjects;
 
         // ---- design panels, label rectangle, zoom, resolutions ---------------------------------------
-        private ref LabelDesignPanel zBwB0vKNHp => ref _labelDesignPanel;
         private ref LabelDesignPanel designPanel => ref _labelDesignPanel;
         private ref LabelDesignPanel canvas => ref _labelDesignPanel;
         private ref LabelDesignPanel labelEditorPanel => ref _labelDesignPanel;
         private ref LabelDesignPanel drawpanel => ref _labelDesignPanel;
-        private ref LabelDesignPanel QxSBbj5bQx => ref _backDesignPanel;
         private ref LabelDesignPanel DesignPanel => ref _backDesignPanel;
 
-        private ref Rectangle nlUBig0ouQ => ref _drawRectangle;
         private ref Rectangle designRectangle => ref _drawRectangle;
         private ref Rectangle labelRect => ref _drawRectangle;
 
-        private ref float YtEB8rrksU => ref _scale;
         private ref float scale => ref _scale;
         private ref float zoom => ref _scale;
         private ref float zoomFactor => ref _scale;
         private ref float zoomScale => ref _scale;
         private ref float LabelSizeDefault => ref _scale;
 
-        private ref float QjhBkC445o => ref _GraphicsDpi;
         private ref float _Dpi => ref _GraphicsDpi;
         private ref float dpi => ref _GraphicsDpi;
         private ref float dotsPerInch => ref _GraphicsDpi;
         private ref float screenDpi => ref _GraphicsDpi;
 
-        private ref int shGB9UvSq3 => ref _PrinterDpi;
         private ref int printerDpi => ref _PrinterDpi;
         private ref int printerdpi => ref _PrinterDpi;
         private ref int pdpi => ref _PrinterDpi;
@@ -65,32 +59,25 @@ namespace LannoVel
         // ---- label layout ---------------------------------------------------------------------------
         // labelwidth/labelheight, rowspace/columnspace and sizerows/sizecolumns are LabelForm.PrintLabel's driver page size
         // only, which names the sheet turned: its drawheight (with the left and right page edges) is the width across.
-        private ref float IaBBLnYQ3F => ref _LabelWidth;
         private ref float labelWidth => ref _LabelWidth;
         private ref float labelWidthMm => ref _LabelWidth;
         private ref float labelwidth => ref _LabelHeight;
         private ref float LabelWidthDesign => ref _LabelWidth;
         private ref float pageWidth => ref _LabelWidth;
-        private ref float woIBYZhcu7 => ref _LabelHeight;
         private ref float labelHeight => ref _LabelHeight;
         private ref float labelHeightMm => ref _LabelHeight;
         private ref float labelheight => ref _LabelWidth;
         private ref float LabelHeightDesign => ref _LabelHeight;
         private ref float pageHeight => ref _LabelHeight;
 
-        private ref string oHRBaa0WRm => ref _PrinterName;
         private ref string printername => ref _PrinterName;
         private ref string curPrinterName => ref _PrinterName;
         private ref string snrBvorLFF => ref _PrinterPort;
         private ref string printerport => ref _PrinterPort;
-        private ref string faFB7ItoHU => ref _PrinterStatus;
         private ref string printerstatus => ref _PrinterStatus;
 
-        private ref int d9fBOLjNmY => ref _PrintSpeed;
         private ref int printSpeed => ref _PrintSpeed;
-        private ref int L3sBFqaVDH => ref _PrintDarkness;
         private ref int printDarkness => ref _PrintDarkness;
-        private ref bool sWqBuf3CIA => ref _LabelHaveGap;
         private ref bool labelHaveGap => ref _LabelHaveGap;
 
         private ref float GrLBxTmVvC => ref _LabelColumnGap;
@@ -98,40 +85,31 @@ namespace LannoVel
         private ref float horizontalGap => ref _LabelColumnGap;
         private ref float rowspace => ref _LabelRowGap;
         private ref float spaceBetweenLabelWidth => ref _LabelColumnGap;
-        private ref float EulBI1SHAO => ref _LabelRowGap;
         private ref float rowGap => ref _LabelRowGap;
         private ref float verticalGap => ref _LabelRowGap;
         private ref float columnspace => ref _LabelColumnGap;
         private ref float spaceBetweenLabelHeight => ref _LabelRowGap;
 
-        private ref int N4ZBGFTRrX => ref _LabelColumnNum;
         private ref int columnCount => ref _LabelColumnNum;
         private ref int colCount => ref _LabelColumnNum;
         private ref int sizerows => ref _LabelRowNum;
-        private ref int r2sBolNMy6 => ref _LabelRowNum;
         private ref int rowCount => ref _LabelRowNum;
         private ref int sizecolumns => ref _LabelColumnNum;
 
         private ref float BMVBTjSymq => ref _LeftOffset;
         private ref float labelOffsetX => ref _LeftOffset;
         private ref float horizontalOffset => ref _LeftOffset;
-        private ref float WyKBPf96K5 => ref _TopOffset;
         private ref float pageMarginTop => ref _TopOffset;
         private ref float pageTopMargin => ref _TopOffset;
-        private ref float XQeBAc0Ri8 => ref _PageLeftEdges;
         private ref float pageMarginLeft => ref _PageLeftEdges;
         private ref float pageLeftMargin => ref _PageLeftEdges;
         private ref float rlmf => ref _PageLeftEdges;
         private ref float topmargin => ref _PageLeftEdges;
-        private ref float nMsBQjGTN8 => ref _PageRightEdges;
         private ref float rrmf => ref _PageRightEdges;
         private ref float bottommargin => ref _PageRightEdges;
 
-        private ref int nxGBK7RiVh => ref _PageStartLocation;
-        private ref int s00BeVILxT => ref _PageLabelOrder;
         private ref int layoutOrder => ref _PageLabelOrder;
         private ref int printOrder => ref _PageLabelOrder;
-        private ref short MljBtdn8PR => ref _PageDirection;
         private ref short pagedirection => ref _PageDirection;
         private ref short pageDirection => ref _PageDirection;
 
@@ -149,12 +127,10 @@ namespace LannoVel
         // the property dialogs and printing read those.
         private ref DataTable dataTable => ref _dataTable;
         private ref DataTable PrintTable => ref _printDataTable;
-        private ref DataTable CZu4fLkmyC => ref _printDataTable;
         private ref DataTable LabelDatabase => ref _printDataTable;
         private ref DataTable dataSource => ref _printDataTable;
         private ref DataTable recordTable => ref _printDataTable;
 
-        private ref int qGn4rcVp9k => ref _currentRow;
         private ref int printRecordIndex => ref _currentRow;
         private ref int recordindex => ref _currentRow;
         private ref int CurrentDatabaseRecordIndex => ref _currentRow;
@@ -162,11 +138,8 @@ namespace LannoVel
         private ref int currentRecordNumber => ref _currentRow;
         private ref int startRow => ref _currentRow;
 
-        private ref Database_INFO Ja6BdWiVMC => ref _databaseInfo;
         private ref Database_INFO DataBaseInfo => ref _databaseInfo;
-        private ref Database_ODBC IcMBz2bkHL => ref _databaseOdbc;
         private ref Database_ODBC DataBaseODBC => ref _databaseOdbc;
-        private ref List<int> V284qavsJd => ref _rowIndexes;
         private ref List<int> SelectList => ref _rowIndexes;
 
         // ---- print properties kept with the label ---------------------------------------------------
@@ -186,9 +159,7 @@ namespace LannoVel
         private ref int dbfieldDataNum => ref vhI49Wx7pr;
 
         // ---- undo / redo, modified flags ------------------------------------------------------------
-        private ref Stack<List<LabelObject>> vCm4OQMPDm => ref _undoStack;
         private ref Stack<List<LabelObject>> stkUndo => ref _undoStack;
-        private ref Stack<List<LabelObject>> E8s4FKXFQc => ref _redoStack;
         private ref Stack<List<LabelObject>> stkRedo => ref _redoStack;
 
         /// <summary>The label holds changes not yet saved (the inverse of _isSaved).</summary>
@@ -207,8 +178,6 @@ namespace LannoVel
         private ref bool isModified => ref D994Y5qZ9l;
 
         // ---- mouse points ---------------------------------------------------------------------------
-        private ref List<Point> ro2BmtHVfh => ref _points;
-        private ref Point WZGBJd2oAa => ref _lastPoint;
         private ref Point selectionEndPoint => ref _lastPoint;
         private ref Point NwuBWpxFJI => ref _mouseDownPoint;
         private ref Point lastMousePoint => ref _mouseDownPoint;
@@ -218,35 +187,20 @@ namespace LannoVel
         private Rectangle origBounds;
         private ref Rectangle CdDBsULxoD => ref origBounds;
         private float origBarcodeHeight;
-        private ref float SRD4VREvvx => ref origBarcodeHeight;
         private float origBarcodeScale;
-        private ref float Eyp4UHHaf6 => ref origBarcodeScale;
         private float origFontSize;
-        private ref float Twn4n7YeCX => ref origFontSize;
         private float origCharHZoom;
-        private ref float eWy4wFqK8F => ref origCharHZoom;
         private float origTextWidth;
-        private ref float JnH42UYuvs => ref origTextWidth;
         private float origXposition;
-        private ref float hnf4Xg4943 => ref origXposition;
         private float origYposition;
-        private ref float b3L4lwYWNG => ref origYposition;
         private float origCircularRadius;
-        private ref float rDy4haBEaB => ref origCircularRadius;
         private float origStartX;
-        private ref float vty459XN65 => ref origStartX;
         private float origStartY;
-        private ref float W4M4j9kceh => ref origStartY;
         private float origEndX;
-        private ref float EQI4Bg6KQO => ref origEndX;
         private float origEndY;
-        private ref float lbq44Zmyd9 => ref origEndY;
         private float origImageScale;
-        private ref float LJd4cJgltu => ref origImageScale;
         private int origImageWidth;
-        private ref int e1j4SBIihL => ref origImageWidth;
         private int origImageHeight;
-        private ref int sNT431KnOg => ref origImageHeight;
 
         // ---- RFID settings kept with the label ------------------------------------------------------
         private int gVK4KXgHgx;
@@ -265,36 +219,16 @@ namespace LannoVel
         private ref string ReadIDSave2File_path => ref hqX40UK26D;
 
         // ---- dialogs and the print document ---------------------------------------------------------
-        private ref SaveFileDialog j3P4ZWdrFX => ref saveFileDialog1;
         private ref SaveFileDialog SaveFileDialog1 => ref saveFileDialog1;
         private ref OpenFileDialog openFileDialogForm => ref openFileDialog1;
-        private ref PrintDocument F3c4J6m4wC => ref printDocument1;
         private ref PrintDocument PrintDocument1 => ref printDocument1;
         private ref PrintDocument labelprintdocument => ref printDocument1;
 
         // ---- toolbar, context menu, scroll bars (created in InitializeComponent) --------------------
-        private ref ToolStripComboBox sta4dVknl6 => ref toolStripComboBox1;
-        private ref ToolStripComboBox wRvcyL5Ny8 => ref toolStripComboBox2;
-        private ref ToolStripButton d1fcfsVTHj => ref toolStripButton1;
-        private ref ToolStripButton B0BcNyytYL => ref toolStripButton2;
-        private ref ToolStripButton z3icVduYkI => ref toolStripButton3;
         private ref ToolStripButton XAHcnoxyMx => ref toolStripButton4;
-        private ref ToolStripButton qIHcIL3F58 => ref toolStripButton5;
-        private ref ToolStripButton vWLc2ImPwg => ref toolStripButton8;
-        private ref ToolStripButton FG3c5CWsNv => ref toolStripButton9;
-        private ref ToolStripButton OE3cjt0lOG => ref toolStripButton10;
-        private ref ToolStripButton OJ4cB737Gu => ref toolStripButton11;
-        private ref ToolStripButton pg2c47Kbw1 => ref toolStripButton12;
-        private ref ToolStripButton sWgcciHJJ3 => ref toolStripButton13;
-        private ref ToolStripButton VCHcShiS02 => ref toolStripButton14;
-        private ref ToolStripButton hinc3CJH9P => ref toolStripButton15;
-        private ref ToolStripButton HL0chQqOws => ref toolStripButton16;
-        private ref ToolStripButton W6ecXvcN4o => ref toolStripButton17;
         private ref ContextMenuStrip rCWclgFTCZ => ref contextMenuStrip1;
-        private ref VScrollBar qg64sGWBIw => ref vScrollBar1;
         private ref VScrollBar designPanelVScrollBar => ref vScrollBar1;
         private ref HScrollBar designPanelHScrollBar => ref hScrollBar1;
-        private ref System.ComponentModel.IContainer AY14EoMt2x => ref components;
 
         // ---- the events towards mainForm, as the pieces raise them ----------------------------------
         private ShowMousePositionHandler mousePositionCallback => ShowMousePosition;

@@ -21,13 +21,13 @@ namespace LannoVel
             // images are left as they were.
             if (objlist == null)
             {
-                sta4dVknl6.Enabled = false;
-                wRvcyL5Ny8.Enabled = false;
-                wRvcyL5Ny8.Text = "";
-                wRvcyL5Ny8.SelectedIndex = -1;
-                d1fcfsVTHj.Enabled = false;
-                B0BcNyytYL.Enabled = false;
-                z3icVduYkI.Enabled = false;
+                toolStripComboBox1.Enabled = false;
+                toolStripComboBox2.Enabled = false;
+                toolStripComboBox2.Text = "";
+                toolStripComboBox2.SelectedIndex = -1;
+                toolStripButton1.Enabled = false;
+                toolStripButton2.Enabled = false;
+                toolStripButton3.Enabled = false;
             }
             else
             {
@@ -46,11 +46,11 @@ namespace LannoVel
                     // containing both words takes this branch; both branches do the same work.
                     if (item.ObjectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(60826)) != -1)
                     {
-                        sta4dVknl6.Enabled = true;
-                        wRvcyL5Ny8.Enabled = true;
-                        d1fcfsVTHj.Enabled = true;
-                        B0BcNyytYL.Enabled = true;
-                        z3icVduYkI.Enabled = true;
+                        toolStripComboBox1.Enabled = true;
+                        toolStripComboBox2.Enabled = true;
+                        toolStripButton1.Enabled = true;
+                        toolStripButton2.Enabled = true;
+                        toolStripButton3.Enabled = true;
                         if (text == null)
                         {
                             text = item.textfont;
@@ -99,11 +99,11 @@ namespace LannoVel
                     }
                     else if (item.ObjectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73240)) != -1)
                     {
-                        sta4dVknl6.Enabled = true;
-                        wRvcyL5Ny8.Enabled = true;
-                        d1fcfsVTHj.Enabled = true;
-                        B0BcNyytYL.Enabled = true;
-                        z3icVduYkI.Enabled = true;
+                        toolStripComboBox1.Enabled = true;
+                        toolStripComboBox2.Enabled = true;
+                        toolStripButton1.Enabled = true;
+                        toolStripButton2.Enabled = true;
+                        toolStripButton3.Enabled = true;
                         if (text == null)
                         {
                             text = item.textfont;
@@ -152,26 +152,26 @@ namespace LannoVel
                 // A mixed or missing font name clears the selection rather than showing one font.
                 if (text != null && text.Length > 0)
                 {
-                    sta4dVknl6.Text = text;
+                    toolStripComboBox1.Text = text;
                 }
                 else
                 {
-                    sta4dVknl6.SelectedIndex = -1;
+                    toolStripComboBox1.SelectedIndex = -1;
                 }
                 // The size is added to the list before Text is set, so a value missing from the
                 // preset sizes still shows in the box. Mixed sizes (0) clear the selection
                 // instead.
                 if (num > 0f)
                 {
-                    if (!wRvcyL5Ny8.Items.Contains(num.ToString()))
+                    if (!toolStripComboBox2.Items.Contains(num.ToString()))
                     {
-                        wRvcyL5Ny8.Items.Add(num.ToString());
+                        toolStripComboBox2.Items.Add(num.ToString());
                     }
-                    wRvcyL5Ny8.Text = num.ToString();
+                    toolStripComboBox2.Text = num.ToString();
                 }
                 else
                 {
-                    wRvcyL5Ny8.SelectedIndex = -1;
+                    toolStripComboBox2.SelectedIndex = -1;
                 }
                 // fontstyle is read here as 1 bold, 2 italic, 3 both, 4 neither. Mixed (0) shows
                 // both buttons off. Any other positive value leaves both buttons as they were.
@@ -179,52 +179,52 @@ namespace LannoVel
                 {
                     if (num2 == 1)
                     {
-                        d1fcfsVTHj.Checked = true;
-                        d1fcfsVTHj.Image = global::LannoVel.Properties.Resources.Bold_2;
-                        B0BcNyytYL.Checked = false;
-                        B0BcNyytYL.Image = global::LannoVel.Properties.Resources.Italic_1;
+                        toolStripButton1.Checked = true;
+                        toolStripButton1.Image = global::LannoVel.Properties.Resources.Bold_2;
+                        toolStripButton2.Checked = false;
+                        toolStripButton2.Image = global::LannoVel.Properties.Resources.Italic_1;
                     }
                     else if (num2 == 2)
                     {
-                        d1fcfsVTHj.Checked = false;
-                        d1fcfsVTHj.Image = global::LannoVel.Properties.Resources.Bold_1;
-                        B0BcNyytYL.Checked = true;
-                        B0BcNyytYL.Image = global::LannoVel.Properties.Resources.Italic_2;
+                        toolStripButton1.Checked = false;
+                        toolStripButton1.Image = global::LannoVel.Properties.Resources.Bold_1;
+                        toolStripButton2.Checked = true;
+                        toolStripButton2.Image = global::LannoVel.Properties.Resources.Italic_2;
                     }
                     else if (num2 == 3)
                     {
-                        d1fcfsVTHj.Checked = true;
-                        d1fcfsVTHj.Image = global::LannoVel.Properties.Resources.Bold_2;
-                        B0BcNyytYL.Checked = true;
-                        B0BcNyytYL.Image = global::LannoVel.Properties.Resources.Italic_2;
+                        toolStripButton1.Checked = true;
+                        toolStripButton1.Image = global::LannoVel.Properties.Resources.Bold_2;
+                        toolStripButton2.Checked = true;
+                        toolStripButton2.Image = global::LannoVel.Properties.Resources.Italic_2;
                     }
                     else if (num2 == 4)
                     {
-                        d1fcfsVTHj.Checked = false;
-                        d1fcfsVTHj.Image = global::LannoVel.Properties.Resources.Bold_1;
-                        B0BcNyytYL.Checked = false;
-                        B0BcNyytYL.Image = global::LannoVel.Properties.Resources.Italic_1;
+                        toolStripButton1.Checked = false;
+                        toolStripButton1.Image = global::LannoVel.Properties.Resources.Bold_1;
+                        toolStripButton2.Checked = false;
+                        toolStripButton2.Image = global::LannoVel.Properties.Resources.Italic_1;
                     }
                 }
                 else
                 {
-                    d1fcfsVTHj.Checked = false;
-                    d1fcfsVTHj.Image = global::LannoVel.Properties.Resources.Bold_1;
-                    B0BcNyytYL.Checked = false;
-                    B0BcNyytYL.Image = global::LannoVel.Properties.Resources.Italic_1;
+                    toolStripButton1.Checked = false;
+                    toolStripButton1.Image = global::LannoVel.Properties.Resources.Bold_1;
+                    toolStripButton2.Checked = false;
+                    toolStripButton2.Image = global::LannoVel.Properties.Resources.Italic_1;
                 }
                 // Only a uniform black background (1) shows the button checked; mixed (0) and none
                 // (2) show it unchecked. _1black goes with checked and _2black with unchecked, the
                 // reverse of the Bold_1/Bold_2 and Italic_1/Italic_2 numbering.
                 if (num3 == 1)
                 {
-                    z3icVduYkI.Checked = true;
-                    z3icVduYkI.Image = global::LannoVel.Properties.Resources._1black;
+                    toolStripButton3.Checked = true;
+                    toolStripButton3.Image = global::LannoVel.Properties.Resources._1black;
                 }
                 else
                 {
-                    z3icVduYkI.Checked = false;
-                    z3icVduYkI.Image = global::LannoVel.Properties.Resources._2black;
+                    toolStripButton3.Checked = false;
+                    toolStripButton3.Image = global::LannoVel.Properties.Resources._2black;
                 }
             }
         }
@@ -233,34 +233,34 @@ namespace LannoVel
         private void UpdateToolStripButtonEnabled(bool b)
         {
             // All eight buttons always share one enabled state.
-            vWLc2ImPwg.Enabled = b;
-            FG3c5CWsNv.Enabled = b;
-            OE3cjt0lOG.Enabled = b;
-            OJ4cB737Gu.Enabled = b;
-            pg2c47Kbw1.Enabled = b;
-            sWgcciHJJ3.Enabled = b;
-            VCHcShiS02.Enabled = b;
-            hinc3CJH9P.Enabled = b;
+            toolStripButton8.Enabled = b;
+            toolStripButton9.Enabled = b;
+            toolStripButton10.Enabled = b;
+            toolStripButton11.Enabled = b;
+            toolStripButton12.Enabled = b;
+            toolStripButton13.Enabled = b;
+            toolStripButton14.Enabled = b;
+            toolStripButton15.Enabled = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void PageRotate_leftToolButton1(bool b)
         {
             XAHcnoxyMx.Enabled = b;
-            qIHcIL3F58.Enabled = b;
+            toolStripButton5.Enabled = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HAlignToolButton(bool b)
         {
-            HL0chQqOws.Enabled = b;
-            W6ecXvcN4o.Enabled = b;
+            toolStripButton16.Enabled = b;
+            toolStripButton17.Enabled = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FontComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string text = sta4dVknl6.Text;
+            string text = toolStripComboBox1.Text;
             // Empty text or an empty selection does nothing.
             if (text != null && text.Length > 0 && WyOBESaIjv.Count > 0)
             {
@@ -275,7 +275,7 @@ namespace LannoVel
                         selectObject.textfont = text;
                     }
                 }
-                zBwB0vKNHp.Invalidate();
+                _labelDesignPanel.Invalidate();
             }
         }
 
@@ -283,7 +283,7 @@ namespace LannoVel
         private void FontSizeComboBox_TextChanged(object sender, EventArgs e)
         {
             float num = 10f;
-            string text = wRvcyL5Ny8.Text;
+            string text = toolStripComboBox2.Text;
             if (text != null && text.Length > 0)
             {
                 try
@@ -310,7 +310,7 @@ namespace LannoVel
                             selectObject.fontsize = num;
                         }
                     }
-                    zBwB0vKNHp.Invalidate();
+                    _labelDesignPanel.Invalidate();
                 }
             }
         }
@@ -318,26 +318,26 @@ namespace LannoVel
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ObjectBoldToolButton_Click(object sender, EventArgs e)
         {
-            if (d1fcfsVTHj.Checked)
+            if (toolStripButton1.Checked)
             {
-                d1fcfsVTHj.Checked = false;
-                d1fcfsVTHj.Image = global::LannoVel.Properties.Resources.Bold_1;
+                toolStripButton1.Checked = false;
+                toolStripButton1.Image = global::LannoVel.Properties.Resources.Bold_1;
             }
             else
             {
-                d1fcfsVTHj.Checked = true;
-                d1fcfsVTHj.Image = global::LannoVel.Properties.Resources.Bold_2;
+                toolStripButton1.Checked = true;
+                toolStripButton1.Image = global::LannoVel.Properties.Resources.Bold_2;
             }
             // The checked state was flipped just above, so the style built here uses the new
             // state. The value is 100, plus 10 for bold, plus 1 for italic: bold only gives 110,
             // italic only 101, both 111, neither 100. This is not the 1 to 4 fontstyle code read
             // in UpdateObjectFontToolStripButton.
             int objfontstyle = 100;
-            if (d1fcfsVTHj.Checked)
+            if (toolStripButton1.Checked)
             {
                 objfontstyle += 10;
             }
-            if (B0BcNyytYL.Checked)
+            if (toolStripButton2.Checked)
             {
                 objfontstyle++;
             }
@@ -347,24 +347,24 @@ namespace LannoVel
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ObjectItalicToolButton_Click(object sender, EventArgs e)
         {
-            if (B0BcNyytYL.Checked)
+            if (toolStripButton2.Checked)
             {
-                B0BcNyytYL.Checked = false;
-                B0BcNyytYL.Image = global::LannoVel.Properties.Resources.Italic_1;
+                toolStripButton2.Checked = false;
+                toolStripButton2.Image = global::LannoVel.Properties.Resources.Italic_1;
             }
             else
             {
-                B0BcNyytYL.Checked = true;
-                B0BcNyytYL.Image = global::LannoVel.Properties.Resources.Italic_2;
+                toolStripButton2.Checked = true;
+                toolStripButton2.Image = global::LannoVel.Properties.Resources.Italic_2;
             }
             // Built the same way as in the bold handler, after the italic state has been flipped;
             // for example, bold on and italic now on gives 111.
             int objfontstyle = 100;
-            if (d1fcfsVTHj.Checked)
+            if (toolStripButton1.Checked)
             {
                 objfontstyle += 10;
             }
-            if (B0BcNyytYL.Checked)
+            if (toolStripButton2.Checked)
             {
                 objfontstyle++;
             }
@@ -374,18 +374,18 @@ namespace LannoVel
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ObjectBackToolButton_Click(object sender, EventArgs e)
         {
-            if (z3icVduYkI.Checked)
+            if (toolStripButton3.Checked)
             {
-                z3icVduYkI.Checked = false;
-                z3icVduYkI.Image = global::LannoVel.Properties.Resources._2black;
+                toolStripButton3.Checked = false;
+                toolStripButton3.Image = global::LannoVel.Properties.Resources._2black;
             }
             else
             {
-                z3icVduYkI.Checked = true;
-                z3icVduYkI.Image = global::LannoVel.Properties.Resources._1black;
+                toolStripButton3.Checked = true;
+                toolStripButton3.Image = global::LannoVel.Properties.Resources._1black;
             }
             // Passes the state just flipped, not the state from before the click.
-            SetObjectTextBlackBack(z3icVduYkI.Checked);
+            SetObjectTextBlackBack(toolStripButton3.Checked);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -586,7 +586,7 @@ namespace LannoVel
                     // will happen.
                     BvyBMilNGe.Remove(labelObject);
                     BvyBMilNGe.Add(labelObject);
-                    zBwB0vKNHp.Invalidate();
+                    _labelDesignPanel.Invalidate();
                 }
             }
         }
@@ -615,7 +615,7 @@ namespace LannoVel
                     // C], and Insert(2) gives [A, C, B]. Removal shifts later items down by one,
                     // so num + 1 lands just past the former next neighbour.
                     BvyBMilNGe.Insert(num + 1, labelObject);
-                    zBwB0vKNHp.Invalidate();
+                    _labelDesignPanel.Invalidate();
                 }
             }
         }
@@ -645,7 +645,7 @@ namespace LannoVel
                     // former previous neighbour. For example, [A, B, C] with C at 2 becomes [A, C,
                     // B].
                     BvyBMilNGe.Insert(num - 1, labelObject);
-                    zBwB0vKNHp.Invalidate();
+                    _labelDesignPanel.Invalidate();
                 }
             }
         }
@@ -671,7 +671,7 @@ namespace LannoVel
                     BvyBMilNGe.Remove(labelObject);
                     // Inserting at index 0 puts the object at the bottom.
                     BvyBMilNGe.Insert(0, labelObject);
-                    zBwB0vKNHp.Invalidate();
+                    _labelDesignPanel.Invalidate();
                 }
             }
         }
@@ -685,8 +685,8 @@ namespace LannoVel
                 if (labelObject != null)
                 {
                     // This snapshot is taken before any dialog can change the object. Every branch
-                    // below keeps a pair: on Yes it clears E8s4FKXFQc, and on any other result it
-                    // pops vCm4OQMPDm. A new object kind added here must keep the same pair.
+                    // below keeps a pair: on Yes it clears _redoStack, and on any other result it
+                    // pops _undoStack. A new object kind added here must keep the same pair.
                     UndoArrayModified();
                     string objectName = labelObject.ObjectName;
                     // The tests run in this order with IndexOf, and the first match wins. A name
@@ -694,21 +694,21 @@ namespace LannoVel
                     if (objectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73240)) != -1)
                     {
                         BarcodePropertyForm barcodePropertyForm = new BarcodePropertyForm();
-                        barcodePropertyForm.PrinterDpi = shGB9UvSq3;
+                        barcodePropertyForm.PrinterDpi = _PrinterDpi;
                         barcodePropertyForm.BarcodeNewSet = false;
                         barcodePropertyForm.LabelObjectList = BvyBMilNGe;
                         barcodePropertyForm.BarcodeObject = labelObject;
-                        barcodePropertyForm.LabelDatabase = CZu4fLkmyC;
-                        barcodePropertyForm.CurrentDatabaseRecordIndex = qGn4rcVp9k;
+                        barcodePropertyForm.LabelDatabase = _printDataTable;
+                        barcodePropertyForm.CurrentDatabaseRecordIndex = _currentRow;
                         barcodePropertyForm.RFIDEncodertype = gVK4KXgHgx;
                         barcodePropertyForm.ShowDialog();
                         if (barcodePropertyForm.DialogResult == DialogResult.Yes)
                         {
-                            E8s4FKXFQc.Clear();
+                            _redoStack.Clear();
                         }
                         else
                         {
-                            vCm4OQMPDm.Pop();
+                            _undoStack.Pop();
                         }
                     }
                     else if (objectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(60826)) != -1)
@@ -717,17 +717,17 @@ namespace LannoVel
                         textPropertyForm.TextNewSet = false;
                         textPropertyForm.LabelObjectList = BvyBMilNGe;
                         textPropertyForm.TextObject = labelObject;
-                        textPropertyForm.LabelDatabase = CZu4fLkmyC;
-                        textPropertyForm.CurrentDatabaseRecordIndex = qGn4rcVp9k;
+                        textPropertyForm.LabelDatabase = _printDataTable;
+                        textPropertyForm.CurrentDatabaseRecordIndex = _currentRow;
                         textPropertyForm.RFIDEncodertype = gVK4KXgHgx;
                         textPropertyForm.ShowDialog();
                         if (textPropertyForm.DialogResult == DialogResult.Yes)
                         {
-                            E8s4FKXFQc.Clear();
+                            _redoStack.Clear();
                         }
                         else
                         {
-                            vCm4OQMPDm.Pop();
+                            _undoStack.Pop();
                         }
                     }
                     else if (objectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258)) != -1)
@@ -737,12 +737,12 @@ namespace LannoVel
                         linePropertyForm.ShowDialog();
                         if (linePropertyForm.DialogResult == DialogResult.Yes)
                         {
-                            E8s4FKXFQc.Clear();
+                            _redoStack.Clear();
                             SvKBDQoCak = 0;
                         }
                         else
                         {
-                            vCm4OQMPDm.Pop();
+                            _undoStack.Pop();
                         }
                     }
                     else if (objectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270)) != -1)
@@ -754,14 +754,14 @@ namespace LannoVel
                         linePropertyForm2.ShowDialog();
                         if (linePropertyForm2.DialogResult == DialogResult.Yes)
                         {
-                            E8s4FKXFQc.Clear();
+                            _redoStack.Clear();
                             SvKBDQoCak = 0;
                             labelObject.ForeColor = linePropertyForm2.LineRectObject.lineColor;
                             // Converts millimetres (25.4 per inch) to pixels at GraphicsDpi,
-                            // scales by YtEB8rrksU, then adds 0.5 before truncating, which rounds
-                            // non-negative results. For example, 0.5 mm at 96 dpi with YtEB8rrksU
+                            // scales by _scale, then adds 0.5 before truncating, which rounds
+                            // non-negative results. For example, 0.5 mm at 96 dpi with _scale
                             // 1 gives 0.5 × 96 / 25.4 ≈ 1.89, plus 0.5 is 2.39, so 2 px.
-                            labelObject.LineWidth = (int)(linePropertyForm2.LineRectObject.lineWidth * GraphicsDpi / 25.4f * YtEB8rrksU + 0.5f);
+                            labelObject.LineWidth = (int)(linePropertyForm2.LineRectObject.lineWidth * GraphicsDpi / 25.4f * _scale + 0.5f);
                             // An EnumLineMode value not listed here leaves LineStyle unchanged.
                             if (linePropertyForm2.LineRectObject.lineDashStyle == FormBase.EnumLineMode.Solid)
                             {
@@ -786,30 +786,30 @@ namespace LannoVel
                             labelObject.fillRectangle = linePropertyForm2.LineRectObject.fillRectangle;
                             labelObject.rectangleclass = linePropertyForm2.LineRectObject.rectangleclass;
                             // Same millimetre to pixel conversion and rounding as LineWidth above.
-                            labelObject.CornerRadius = (int)(linePropertyForm2.LineRectObject.cornerRadius * GraphicsDpi / 25.4f * YtEB8rrksU + 0.5f);
+                            labelObject.CornerRadius = (int)(linePropertyForm2.LineRectObject.cornerRadius * GraphicsDpi / 25.4f * _scale + 0.5f);
                         }
                         else
                         {
-                            vCm4OQMPDm.Pop();
+                            _undoStack.Pop();
                         }
                     }
                     else if (objectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(22582)) != -1)
                     {
                         ImagePropertyForm imagePropertyForm = new ImagePropertyForm();
                         imagePropertyForm.ImageObject = labelObject;
-                        imagePropertyForm.LabelDatabase = CZu4fLkmyC;
-                        imagePropertyForm.CurrentDatabaseRecordIndex = qGn4rcVp9k;
-                        imagePropertyForm.PrinterDpi = shGB9UvSq3;
-                        imagePropertyForm.LabelWidth = IaBBLnYQ3F;
-                        imagePropertyForm.LabelHeight = woIBYZhcu7;
+                        imagePropertyForm.LabelDatabase = _printDataTable;
+                        imagePropertyForm.CurrentDatabaseRecordIndex = _currentRow;
+                        imagePropertyForm.PrinterDpi = _PrinterDpi;
+                        imagePropertyForm.LabelWidth = _LabelWidth;
+                        imagePropertyForm.LabelHeight = _LabelHeight;
                         imagePropertyForm.ShowDialog(this);
                         if (imagePropertyForm.DialogResult == DialogResult.Yes)
                         {
-                            E8s4FKXFQc.Clear();
+                            _redoStack.Clear();
                         }
                         else
                         {
-                            vCm4OQMPDm.Pop();
+                            _undoStack.Pop();
                         }
                     }
                     else if (objectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73292)) != -1)
@@ -818,9 +818,9 @@ namespace LannoVel
                         rFIDPropertyForm.RfidNewSet = false;
                         rFIDPropertyForm.LabelObjectList = BvyBMilNGe;
                         rFIDPropertyForm.RFIDObject = labelObject;
-                        rFIDPropertyForm.LabelDatabase = CZu4fLkmyC;
-                        rFIDPropertyForm.CurrentDatabaseRecordIndex = qGn4rcVp9k;
-                        rFIDPropertyForm.PrinterName = oHRBaa0WRm;
+                        rFIDPropertyForm.LabelDatabase = _printDataTable;
+                        rFIDPropertyForm.CurrentDatabaseRecordIndex = _currentRow;
+                        rFIDPropertyForm.PrinterName = _PrinterName;
                         rFIDPropertyForm.RFIDEncodertype = gVK4KXgHgx;
                         rFIDPropertyForm.RFIDerrortimes = YO34tRjf03;
                         rFIDPropertyForm.HFmodulepower = op548OUmre;
@@ -835,15 +835,15 @@ namespace LannoVel
                             YO34tRjf03 = rFIDPropertyForm.RFIDerrortimes;
                             Cvi4gBR9Vo = rFIDPropertyForm.ReadIDTimeout;
                             op548OUmre = rFIDPropertyForm.HFmodulepower;
-                            E8s4FKXFQc.Clear();
+                            _redoStack.Clear();
                         }
                         else
                         {
-                            vCm4OQMPDm.Pop();
+                            _undoStack.Pop();
                         }
                     }
                     // Repaints on every result, including a cancelled dialog.
-                    zBwB0vKNHp.Invalidate();
+                    _labelDesignPanel.Invalidate();
                 }
             }
         }
@@ -862,7 +862,7 @@ namespace LannoVel
             if (e.KeyChar == '\r')
             {
                 float num = 10f;
-                string text = wRvcyL5Ny8.Text;
+                string text = toolStripComboBox2.Text;
                 if (text != null && text.Length > 0)
                 {
                     try
@@ -884,7 +884,7 @@ namespace LannoVel
                                 selectObject.fontsize = num;
                             }
                         }
-                        zBwB0vKNHp.Invalidate();
+                        _labelDesignPanel.Invalidate();
                     }
                 }
             }

@@ -86,12 +86,12 @@ namespace LannoVel
         private void WaitForPrint()
         {
             int milliseconds = 100;
-            if (woIBYZhcu7 > 0f && d9fBOLjNmY > 0)
+            if (_LabelHeight > 0f && _PrintSpeed > 0)
             {
                 // The wait is rounded to the nearest millisecond. For example, 50 and 2 give 50000
                 // / 50.8 + 0.5, which is 984 ms. If either value is not positive, the wait stays
                 // at 100 ms.
-                milliseconds = (int)(woIBYZhcu7 * 1000f / (d9fBOLjNmY * 25.4f) + 0.5f);
+                milliseconds = (int)(_LabelHeight * 1000f / (_PrintSpeed * 25.4f) + 0.5f);
             }
             Delay(milliseconds);
         }

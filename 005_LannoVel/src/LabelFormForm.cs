@@ -22,8 +22,8 @@ namespace LannoVel
             }
             SaveImageToPrinterForm mysavetoprint = new SaveImageToPrinterForm();
             mysavetoprint.ImageObject = imageobject;
-            mysavetoprint.PrinterName = oHRBaa0WRm;
-            mysavetoprint.PrinterDpi = shGB9UvSq3;
+            mysavetoprint.PrinterName = _PrinterName;
+            mysavetoprint.PrinterDpi = _PrinterDpi;
             mysavetoprint.WorkPath = saveimagefolderpath;
             mysavetoprint.ShowDialog();
             // Only a Yes result counts as a completed save, so cancelling shows no confirmation.
@@ -53,9 +53,9 @@ namespace LannoVel
         protected override void Dispose(bool disposing)
         {
             // Only an explicit Dispose call releases the held object, not finalization.
-            if (disposing && (AY14EoMt2x != null))
+            if (disposing && (components != null))
             {
-                AY14EoMt2x.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -18,10 +18,10 @@ namespace LannoVel
             using (SolidBrush whitebrush = new SolidBrush(Color.White))
             {
                 // The sheet is a white rounded rectangle whose corner radius scales with
-                // YtEB8rrksU and is rounded to the nearest pixel. For example, at 1.5 the radius
+                // _scale and is rounded to the nearest pixel. For example, at 1.5 the radius
                 // is (int)(7.5 + 0.5) = 8.
-                DrawRoundedRectangle(e.Graphics, whitebrush, (RectangleF)this.nlUBig0ouQ,
-                            (int)(5.0f * this.YtEB8rrksU + 0.5f));
+                DrawRoundedRectangle(e.Graphics, whitebrush, (RectangleF)this._drawRectangle,
+                            (int)(5.0f * this._scale + 0.5f));
             }
 
             //ラベルオブジェクトを描画
@@ -138,37 +138,37 @@ namespace LannoVel
                     else if (tmpval.type == 3)
                     {
                         //データソース
-                        if (CZu4fLkmyC != null && CZu4fLkmyC.Rows.Count > 0)
+                        if (_printDataTable != null && _printDataTable.Rows.Count > 0)
                         {
                                 #region データソース
 
-                                // qGn4rcVp9k is a 1-based record number. Values below 1 are raised
+                                // _currentRow is a 1-based record number. Values below 1 are raised
                                 // to 1.
-                                if (qGn4rcVp9k < 1)
+                                if (_currentRow < 1)
                                 {
                                     //RecordNoの干渉対策
-                                    qGn4rcVp9k = 1;
+                                    _currentRow = 1;
                                 }
                                 // A record number past the last row wraps back to 1 rather than
                                 // stopping at the last row.
-                                if (qGn4rcVp9k > CZu4fLkmyC.Rows.Count)
+                                if (_currentRow > _printDataTable.Rows.Count)
                                 {
                                     //最終行から印刷させない　RecordNoの干渉対策
-                                    qGn4rcVp9k = 1;
+                                    _currentRow = 1;
                                 }
                                 // An out-of-range column index is reset to 0. Because the variable
                                 // is written back below, the correction is kept.
-                                if (tmpval.databasefield < 0 || tmpval.databasefield > CZu4fLkmyC.Columns.Count - 1)
+                                if (tmpval.databasefield < 0 || tmpval.databasefield > _printDataTable.Columns.Count - 1)
                                 {
                                     //フィールドの指定を修正
                                     tmpval.databasefield = 0;
                                 }
 
-                                // Rows are indexed with qGn4rcVp9k - 1 because the record number
+                                // Rows are indexed with _currentRow - 1 because the record number
                                 // is 1-based. A null cell leaves data with its previous value.
-                                if (CZu4fLkmyC.Rows[qGn4rcVp9k - 1][tmpval.databasefield] != null)
+                                if (_printDataTable.Rows[_currentRow - 1][tmpval.databasefield] != null)
                                 {
-                                    tmpval.data = CZu4fLkmyC.Rows[qGn4rcVp9k - 1][tmpval.databasefield].ToString();
+                                    tmpval.data = _printDataTable.Rows[_currentRow - 1][tmpval.databasefield].ToString();
                                 }
                                 //GS1QRコードを作成
                                 CreateGs1QRCodeObject();
@@ -189,9 +189,9 @@ namespace LannoVel
                 if (this.BvyBMilNGe[i].ObjectName.StartsWith("QRCODEOBJECT"))
                 {
                     Rectangle objBounds = new Rectangle();
-                    DrawQRcode(e.Graphics, new PointF(this.nlUBig0ouQ.Left,
-                                this.nlUBig0ouQ.Top),
-                                this.BvyBMilNGe[i], this.YtEB8rrksU, out objBounds);
+                    DrawQRcode(e.Graphics, new PointF(this._drawRectangle.Left,
+                                this._drawRectangle.Top),
+                                this.BvyBMilNGe[i], this._scale, out objBounds);
                     this.BvyBMilNGe[i].SetBound(objBounds);
                 }
                 else if (this.BvyBMilNGe[i].ObjectName.StartsWith("MATRIXCODEOBJECT"))
@@ -201,28 +201,28 @@ namespace LannoVel
                     // Any other value stores an empty bound.
                     if (BvyBMilNGe[i].texttype == 0)
                     {
-                        DrawMatrixCode(e.Graphics, new PointF(this.nlUBig0ouQ.Left,
-                                this.nlUBig0ouQ.Top),
-                                this.BvyBMilNGe[i], this.YtEB8rrksU, out objBounds);
+                        DrawMatrixCode(e.Graphics, new PointF(this._drawRectangle.Left,
+                                this._drawRectangle.Top),
+                                this.BvyBMilNGe[i], this._scale, out objBounds);
                     }
                     else if (BvyBMilNGe[i].texttype == 1)
                     {
-                        DrawMicroQRCode(e.Graphics, new PointF(this.nlUBig0ouQ.Left,
-                                this.nlUBig0ouQ.Top),
-                                this.BvyBMilNGe[i], this.YtEB8rrksU, out objBounds);
+                        DrawMicroQRCode(e.Graphics, new PointF(this._drawRectangle.Left,
+                                this._drawRectangle.Top),
+                                this.BvyBMilNGe[i], this._scale, out objBounds);
                     }
                     else if (BvyBMilNGe[i].texttype == 2)
                     {
-                         DrawGS1DatamatrixCode(e.Graphics, new PointF(this.nlUBig0ouQ.Left,
-                                this.nlUBig0ouQ.Top),
-                                this.BvyBMilNGe[i], this.YtEB8rrksU, out objBounds);
+                         DrawGS1DatamatrixCode(e.Graphics, new PointF(this._drawRectangle.Left,
+                                this._drawRectangle.Top),
+                                this.BvyBMilNGe[i], this._scale, out objBounds);
                     }
                     this.BvyBMilNGe[i].SetBound(objBounds);
                 }
                 else if (this.BvyBMilNGe[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73240)))
                 {
                     Rectangle objBounds = new Rectangle();
-                    DrawBarcodes(e.Graphics, new PointF(this.nlUBig0ouQ.Left, this.nlUBig0ouQ.Top), this.BvyBMilNGe[i], this.YtEB8rrksU, out objBounds);
+                    DrawBarcodes(e.Graphics, new PointF(this._drawRectangle.Left, this._drawRectangle.Top), this.BvyBMilNGe[i], this._scale, out objBounds);
                     this.BvyBMilNGe[i].SetBound(objBounds);
                 }
                 else if (this.BvyBMilNGe[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(60826)))
@@ -230,28 +230,28 @@ namespace LannoVel
                     Rectangle objBounds = new Rectangle();
                     // texttype 0 is single-line, 1 multi-line in a fixed width, 2 text on an arc.
                     if (this.BvyBMilNGe[i].texttype == 0)
-                        DrawTextObject(e.Graphics, new PointF(this.nlUBig0ouQ.Left, this.nlUBig0ouQ.Top), this.BvyBMilNGe[i], this.YtEB8rrksU, out objBounds);
+                        DrawTextObject(e.Graphics, new PointF(this._drawRectangle.Left, this._drawRectangle.Top), this.BvyBMilNGe[i], this._scale, out objBounds);
                     else if (this.BvyBMilNGe[i].texttype == 1)
-                        DrawTextObject2(e.Graphics, new PointF(this.nlUBig0ouQ.Left, this.nlUBig0ouQ.Top), this.BvyBMilNGe[i], this.YtEB8rrksU, out objBounds);
+                        DrawTextObject2(e.Graphics, new PointF(this._drawRectangle.Left, this._drawRectangle.Top), this.BvyBMilNGe[i], this._scale, out objBounds);
                     else if (this.BvyBMilNGe[i].texttype == 2)
-                        DrawTextObject3(e.Graphics, new PointF(this.nlUBig0ouQ.Left, this.nlUBig0ouQ.Top), this.BvyBMilNGe[i], this.YtEB8rrksU, out objBounds);
+                        DrawTextObject3(e.Graphics, new PointF(this._drawRectangle.Left, this._drawRectangle.Top), this.BvyBMilNGe[i], this._scale, out objBounds);
                     this.BvyBMilNGe[i].SetBound(objBounds);
                 }
                 else if (this.BvyBMilNGe[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258)))
                 {
                     // Millimetres become pixels as mm * DpiX / 25.4 * zoom. For example, 10 mm at
                     // 96 dpi and zoom 1 gives about 37.8 px.
-                    float startx = this.nlUBig0ouQ.Left +
-                            this.BvyBMilNGe[i].startXposition * e.Graphics.DpiX / 25.4f * this.YtEB8rrksU;
-                    float starty = this.nlUBig0ouQ.Top +
-                        this.BvyBMilNGe[i].startYposition * e.Graphics.DpiX / 25.4f * this.YtEB8rrksU;
+                    float startx = this._drawRectangle.Left +
+                            this.BvyBMilNGe[i].startXposition * e.Graphics.DpiX / 25.4f * this._scale;
+                    float starty = this._drawRectangle.Top +
+                        this.BvyBMilNGe[i].startYposition * e.Graphics.DpiX / 25.4f * this._scale;
 
-                    float endx = this.nlUBig0ouQ.Left +
-                        this.BvyBMilNGe[i].endXposition * e.Graphics.DpiX / 25.4f * this.YtEB8rrksU;
-                    float endy = this.nlUBig0ouQ.Top +
-                        this.BvyBMilNGe[i].endYposition * e.Graphics.DpiX / 25.4f * this.YtEB8rrksU;
+                    float endx = this._drawRectangle.Left +
+                        this.BvyBMilNGe[i].endXposition * e.Graphics.DpiX / 25.4f * this._scale;
+                    float endy = this._drawRectangle.Top +
+                        this.BvyBMilNGe[i].endYposition * e.Graphics.DpiX / 25.4f * this._scale;
 
-                    float linewidth = this.BvyBMilNGe[i].lineWidth * e.Graphics.DpiX / 25.4f * this.YtEB8rrksU;
+                    float linewidth = this.BvyBMilNGe[i].lineWidth * e.Graphics.DpiX / 25.4f * this._scale;
 
                     using (Pen linepen = new Pen(this.BvyBMilNGe[i].lineColor, linewidth))
                     {
@@ -279,17 +279,17 @@ namespace LannoVel
                 }
                 else if (this.BvyBMilNGe[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270)))
                 {
-                    float startx = this.nlUBig0ouQ.Left +
-                            this.BvyBMilNGe[i].startXposition * e.Graphics.DpiX / 25.4f * this.YtEB8rrksU;
-                    float starty = this.nlUBig0ouQ.Top +
-                        this.BvyBMilNGe[i].startYposition * e.Graphics.DpiX / 25.4f * this.YtEB8rrksU;
+                    float startx = this._drawRectangle.Left +
+                            this.BvyBMilNGe[i].startXposition * e.Graphics.DpiX / 25.4f * this._scale;
+                    float starty = this._drawRectangle.Top +
+                        this.BvyBMilNGe[i].startYposition * e.Graphics.DpiX / 25.4f * this._scale;
 
-                    float endx = this.nlUBig0ouQ.Left +
-                        this.BvyBMilNGe[i].endXposition * e.Graphics.DpiX / 25.4f * this.YtEB8rrksU;
-                    float endy = this.nlUBig0ouQ.Top +
-                        this.BvyBMilNGe[i].endYposition * e.Graphics.DpiX / 25.4f * this.YtEB8rrksU;
+                    float endx = this._drawRectangle.Left +
+                        this.BvyBMilNGe[i].endXposition * e.Graphics.DpiX / 25.4f * this._scale;
+                    float endy = this._drawRectangle.Top +
+                        this.BvyBMilNGe[i].endYposition * e.Graphics.DpiX / 25.4f * this._scale;
 
-                    float linewidth = this.BvyBMilNGe[i].lineWidth * e.Graphics.DpiX / 25.4f * this.YtEB8rrksU;
+                    float linewidth = this.BvyBMilNGe[i].lineWidth * e.Graphics.DpiX / 25.4f * this._scale;
 
                     // Start and end are swapped so the rectangle is built top-left to bottom-right
                     // with non-negative size. The stored StartPoint and EndPoint are therefore
@@ -340,7 +340,7 @@ namespace LannoVel
                         {
                             // The corner radius is in millimetres, converted like the coordinates
                             // and rounded to whole pixels.
-                            int cornerRadius = (int)(this.BvyBMilNGe[i].cornerRadius * e.Graphics.DpiX / 25.4f * this.YtEB8rrksU + 0.5f);
+                            int cornerRadius = (int)(this.BvyBMilNGe[i].cornerRadius * e.Graphics.DpiX / 25.4f * this._scale + 0.5f);
                             using (SolidBrush brush = new SolidBrush(this.BvyBMilNGe[i].lineColor))
                             {
                                 DrawRoundedRectangle(e.Graphics, brush, rect, cornerRadius);
@@ -367,7 +367,7 @@ namespace LannoVel
                     }
                     else if (this.BvyBMilNGe[i].rectangleclass == 1)
                     {
-                        int cornerRadius = (int)(this.BvyBMilNGe[i].cornerRadius * e.Graphics.DpiX / 25.4f * this.YtEB8rrksU + 0.5f);
+                        int cornerRadius = (int)(this.BvyBMilNGe[i].cornerRadius * e.Graphics.DpiX / 25.4f * this._scale + 0.5f);
                         using (Pen linepen = new Pen(this.BvyBMilNGe[i].lineColor, linewidth))
                         {
                             linepen.DashStyle = linedashstyle;
@@ -392,9 +392,9 @@ namespace LannoVel
                 else if (this.BvyBMilNGe[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(22582)))
                 {
                     Rectangle objBounds = new Rectangle();
-                    DrawPicture(e.Graphics, new PointF(this.nlUBig0ouQ.Left,
-                                this.nlUBig0ouQ.Top),
-                                this.BvyBMilNGe[i], e.Graphics.DpiX, this.YtEB8rrksU, out objBounds);
+                    DrawPicture(e.Graphics, new PointF(this._drawRectangle.Left,
+                                this._drawRectangle.Top),
+                                this.BvyBMilNGe[i], e.Graphics.DpiX, this._scale, out objBounds);
                     this.BvyBMilNGe[i].SetBound(objBounds);
                 }
                 else if (this.BvyBMilNGe[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73292)))
@@ -405,9 +405,9 @@ namespace LannoVel
                     // x = Left - 180 and y = Top + 10 + 2 * rSV4ogQW5m.
                     int ch = 1 + _cnt / 10;
                     int cw = _cnt % 10;
-                    DrawReadID(e.Graphics, new PointF(this.nlUBig0ouQ.Left - 90*ch,
-                                this.nlUBig0ouQ.Top + 10 + this.rSV4ogQW5m*cw),
-                                e.Graphics.DpiX, this.YtEB8rrksU, this.BvyBMilNGe[i].ReadIDOnly, out objBounds);
+                    DrawReadID(e.Graphics, new PointF(this._drawRectangle.Left - 90*ch,
+                                this._drawRectangle.Top + 10 + this.rSV4ogQW5m*cw),
+                                e.Graphics.DpiX, this._scale, this.BvyBMilNGe[i].ReadIDOnly, out objBounds);
                     this.BvyBMilNGe[i].SetBound(objBounds);
                     _cnt++;
                 }
@@ -461,8 +461,8 @@ namespace LannoVel
                 this.PsXB1mfs7t.Invoke(false);
 
                 // Drag guides are drawn only when nothing is selected and exactly one anchor point
-                // exists in ro2BmtHVfh.
-                if (this.SvKBDQoCak == (int)PointingDevice.RECTANGLE && this.ro2BmtHVfh.Count == 1)
+                // exists in _points.
+                if (this.SvKBDQoCak == (int)PointingDevice.RECTANGLE && this._points.Count == 1)
                 {
                     using (Pen pen = new Pen(Color.Blue, 2.0f))
                     {
@@ -471,57 +471,57 @@ namespace LannoVel
                         // The guide locks to the axis with the larger movement. For example,
                         // anchor (10,10) and cursor (50,20) move 40 across and 10 down, so the
                         // line goes to (50,10). A tie uses the vertical branch.
-                        if (Math.Abs(this.WZGBJd2oAa.X - this.ro2BmtHVfh[0].X) > Math.Abs(this.WZGBJd2oAa.Y - this.ro2BmtHVfh[0].Y))
+                        if (Math.Abs(this._lastPoint.X - this._points[0].X) > Math.Abs(this._lastPoint.Y - this._points[0].Y))
                         {
                             //横方向の移動量が多いので、斜め補正値を横の移動量に固定する
-                            width = this.WZGBJd2oAa.X;
-                            height = this.ro2BmtHVfh[0].Y;
+                            width = this._lastPoint.X;
+                            height = this._points[0].Y;
                         }
                         else
                         {
                             //縦方向の移動量が多いので、斜め補正値を縦の移動量に固定する
-                            width = this.ro2BmtHVfh[0].X;
-                            height = this.WZGBJd2oAa.Y;
+                            width = this._points[0].X;
+                            height = this._lastPoint.Y;
                         }
                         //移動量の点に描画する(Pointクラスの点が1のライン)
                         Point point = new Point(width, height);
 
                         pen.DashStyle = DashStyle.DashDot;
-                        e.Graphics.DrawLine(pen, this.ro2BmtHVfh[0], point);
+                        e.Graphics.DrawLine(pen, this._points[0], point);
                     }
                 }
-                else if (this.SvKBDQoCak == (int)PointingDevice.LINE && this.ro2BmtHVfh.Count == 1)
+                else if (this.SvKBDQoCak == (int)PointingDevice.LINE && this._points.Count == 1)
                 {
                     using (Pen pen = new Pen(Color.Blue, 2.0f))
                     {
                         pen.DashStyle = DashStyle.DashDot;
-                        e.Graphics.DrawLine(pen, this.ro2BmtHVfh[0], this.WZGBJd2oAa);
+                        e.Graphics.DrawLine(pen, this._points[0], this._lastPoint);
                     }
                 }
-                else if (this.SvKBDQoCak == (int)PointingDevice.ELLIPSE && this.ro2BmtHVfh.Count == 1)
+                else if (this.SvKBDQoCak == (int)PointingDevice.ELLIPSE && this._points.Count == 1)
                 {
                     using (Pen pen = new Pen(Color.Blue, 2.0f))
                     {
                         pen.DashStyle = DashStyle.DashDot;
-                        int startx = Math.Min(this.ro2BmtHVfh[0].X, this.WZGBJd2oAa.X);
-                        int starty = Math.Min(this.ro2BmtHVfh[0].Y, this.WZGBJd2oAa.Y);
-                        int endx = Math.Max(this.ro2BmtHVfh[0].X, this.WZGBJd2oAa.X);
-                        int endy = Math.Max(this.ro2BmtHVfh[0].Y, this.WZGBJd2oAa.Y);
+                        int startx = Math.Min(this._points[0].X, this._lastPoint.X);
+                        int starty = Math.Min(this._points[0].Y, this._lastPoint.Y);
+                        int endx = Math.Max(this._points[0].X, this._lastPoint.X);
+                        int endy = Math.Max(this._points[0].Y, this._lastPoint.Y);
                         // Adding 1 px keeps a zero-size drag visible as a one-pixel box.
                         e.Graphics.DrawRectangle(pen, startx, starty, endx - startx + 1, endy - starty + 1);
                     }
                 }
-                else if (this.ro2BmtHVfh.Count == 1)
+                else if (this._points.Count == 1)
                 {
                     // In any other pointing mode the single anchor gives a thin gray selection
                     // box.
                     using (Pen pen = new Pen(Color.Gray, 1.0f))
                     {
                         pen.DashStyle = DashStyle.DashDot;
-                        int startx = Math.Min(this.ro2BmtHVfh[0].X, this.WZGBJd2oAa.X);
-                        int starty = Math.Min(this.ro2BmtHVfh[0].Y, this.WZGBJd2oAa.Y);
-                        int endx = Math.Max(this.ro2BmtHVfh[0].X, this.WZGBJd2oAa.X);
-                        int endy = Math.Max(this.ro2BmtHVfh[0].Y, this.WZGBJd2oAa.Y);
+                        int startx = Math.Min(this._points[0].X, this._lastPoint.X);
+                        int starty = Math.Min(this._points[0].Y, this._lastPoint.Y);
+                        int endx = Math.Max(this._points[0].X, this._lastPoint.X);
+                        int endy = Math.Max(this._points[0].Y, this._lastPoint.Y);
                         e.Graphics.DrawRectangle(pen, startx, starty, endx - startx + 1, endy - starty + 1);
                     }
                 }
