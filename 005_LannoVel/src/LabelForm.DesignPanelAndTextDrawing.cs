@@ -11,8 +11,8 @@ namespace LannoVel
     {
         void DesignPanel_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            WyOBESaIjv.Clear();
-            LabelObject labelObject = mo4jI0Vmk0(BvyBMilNGe, e.X, e.Y);
+            _selectedObjects.Clear();
+            LabelObject labelObject = mo4jI0Vmk0(_labelObjects, e.X, e.Y);
             if (labelObject != null)
             {
                 EEr58nf348();
@@ -24,7 +24,7 @@ namespace LannoVel
                     BarcodePropertyForm barcodePropertyForm = new BarcodePropertyForm();
                     barcodePropertyForm.PrinterDpi = _PrinterDpi;
                     barcodePropertyForm.BarcodeNewSet = false;
-                    barcodePropertyForm.LabelObjectList = BvyBMilNGe;
+                    barcodePropertyForm.LabelObjectList = _labelObjects;
                     barcodePropertyForm.BarcodeObject = labelObject;
                     barcodePropertyForm.LabelDatabase = _printDataTable;
                     barcodePropertyForm.CurrentDatabaseRecordIndex = _currentRow;
@@ -45,7 +45,7 @@ namespace LannoVel
                 {
                     TextPropertyForm textPropertyForm = new TextPropertyForm();
                     textPropertyForm.TextNewSet = false;
-                    textPropertyForm.LabelObjectList = BvyBMilNGe;
+                    textPropertyForm.LabelObjectList = _labelObjects;
                     textPropertyForm.TextObject = labelObject;
                     textPropertyForm.LabelDatabase = _printDataTable;
                     textPropertyForm.CurrentDatabaseRecordIndex = _currentRow;
@@ -68,7 +68,7 @@ namespace LannoVel
                     if (linePropertyForm.DialogResult == DialogResult.Yes)
                     {
                         _redoStack.Clear();
-                        SvKBDQoCak = 0;
+                        _LabelObjectModel = 0;
                     }
                     else
                     {
@@ -85,7 +85,7 @@ namespace LannoVel
                     if (linePropertyForm.DialogResult == DialogResult.Yes)
                     {
                         _redoStack.Clear();
-                        SvKBDQoCak = 0;
+                        _LabelObjectModel = 0;
                         labelObject.ForeColor = linePropertyForm.LineRectObject.lineColor;
                         // The width is converted from millimetres to dots at 25.4 mm per inch,
                         // multiplied by _scale, and rounded by adding 0.5 before truncation.
@@ -155,7 +155,7 @@ namespace LannoVel
                 {
                     RFIDPropertyForm rFIDPropertyForm = new RFIDPropertyForm();
                     rFIDPropertyForm.RfidNewSet = false;
-                    rFIDPropertyForm.LabelObjectList = BvyBMilNGe;
+                    rFIDPropertyForm.LabelObjectList = _labelObjects;
                     rFIDPropertyForm.RFIDObject = labelObject;
                     rFIDPropertyForm.LabelDatabase = _printDataTable;
                     rFIDPropertyForm.CurrentDatabaseRecordIndex = _currentRow;
@@ -317,7 +317,7 @@ namespace LannoVel
                                 // Share names from every object's variables are substituted before
                                 // evaluation, in list order. Where one share name is contained in
                                 // another, the one met first wins.
-                                foreach (LabelObject labelObject in BvyBMilNGe)
+                                foreach (LabelObject labelObject in _labelObjects)
                                 {
                                     foreach (CommonClass.Variable variable in labelObject.Variables)
                                     {

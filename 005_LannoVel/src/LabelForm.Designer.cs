@@ -19,11 +19,11 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 	private void DesignPanel_MouseDown(object sender, MouseEventArgs e)
 	{
 		BarcodePropertyForm barcodeForm;
-		if (e.Button == MouseButtons.Left && SvKBDQoCak > 0)
+		if (e.Button == MouseButtons.Left && _LabelObjectModel > 0)
 		{
-			WyOBESaIjv.Clear();
+			_selectedObjects.Clear();
 			_lastPoint = e.Location;
-			if (SvKBDQoCak == 11 || SvKBDQoCak == 21)
+			if (_LabelObjectModel == 11 || _LabelObjectModel == 21)
 			{
 				LabelObject barcodeObject = new LabelObject();
 				XfC4Nxx5fd++;
@@ -31,11 +31,11 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 				barcodeForm = new BarcodePropertyForm();
 				barcodeForm.PrinterDpi = _PrinterDpi;
 				barcodeForm.BarcodeNewSet = true;
-				barcodeForm.LabelObjectList = BvyBMilNGe;
+				barcodeForm.LabelObjectList = _labelObjects;
 				barcodeForm.BarcodeObject = barcodeObject;
 				barcodeForm.LabelDatabase = _printDataTable;
 				barcodeForm.CurrentDatabaseRecordIndex = _currentRow;
-				if (SvKBDQoCak == 21)
+				if (_LabelObjectModel == 21)
 				{
 					barcodeForm.barcodekind = 2;
 				}
@@ -51,24 +51,24 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 					barcodeObject.Yposition = Convert.ToSingle(Math.Round((float)(e.Y - _drawRectangle.Top) / (float)_drawRectangle.Height * _LabelHeight, 2));
 					barcodeObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73240) + barcodeForm.barcodekind.ToString() + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + barcodeObject.id.ToString();
 					G0o5erGebm();
-					BvyBMilNGe.Add(barcodeObject);
+					_labelObjects.Add(barcodeObject);
 				}
 				else
 				{
 					XfC4Nxx5fd--;
-					SvKBDQoCak = 0;
+					_LabelObjectModel = 0;
 					_labelDesignPanel.Cursor = Cursors.Default;
 					return;
 				}
 			}
-			else if (SvKBDQoCak == 31)
+			else if (_LabelObjectModel == 31)
 			{
 				LabelObject textObject = new LabelObject();
 				XfC4Nxx5fd++;
 				textObject.id = XfC4Nxx5fd;
 				TextPropertyForm textForm = new TextPropertyForm();
 				textForm.TextNewSet = true;
-				textForm.LabelObjectList = BvyBMilNGe;
+				textForm.LabelObjectList = _labelObjects;
 				textForm.TextObject = textObject;
 				textForm.LabelDatabase = _printDataTable;
 				textForm.CurrentDatabaseRecordIndex = _currentRow;
@@ -80,23 +80,23 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 					textObject.Yposition = Convert.ToSingle(Math.Round((float)(e.Y - _drawRectangle.Top) / (float)_drawRectangle.Height * _LabelHeight, 2));
 					textObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(60826) + textObject.id.ToString();
 					G0o5erGebm();
-					BvyBMilNGe.Add(textObject);
+					_labelObjects.Add(textObject);
 				}
 				else
 				{
 					XfC4Nxx5fd--;
-					SvKBDQoCak = 0;
+					_LabelObjectModel = 0;
 					_labelDesignPanel.Cursor = Cursors.Default;
 					return;
 				}
 			}
-			else if (SvKBDQoCak == 41 || SvKBDQoCak == 51 || SvKBDQoCak == 61)
+			else if (_LabelObjectModel == 41 || _LabelObjectModel == 51 || _LabelObjectModel == 61)
 			{
 				_points.Clear();
 				_points.Add(e.Location);
 				return;
 			}
-			if (SvKBDQoCak == 71)
+			if (_LabelObjectModel == 71)
 			{
 				LabelObject imageObject = new LabelObject();
 				XfC4Nxx5fd++;
@@ -115,17 +115,17 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 					imageObject.Yposition = Convert.ToSingle(Math.Round((float)(e.Y - _drawRectangle.Top) / (float)_drawRectangle.Height * _LabelHeight, 2));
 					imageObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(22582) + imageObject.id.ToString();
 					G0o5erGebm();
-					BvyBMilNGe.Add(imageObject);
+					_labelObjects.Add(imageObject);
 				}
 				else
 				{
 					XfC4Nxx5fd--;
-					SvKBDQoCak = 0;
+					_LabelObjectModel = 0;
 					_labelDesignPanel.Cursor = Cursors.Default;
 					return;
 				}
 			}
-			else if (SvKBDQoCak == 81)
+			else if (_LabelObjectModel == 81)
 			{
 				TableForm tableForm = new TableForm();
 				tableForm.PrinterDpi = _PrinterDpi;
@@ -161,7 +161,7 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 					tableFrame.CornerRadius = (int)(2f * ((float)_PrinterDpi / 25.4f) + 0.5f);
 					tableFrame.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270) + tableFrame.id.ToString();
 					G0o5erGebm();
-					BvyBMilNGe.Add(tableFrame);
+					_labelObjects.Add(tableFrame);
 					if (rowCount > 1)
 					{
 						int rowLineClass = 1;
@@ -187,7 +187,7 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 							rowLine.LineStyle = DashStyle.Solid;
 							rowLine.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258) + rowLineClass + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + rowLine.id;
 							G0o5erGebm();
-							BvyBMilNGe.Add(rowLine);
+							_labelObjects.Add(rowLine);
 						}
 					}
 					if (columnCount > 1)
@@ -215,52 +215,52 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 							columnLine.LineStyle = DashStyle.Solid;
 							columnLine.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258) + columnLineClass + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + columnLine.id;
 							G0o5erGebm();
-							BvyBMilNGe.Add(columnLine);
+							_labelObjects.Add(columnLine);
 						}
 					}
 					_points.Clear();
-					SvKBDQoCak = 0;
+					_LabelObjectModel = 0;
 					_labelDesignPanel.Cursor = Cursors.Default;
 				}
 				else
 				{
-					SvKBDQoCak = 0;
+					_LabelObjectModel = 0;
 					_labelDesignPanel.Cursor = Cursors.Default;
 					return;
 				}
 			}
-			SvKBDQoCak = 0;
+			_LabelObjectModel = 0;
 			_labelDesignPanel.Cursor = Cursors.Default;
 		}
 		else
 		{
-			LabelObject hitObject = mo4jI0Vmk0(BvyBMilNGe, e.X, e.Y);
+			LabelObject hitObject = mo4jI0Vmk0(_labelObjects, e.X, e.Y);
 			if (hitObject != null)
 			{
 				if (Control.ModifierKeys == Keys.Control || Control.ModifierKeys == Keys.Shift)
 				{
-					if (WyOBESaIjv.Contains(hitObject) && Control.ModifierKeys == Keys.Shift)
+					if (_selectedObjects.Contains(hitObject) && Control.ModifierKeys == Keys.Shift)
 					{
-						WyOBESaIjv.Remove(hitObject);
+						_selectedObjects.Remove(hitObject);
 					}
-					else if (!WyOBESaIjv.Contains(hitObject))
+					else if (!_selectedObjects.Contains(hitObject))
 					{
-						WyOBESaIjv.Add(hitObject);
+						_selectedObjects.Add(hitObject);
 					}
 				}
 				else
 				{
-					if (!WyOBESaIjv.Contains(hitObject))
+					if (!_selectedObjects.Contains(hitObject))
 					{
-						WyOBESaIjv.Clear();
-						WyOBESaIjv.Add(hitObject);
+						_selectedObjects.Clear();
+						_selectedObjects.Add(hitObject);
 					}
-					V3HjoOJJ5f(WyOBESaIjv);
+					V3HjoOJJ5f(_selectedObjects);
 				}
 				D994Y5qZ9l = false;
 				pwp5ty7swL(false);
-				CdDBsULxoD = hitObject.GetBound();
-				NwuBWpxFJI = e.Location;
+				origBounds = hitObject.GetBound();
+				_mouseDownPoint = e.Location;
 				if (hitObject.ObjectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73240)) != -1)
 				{
 					origBarcodeHeight = hitObject.barcodeheight;
@@ -292,8 +292,8 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 				else if (hitObject.ObjectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(22582)) != -1)
 				{
 					origImageScale = hitObject.scale;
-					origImageWidth = CdDBsULxoD.Width;
-					origImageHeight = CdDBsULxoD.Height;
+					origImageWidth = origBounds.Width;
+					origImageHeight = origBounds.Height;
 				}
 			}
 			else
@@ -302,15 +302,15 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 				{
 					if (Control.ModifierKeys != Keys.Control && Control.ModifierKeys != Keys.Shift)
 					{
-						WyOBESaIjv.Clear();
+						_selectedObjects.Clear();
 					}
 					_lastPoint = e.Location;
 					_points.Clear();
 					_points.Add(e.Location);
 					return;
 				}
-				WyOBESaIjv.Clear();
-				SvKBDQoCak = 0;
+				_selectedObjects.Clear();
+				_LabelObjectModel = 0;
 				_labelDesignPanel.Cursor = Cursors.Default;
 				return;
 			}
@@ -321,11 +321,11 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void DesignPanel_MouseUp(object sender, MouseEventArgs e)
 	{
-		if (WyOBESaIjv.Count == 0)
+		if (_selectedObjects.Count == 0)
 		{
 			if (_points.Count == 1)
 			{
-				if (SvKBDQoCak == 41 || SvKBDQoCak == 51)
+				if (_LabelObjectModel == 41 || _LabelObjectModel == 51)
 				{
 					int lineClass;
 					Point endPoint;
@@ -338,14 +338,14 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 							dotRect.Inflate(5, 5);
 							_labelDesignPanel.Invalidate(dotRect);
 							_points.Clear();
-							SvKBDQoCak = 0;
+							_LabelObjectModel = 0;
 							_labelDesignPanel.Cursor = Cursors.Default;
 							return;
 						}
 					}
 					lineClass = 0;
 					int endX;
-					if (SvKBDQoCak == 41)
+					if (_LabelObjectModel == 41)
 					{
 						if (Math.Abs(_lastPoint.X - _points[0].X) > Math.Abs(_lastPoint.Y - _points[0].Y))
 						{
@@ -389,12 +389,12 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 					lineObject.LineStyle = DashStyle.Solid;
 					lineObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258) + lineClass + agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(3492) + lineObject.id;
 					G0o5erGebm();
-					BvyBMilNGe.Add(lineObject);
+					_labelObjects.Add(lineObject);
 					_points.Clear();
-					SvKBDQoCak = 0;
+					_LabelObjectModel = 0;
 					_labelDesignPanel.Cursor = Cursors.Default;
 				}
-				else if (SvKBDQoCak == 61)
+				else if (_LabelObjectModel == 61)
 				{
 					if (Math.Abs(_lastPoint.X - _points[0].X) < 5)
 					{
@@ -404,7 +404,7 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 							dotRect.Inflate(5, 5);
 							_labelDesignPanel.Invalidate(dotRect);
 							_points.Clear();
-							SvKBDQoCak = 0;
+							_LabelObjectModel = 0;
 							_labelDesignPanel.Cursor = Cursors.Default;
 							return;
 						}
@@ -437,9 +437,9 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 					rectangleObject.CornerRadius = (int)(2f * ((float)_PrinterDpi / 25.4f) + 0.5f);
 					rectangleObject.ObjectName = agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270) + rectangleObject.id;
 					G0o5erGebm();
-					BvyBMilNGe.Add(rectangleObject);
+					_labelObjects.Add(rectangleObject);
 					_points.Clear();
-					SvKBDQoCak = 0;
+					_LabelObjectModel = 0;
 					_labelDesignPanel.Cursor = Cursors.Default;
 				}
 				else
@@ -450,7 +450,7 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 					int right = ((_points[0].X < _points[1].X) ? _points[1].X : _points[0].X);
 					int bottom = ((_points[0].Y < _points[1].Y) ? _points[1].Y : _points[0].Y);
 					Rectangle selectionRect = Rectangle.FromLTRB(left, top, right, bottom);
-					foreach (LabelObject labelObject in BvyBMilNGe)
+					foreach (LabelObject labelObject in _labelObjects)
 					{
 						if (labelObject.ObjectName.IndexOf(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258)) != -1)
 						{
@@ -460,9 +460,9 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 							float endY = (float)_drawRectangle.Top + labelObject.endYposition * _GraphicsDpi / 25.4f * _scale;
 							Point startPoint = new Point((int)(startX + 0.5f), (int)(startY + 0.5f));
 							Point endPoint = new Point((int)(endX + 0.5f), (int)(endY + 0.5f));
-							if ((selectionRect.Contains(startPoint) || selectionRect.Contains(endPoint)) && !WyOBESaIjv.Contains(labelObject))
+							if ((selectionRect.Contains(startPoint) || selectionRect.Contains(endPoint)) && !_selectedObjects.Contains(labelObject))
 							{
-								WyOBESaIjv.Add(labelObject);
+								_selectedObjects.Add(labelObject);
 							}
 							continue;
 						}
@@ -475,9 +475,9 @@ public partial class LabelForm : Form, mainForm.IMergeToolStrip
 						Point rightCenter = new Point(bound.Right, bound.Top + bound.Height / 2);
 						Point bottomCenter = new Point(bound.Left + bound.Width / 2, bound.Bottom);
 						Point leftCenter = new Point(bound.Left, bound.Top + bound.Height / 2);
-						if ((selectionRect.Contains(topLeft) || selectionRect.Contains(topRight) || selectionRect.Contains(bottomRight) || selectionRect.Contains(bottomLeft) || selectionRect.Contains(topCenter) || selectionRect.Contains(rightCenter) || selectionRect.Contains(bottomCenter) || selectionRect.Contains(leftCenter)) && !WyOBESaIjv.Contains(labelObject))
+						if ((selectionRect.Contains(topLeft) || selectionRect.Contains(topRight) || selectionRect.Contains(bottomRight) || selectionRect.Contains(bottomLeft) || selectionRect.Contains(topCenter) || selectionRect.Contains(rightCenter) || selectionRect.Contains(bottomCenter) || selectionRect.Contains(leftCenter)) && !_selectedObjects.Contains(labelObject))
 						{
-							WyOBESaIjv.Add(labelObject);
+							_selectedObjects.Add(labelObject);
 						}
 					}
 					_points.Clear();

@@ -164,7 +164,7 @@ namespace LannoVel
                 _LabelRowNum = Convert.ToInt32(list[0].Attributes["hmode"].Value);
                 _LabelColumnNum = Convert.ToInt32(list[0].Attributes["vmode"].Value);
                 _LabelRowGap = Convert.ToSingle(list[0].Attributes["xoffset"].Value) / 100f;
-                GrLBxTmVvC = Convert.ToSingle(list[0].Attributes["yoffset"].Value) / 100f;
+                _LabelColumnGap = Convert.ToSingle(list[0].Attributes["yoffset"].Value) / 100f;
                 list = doc.SelectNodes("/layoutformat/printsettings");
                 _PageLeftEdges = Convert.ToSingle(list[0].Attributes["gap"].Value) / 100f;
                 int printDirection = int.Parse(list[0].Attributes["direction"].Value);
@@ -182,7 +182,7 @@ namespace LannoVel
                     _PageDirection = 1;
                 }
                 list = doc.SelectNodes("/layoutformat/nonpapersettings");
-                BMVBTjSymq = Convert.ToSingle(list[0].Attributes["width"].Value) / 100f;
+                _LeftOffset = Convert.ToSingle(list[0].Attributes["width"].Value) / 100f;
                 _TopOffset = Convert.ToSingle(list[0].Attributes["height"].Value) / 100f;
                 float num2 = Convert.ToSingle(list[0].Attributes["width"].Value) / 100f;
                 // Uses _LabelWidth after the possible swap above, so for directions 1 and 3 the
@@ -273,7 +273,7 @@ namespace LannoVel
                     }
                     _PrinterName = printerdriverlist[num4].printername;
                     _PrinterDpi = printerdriverlist[num4].printerdpi;
-                    snrBvorLFF = printerdriverlist[num4].printerport;
+                    _PrinterPort = printerdriverlist[num4].printerport;
                     _PrinterStatus = printerdriverlist[num4].printerstatus;
                 }
                 else
@@ -469,7 +469,7 @@ namespace LannoVel
                 }
                 // Old objects are cleared before parsing, so the new objects replace the current
                 // layout rather than merging into it.
-                BvyBMilNGe.Clear();
+                _labelObjects.Clear();
                 list = doc.SelectNodes("/layoutformat/items");
                 string bSerialItemBase = list[0].Attributes["firstitem_202d_serialbase"].Value;
                 list = doc.SelectNodes("/layoutformat/objects");
@@ -480,7 +480,7 @@ namespace LannoVel
                 }
 
                 // Raises XfC4Nxx5fd to the highest object id loaded. It is never lowered here.
-                foreach (LabelObject obj2 in BvyBMilNGe)
+                foreach (LabelObject obj2 in _labelObjects)
                 {
                     if (XfC4Nxx5fd < obj2.id)
                     {

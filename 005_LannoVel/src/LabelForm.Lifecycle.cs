@@ -31,7 +31,7 @@ namespace LannoVel
             _labelDesignPanel.MouseUp += new MouseEventHandler(panelTotal_MouseUp);
             _labelDesignPanel.MouseWheel += new MouseEventHandler(panelTotal_MouseWheel);
             _labelDesignPanel.MouseEnter += new EventHandler(panelTotal_MouseEnter); //Mouse Enter, but the focus on this form, or to keyboard event response mess
-            _labelDesignPanel.ContextMenuStrip = this.rCWclgFTCZ; //Shortcut menu
+            _labelDesignPanel.ContextMenuStrip = this.contextMenuStrip1; //Shortcut menu
             _backDesignPanel.Controls.Add(_labelDesignPanel);
             //Loading font list
             try

@@ -294,10 +294,10 @@ namespace LannoVel
         /// <summary>Selects the object at index in the list (nothing if there is none).</summary>
         private void SetSelectedItem(int index)
         {
-            WyOBESaIjv.Clear();
-            if (index >= 0 && index < BvyBMilNGe.Count)
+            _selectedObjects.Clear();
+            if (index >= 0 && index < _labelObjects.Count)
             {
-                WyOBESaIjv.Add(BvyBMilNGe[index]);
+                _selectedObjects.Add(_labelObjects[index]);
             }
         }
 
@@ -315,14 +315,14 @@ namespace LannoVel
         /// <summary>After a label is opened: ids go on from the highest loaded, no selection, no history.</summary>
         private void ObjectToOperate()
         {
-            foreach (LabelObject labelObject in BvyBMilNGe)
+            foreach (LabelObject labelObject in _labelObjects)
             {
                 if (XfC4Nxx5fd < labelObject.id)
                 {
                     XfC4Nxx5fd = labelObject.id;
                 }
             }
-            WyOBESaIjv.Clear();
+            _selectedObjects.Clear();
             _undoStack.Clear();
             _redoStack.Clear();
             SetUndotoolStripButtonHandlerEvent(false);

@@ -41,16 +41,16 @@ namespace LannoVel
 				this.zkL4ugJ8Bc++;
 				// The selection is cleared here and then refilled with the clones. Style, rotate
 				// and align calls that follow act on the pasted objects.
-				this.WyOBESaIjv.Clear();
+				this._selectedObjects.Clear();
 				foreach (LabelObject labelObject in CommonClass.NeedCopyLabelObjectList)
 				{
 					LabelObject labelObject2 = labelObject.Clone();
 					this.XfC4Nxx5fd++;
 					labelObject2.id = this.XfC4Nxx5fd;
 					// Variables are rebound only when the source object is no longer in
-					// BvyBMilNGe. In that case each variable with a non-empty sharename is
+					// _labelObjects. In that case each variable with a non-empty sharename is
 					// replaced by the first variable on the page with the same sharename.
-					if (!this.BvyBMilNGe.Contains(labelObject))
+					if (!this._labelObjects.Contains(labelObject))
 					{
 						for (int i = 0; i < labelObject2.Variables.Count; i++)
 						{
@@ -58,7 +58,7 @@ namespace LannoVel
 							if (variable.sharename.Length > 0)
 							{
 								bool flag = false;
-								using (List<LabelObject>.Enumerator enumerator2 = this.BvyBMilNGe.GetEnumerator())
+								using (List<LabelObject>.Enumerator enumerator2 = this._labelObjects.GetEnumerator())
 								{
 								    while (enumerator2.MoveNext())
 								    {
@@ -96,8 +96,8 @@ namespace LannoVel
 					labelObject2.startYposition += this.zkL4ugJ8Bc * 1f;
 					labelObject2.endXposition += this.zkL4ugJ8Bc * 1f;
 					labelObject2.endYposition += this.zkL4ugJ8Bc * 1f;
-					this.WyOBESaIjv.Add(labelObject2);
-					this.BvyBMilNGe.Add(labelObject2);
+					this._selectedObjects.Add(labelObject2);
+					this._labelObjects.Add(labelObject2);
 				}
 				this._labelDesignPanel.Invalidate();
 			}
@@ -111,10 +111,10 @@ namespace LannoVel
 		public void SetObjectTextStyle(int fontstyle)
 		{
 			// With nothing selected, G0o5erGebm is not called and nothing is redrawn.
-			if (this.WyOBESaIjv.Count > 0)
+			if (this._selectedObjects.Count > 0)
 			{
 				this.G0o5erGebm();
-				foreach (LabelObject labelObject in this.WyOBESaIjv)
+				foreach (LabelObject labelObject in this._selectedObjects)
 				{
 					int num = 0;
 					if (fontstyle == 110)
@@ -138,10 +138,10 @@ namespace LannoVel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetObjectTextBlackBack(bool balckback)
 		{
-			if (this.WyOBESaIjv.Count > 0)
+			if (this._selectedObjects.Count > 0)
 			{
 				this.G0o5erGebm();
-				foreach (LabelObject labelObject in this.WyOBESaIjv)
+				foreach (LabelObject labelObject in this._selectedObjects)
 				{
 					labelObject.blackbackground = balckback;
 				}
@@ -172,9 +172,9 @@ namespace LannoVel
 			// old centre.
 			float num5 = num3 - num;
 			float num6 = num4 - num2;
-			for (int i = 0; i < this.BvyBMilNGe.Count; i++)
+			for (int i = 0; i < this._labelObjects.Count; i++)
 			{
-				LabelObject labelObject = this.BvyBMilNGe[i];
+				LabelObject labelObject = this._labelObjects[i];
 				if (!labelObject.ObjectName.StartsWith(FixedObjectPrefix))
 				{
 					if (labelObject.ObjectName.StartsWith(LineObjectPrefix) || labelObject.ObjectName.StartsWith(RectangleObjectPrefix))
@@ -244,9 +244,9 @@ namespace LannoVel
 			float num4 = this._LabelHeight / 2f;
 			float num5 = num3 - num;
 			float num6 = num4 - num2;
-			for (int i = 0; i < this.BvyBMilNGe.Count; i++)
+			for (int i = 0; i < this._labelObjects.Count; i++)
 			{
-				LabelObject labelObject = this.BvyBMilNGe[i];
+				LabelObject labelObject = this._labelObjects[i];
 				if (!labelObject.ObjectName.StartsWith(FixedObjectPrefix))
 				{
 					if (labelObject.ObjectName.StartsWith(LineObjectPrefix) || labelObject.ObjectName.StartsWith(RectangleObjectPrefix))
@@ -305,23 +305,23 @@ namespace LannoVel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetObjectRotate_left()
 		{
-			if (this.WyOBESaIjv.Count > 0)
+			if (this._selectedObjects.Count > 0)
 			{
 				this.G0o5erGebm();
 				float num = 0f;
 				float num2 = 0f;
 				int num3 = 0;
-				for (int i = 0; i < this.WyOBESaIjv.Count; i++)
+				for (int i = 0; i < this._selectedObjects.Count; i++)
 				{
-					LabelObject labelObject = this.WyOBESaIjv[i];
+					LabelObject labelObject = this._selectedObjects[i];
 					if (!labelObject.ObjectName.StartsWith(FixedObjectPrefix))
 					{
 						if (labelObject.ObjectName.StartsWith(LineObjectPrefix) || labelObject.ObjectName.StartsWith(RectangleObjectPrefix))
 						{
-							float startXposition = this.WyOBESaIjv[i].startXposition;
-							float startYposition = this.WyOBESaIjv[i].startYposition;
-							float endXposition = this.WyOBESaIjv[i].endXposition;
-							float endYposition = this.WyOBESaIjv[i].endYposition;
+							float startXposition = this._selectedObjects[i].startXposition;
+							float startYposition = this._selectedObjects[i].startYposition;
+							float endXposition = this._selectedObjects[i].endXposition;
+							float endYposition = this._selectedObjects[i].endYposition;
 							if (startXposition > endXposition)
 							{
 								float num9 = startXposition;
@@ -344,8 +344,8 @@ namespace LannoVel
 						{
 							// For objects that are not lines or rectangles, the anchor point
 							// itself is used, not the centre of the object.
-							num += this.WyOBESaIjv[i].Xposition;
-							num2 += this.WyOBESaIjv[i].Yposition;
+							num += this._selectedObjects[i].Xposition;
+							num2 += this._selectedObjects[i].Yposition;
 							num3++;
 						}
 					}
@@ -353,9 +353,9 @@ namespace LannoVel
 				// num3 counts only non-fixed objects, so fixed ones have no weight in the pivot.
 				float num4 = num / (float)num3;
 				float num5 = num2 / (float)num3;
-				for (int j = 0; j < this.WyOBESaIjv.Count; j++)
+				for (int j = 0; j < this._selectedObjects.Count; j++)
 				{
-					LabelObject labelObject2 = this.WyOBESaIjv[j];
+					LabelObject labelObject2 = this._selectedObjects[j];
 					if (!labelObject2.ObjectName.StartsWith(FixedObjectPrefix))
 					{
 						if (labelObject2.ObjectName.StartsWith(LineObjectPrefix) || labelObject2.ObjectName.StartsWith(RectangleObjectPrefix))
@@ -409,23 +409,23 @@ namespace LannoVel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetObjectRotate_right()
 		{
-			if (this.WyOBESaIjv.Count > 0)
+			if (this._selectedObjects.Count > 0)
 			{
 				this.G0o5erGebm();
 				float num = 0f;
 				float num2 = 0f;
 				int num3 = 0;
-				for (int i = 0; i < this.WyOBESaIjv.Count; i++)
+				for (int i = 0; i < this._selectedObjects.Count; i++)
 				{
-					LabelObject labelObject = this.WyOBESaIjv[i];
+					LabelObject labelObject = this._selectedObjects[i];
 					if (!labelObject.ObjectName.StartsWith(FixedObjectPrefix))
 					{
 						if (labelObject.ObjectName.StartsWith(LineObjectPrefix) || labelObject.ObjectName.StartsWith(RectangleObjectPrefix))
 						{
-							float startXposition = this.WyOBESaIjv[i].startXposition;
-							float startYposition = this.WyOBESaIjv[i].startYposition;
-							float endXposition = this.WyOBESaIjv[i].endXposition;
-							float endYposition = this.WyOBESaIjv[i].endYposition;
+							float startXposition = this._selectedObjects[i].startXposition;
+							float startYposition = this._selectedObjects[i].startYposition;
+							float endXposition = this._selectedObjects[i].endXposition;
+							float endYposition = this._selectedObjects[i].endYposition;
 							if (startXposition > endXposition)
 							{
 								float num9 = startXposition;
@@ -446,17 +446,17 @@ namespace LannoVel
 						}
 						else
 						{
-							num += this.WyOBESaIjv[i].Xposition;
-							num2 += this.WyOBESaIjv[i].Yposition;
+							num += this._selectedObjects[i].Xposition;
+							num2 += this._selectedObjects[i].Yposition;
 							num3++;
 						}
 					}
 				}
 				float num4 = num / (float)num3;
 				float num5 = num2 / (float)num3;
-				for (int j = 0; j < this.WyOBESaIjv.Count; j++)
+				for (int j = 0; j < this._selectedObjects.Count; j++)
 				{
-					LabelObject labelObject2 = this.WyOBESaIjv[j];
+					LabelObject labelObject2 = this._selectedObjects[j];
 					if (!labelObject2.ObjectName.StartsWith(FixedObjectPrefix))
 					{
 						if (labelObject2.ObjectName.StartsWith(LineObjectPrefix) || labelObject2.ObjectName.StartsWith(RectangleObjectPrefix))
@@ -532,8 +532,8 @@ namespace LannoVel
 		public void SetObjectAlignLeft()
 		{
 			this.G0o5erGebm();
-			Rectangle bound = this.WyOBESaIjv[0].GetBound();
-			foreach (LabelObject labelObject in this.WyOBESaIjv)
+			Rectangle bound = this._selectedObjects[0].GetBound();
+			foreach (LabelObject labelObject in this._selectedObjects)
 			{
 				Rectangle bound2 = labelObject.GetBound();
 				float num = Convert.ToSingle(Math.Round((double)((float)(bound.X - bound2.X) / (float)this._drawRectangle.Width * this._LabelWidth), 2));
@@ -550,8 +550,8 @@ namespace LannoVel
 		public void SetObjectAlignRight()
 		{
 			this.G0o5erGebm();
-			Rectangle bound = this.WyOBESaIjv[0].GetBound();
-			foreach (LabelObject labelObject in this.WyOBESaIjv)
+			Rectangle bound = this._selectedObjects[0].GetBound();
+			foreach (LabelObject labelObject in this._selectedObjects)
 			{
 				Rectangle bound2 = labelObject.GetBound();
 				float num = Convert.ToSingle(Math.Round((double)((float)(bound.Right - bound2.Right) / (float)this._drawRectangle.Width * this._LabelWidth), 2));
@@ -566,8 +566,8 @@ namespace LannoVel
 		public void SetObjectAlignHMid()
 		{
 			this.G0o5erGebm();
-			Rectangle bound = this.WyOBESaIjv[0].GetBound();
-			foreach (LabelObject labelObject in this.WyOBESaIjv)
+			Rectangle bound = this._selectedObjects[0].GetBound();
+			foreach (LabelObject labelObject in this._selectedObjects)
 			{
 				Rectangle bound2 = labelObject.GetBound();
 				// Bound.Width / 2 is integer division, so centres are compared in whole units. An
@@ -588,8 +588,8 @@ namespace LannoVel
 		public void SetObjectAlignTop()
 		{
 			this.G0o5erGebm();
-			Rectangle bound = this.WyOBESaIjv[0].GetBound();
-			foreach (LabelObject labelObject in this.WyOBESaIjv)
+			Rectangle bound = this._selectedObjects[0].GetBound();
+			foreach (LabelObject labelObject in this._selectedObjects)
 			{
 				Rectangle bound2 = labelObject.GetBound();
 				float num = Convert.ToSingle(Math.Round((double)((float)(bound.Top - bound2.Top) / (float)this._drawRectangle.Height * this._LabelHeight), 2));
@@ -604,8 +604,8 @@ namespace LannoVel
 		public void SetObjectAlignBottom()
 		{
 			this.G0o5erGebm();
-			Rectangle bound = this.WyOBESaIjv[0].GetBound();
-			foreach (LabelObject labelObject in this.WyOBESaIjv)
+			Rectangle bound = this._selectedObjects[0].GetBound();
+			foreach (LabelObject labelObject in this._selectedObjects)
 			{
 				Rectangle bound2 = labelObject.GetBound();
 				float num = Convert.ToSingle(Math.Round((double)((float)(bound.Bottom - bound2.Bottom) / (float)this._drawRectangle.Height * this._LabelHeight), 2));
@@ -620,8 +620,8 @@ namespace LannoVel
 		public void SetObjectAlignVMid()
 		{
 			this.G0o5erGebm();
-			Rectangle bound = this.WyOBESaIjv[0].GetBound();
-			foreach (LabelObject labelObject in this.WyOBESaIjv)
+			Rectangle bound = this._selectedObjects[0].GetBound();
+			foreach (LabelObject labelObject in this._selectedObjects)
 			{
 				Rectangle bound2 = labelObject.GetBound();
 				float num = Convert.ToSingle(Math.Round((double)((float)(bound.Top + bound.Height / 2 - (bound2.Top + bound2.Height / 2)) / (float)this._drawRectangle.Height * this._LabelHeight), 2));
@@ -646,9 +646,9 @@ namespace LannoVel
 			int num2 = 0;
 			int num3 = 0;
 			int num4 = 0;
-			for (int i = 0; i < this.WyOBESaIjv.Count; i++)
+			for (int i = 0; i < this._selectedObjects.Count; i++)
 			{
-				LabelObject labelObject = this.WyOBESaIjv[i];
+				LabelObject labelObject = this._selectedObjects[i];
 				if (!labelObject.ObjectName.StartsWith(FixedObjectPrefix))
 				{
 					// The first object seeds the running extents. Later objects only widen them.
@@ -722,7 +722,7 @@ namespace LannoVel
 			int num13 = num + (num3 - num) / 2;
 			int num15 = this._drawRectangle.Left + this._drawRectangle.Width / 2;
 			int num17 = num15 - num13;
-			foreach (LabelObject labelObject2 in this.WyOBESaIjv)
+			foreach (LabelObject labelObject2 in this._selectedObjects)
 			{
 				// The same scaled and rounded shift goes to every selected object, so their
 				// positions relative to each other stay as they are.
@@ -746,9 +746,9 @@ namespace LannoVel
 			int num2 = 0;
 			int num3 = 0;
 			int num4 = 0;
-			for (int i = 0; i < this.WyOBESaIjv.Count; i++)
+			for (int i = 0; i < this._selectedObjects.Count; i++)
 			{
-				LabelObject labelObject = this.WyOBESaIjv[i];
+				LabelObject labelObject = this._selectedObjects[i];
 				if (!labelObject.ObjectName.StartsWith(FixedObjectPrefix))
 				{
 					if (i == 0)
@@ -818,7 +818,7 @@ namespace LannoVel
 			}
 			int num14 = num2 + (num4 - num2) / 2;
 			int num16 = this._drawRectangle.Top + this._drawRectangle.Height / 2 - num14;
-			foreach (LabelObject labelObject2 in this.WyOBESaIjv)
+			foreach (LabelObject labelObject2 in this._selectedObjects)
 			{
 				float num17 = Convert.ToSingle(Math.Round((double)((float)num16 / (float)this._drawRectangle.Height * this._LabelHeight), 2));
 				labelObject2.Yposition += num17;

@@ -113,7 +113,7 @@ namespace LannoVel
 
                             _PrinterName = Printerdriverlist[index].printername;
                             _PrinterDpi = Printerdriverlist[index].printerdpi;
-                            snrBvorLFF = Printerdriverlist[index].printerport;
+                            _PrinterPort = Printerdriverlist[index].printerport;
                             _PrinterStatus = Printerdriverlist[index].printerstatus;
                             CommonClass.PrinterDriverINFO item = CommonClass.printerdriverlist[index];
                             item.printSpeed = tmp1.printSpeed;
@@ -152,11 +152,11 @@ namespace LannoVel
                     _LabelHaveGap = tmp1.labelhavegap;
                     _LabelWidth = tmp1.labelwidth;
                     _LabelHeight = tmp1.labelheight;
-                    GrLBxTmVvC = tmp1.labelcolumngap;
+                    _LabelColumnGap = tmp1.labelcolumngap;
                     _LabelRowGap = tmp1.labelrowgap;
                     _LabelColumnNum = tmp1.labelcolumnnum;
                     _LabelRowNum = tmp1.labelrownum;
-                    BMVBTjSymq = tmp1.leftoffset;
+                    _LeftOffset = tmp1.leftoffset;
                     _TopOffset = tmp1.topoffset;
                     _PageLeftEdges = tmp1.pageleftedges;
                     _PageStartLocation = tmp1.pagestartlocation;
@@ -295,9 +295,9 @@ namespace LannoVel
 
                 }
 
-                BvyBMilNGe.Clear();
-                BvyBMilNGe = (List<LabelObject>)Datadeserialize(buffer2);
-                foreach (LabelObject labelobject in BvyBMilNGe)
+                _labelObjects.Clear();
+                _labelObjects = (List<LabelObject>)Datadeserialize(buffer2);
+                foreach (LabelObject labelobject in _labelObjects)
                 {
                     if (XfC4Nxx5fd < labelobject.id)
                     {
@@ -494,7 +494,7 @@ namespace LannoVel
             CommonClass.PrinterDriverINFO drv = CommonClass.GetPrinterDriverInfo(_PrinterName);
             emI41cV4qX = 0;
             List<LabelObject> labelobjlist = new List<LabelObject>();
-            foreach (LabelObject obj in BvyBMilNGe)
+            foreach (LabelObject obj in _labelObjects)
             {
                 labelobjlist.Add(obj.Clone());
             }
@@ -502,7 +502,7 @@ namespace LannoVel
             this.printDocument1.PrinterSettings.PrinterName = drv.printername;
             this.printDocument1.DocumentName = this.Text;
 
-            float w = _PageLeftEdges + _PageRightEdges + _LabelWidth * _LabelColumnNum + GrLBxTmVvC * (_LabelColumnNum - 1);
+            float w = _PageLeftEdges + _PageRightEdges + _LabelWidth * _LabelColumnNum + _LabelColumnGap * (_LabelColumnNum - 1);
             float h = _LabelHeight * _LabelRowNum + _LabelRowGap * (_LabelRowNum - 1);
             if (drv.pageDirection == pageDirectionType.LANDSCAPE)
             {
@@ -539,10 +539,10 @@ namespace LannoVel
             dlg.ShowDialog();
             this.printDocument1.PrintController = controller;
 
-            BvyBMilNGe.Clear();
+            _labelObjects.Clear();
             foreach (LabelObject labelobj in labelobjlist)
             {
-                BvyBMilNGe.Add(labelobj.Clone());
+                _labelObjects.Add(labelobj.Clone());
             }
             _currentRow = saveCurrentDatabaseRecordIndex;
             _labelDesignPanel.Invalidate();

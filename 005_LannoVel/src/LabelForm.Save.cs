@@ -23,7 +23,7 @@ namespace LannoVel
                 // The object block is the only variable-sized section before the fixed-size ones,
                 // so its length goes into head.LabelObjectListLength. A null or empty result
                 // aborts the save before anything is written.
-                byte[] objectBytes = dup50WWBSj(BvyBMilNGe);
+                byte[] objectBytes = dup50WWBSj(_labelObjects);
                 if (objectBytes == null || objectBytes.Length == 0)
                 {
                     return false;
@@ -77,11 +77,11 @@ namespace LannoVel
                 head.labelwidth = _LabelWidth;
                 head.labelheight = _LabelHeight;
                 head.labelhavegap = _LabelHaveGap;
-                head.labelcolumngap = GrLBxTmVvC;
+                head.labelcolumngap = _LabelColumnGap;
                 head.labelrowgap = _LabelRowGap;
                 head.labelcolumnnum = _LabelColumnNum;
                 head.labelrownum = _LabelRowNum;
-                head.leftoffset = BMVBTjSymq;
+                head.leftoffset = _LeftOffset;
                 head.topoffset = _TopOffset;
                 head.pageleftedges = _PageLeftEdges;
                 head.pagestartlocation = _PageStartLocation;
@@ -369,18 +369,18 @@ namespace LannoVel
             // Keeps the DPI that was in effect before the dialog, whatever the dialog's outcome.
             jFnBRv2u9j = _PrinterDpi;
             setupForm.PrinterName = _PrinterName;
-            setupForm.PrinterPort = snrBvorLFF;
+            setupForm.PrinterPort = _PrinterPort;
             setupForm.PrinterStatus = _PrinterStatus;
             setupForm.PrintSpeed = _PrintSpeed;
             setupForm.PrintDarkness = _PrintDarkness;
             setupForm.LabelWidth = _LabelWidth;
             setupForm.LabelHeight = _LabelHeight;
             setupForm.LabelHaveGap = _LabelHaveGap;
-            setupForm.LabelColumnGap = GrLBxTmVvC;
+            setupForm.LabelColumnGap = _LabelColumnGap;
             setupForm.LabelRowGap = _LabelRowGap;
             setupForm.LabelColumnNum = _LabelColumnNum;
             setupForm.LabelRowNum = _LabelRowNum;
-            setupForm.LeftOffset = BMVBTjSymq;
+            setupForm.LeftOffset = _LeftOffset;
             setupForm.TopOffset = _TopOffset;
             setupForm.PageLeftEdges = _PageLeftEdges;
             setupForm.PageRightEdges = _PageRightEdges;
@@ -395,18 +395,18 @@ namespace LannoVel
             }
             _PrinterDpi = setupForm.PrinterDpi;
             _PrinterName = setupForm.PrinterName;
-            snrBvorLFF = setupForm.PrinterPort;
+            _PrinterPort = setupForm.PrinterPort;
             _PrinterStatus = setupForm.PrinterStatus;
             _PrintSpeed = setupForm.PrintSpeed;
             _PrintDarkness = setupForm.PrintDarkness;
             _LabelWidth = setupForm.LabelWidth;
             _LabelHeight = setupForm.LabelHeight;
             _LabelHaveGap = setupForm.LabelHaveGap;
-            GrLBxTmVvC = setupForm.LabelColumnGap;
+            _LabelColumnGap = setupForm.LabelColumnGap;
             _LabelRowGap = setupForm.LabelRowGap;
             _LabelColumnNum = setupForm.LabelColumnNum;
             _LabelRowNum = setupForm.LabelRowNum;
-            BMVBTjSymq = setupForm.LeftOffset;
+            _LeftOffset = setupForm.LeftOffset;
             _TopOffset = setupForm.TopOffset;
             _PageLeftEdges = setupForm.PageLeftEdges;
             _PageRightEdges = setupForm.PageRightEdges;

@@ -19,7 +19,7 @@ namespace LannoVel
             try
             {
                 // Each call advances every eligible variable by its step exactly once.
-                foreach (LabelObject obj in BvyBMilNGe)
+                foreach (LabelObject obj in _labelObjects)
                 {
                     for (int i = 0; i < obj.Variables.Count; i++)
                     {

@@ -16,7 +16,6 @@ namespace LannoVel
     public partial class LabelForm
     {
         // ---- object list, selection -------------------------------------------------------------
-        private ref List<LabelObject> BvyBMilNGe => ref _labelObjects;
         private ref List<LabelObject> labelObjects => ref _labelObjects;
         private ref List<LabelObject> LabelObjectList => ref _labelObjects;
         private ref List<LabelObject> drawList => ref _labelObjects;
@@ -24,7 +23,6 @@ namespace LannoVel
         private ref List<LabelObject> labelObjectList => ref _labelObjects;
         private ref List<LabelObject> LsLabel => ref _labelObjects;
 
-        private ref List<LabelObject> WyOBESaIjv => ref _selectedObjects;
         private ref List<LabelObject> selectedObjects => ref _selectedObjects;
         private ref List<LabelObject> SelectedObjectList => ref _selectedObjects;
         private ref List<LabelObject> selectList => ref _selectedObjects;
@@ -72,7 +70,6 @@ namespace LannoVel
 
         private ref string printername => ref _PrinterName;
         private ref string curPrinterName => ref _PrinterName;
-        private ref string snrBvorLFF => ref _PrinterPort;
         private ref string printerport => ref _PrinterPort;
         private ref string printerstatus => ref _PrinterStatus;
 
@@ -80,7 +77,6 @@ namespace LannoVel
         private ref int printDarkness => ref _PrintDarkness;
         private ref bool labelHaveGap => ref _LabelHaveGap;
 
-        private ref float GrLBxTmVvC => ref _LabelColumnGap;
         private ref float columnGap => ref _LabelColumnGap;
         private ref float horizontalGap => ref _LabelColumnGap;
         private ref float rowspace => ref _LabelRowGap;
@@ -96,7 +92,6 @@ namespace LannoVel
         private ref int rowCount => ref _LabelRowNum;
         private ref int sizecolumns => ref _LabelColumnNum;
 
-        private ref float BMVBTjSymq => ref _LeftOffset;
         private ref float labelOffsetX => ref _LeftOffset;
         private ref float horizontalOffset => ref _LeftOffset;
         private ref float pageMarginTop => ref _TopOffset;
@@ -114,7 +109,6 @@ namespace LannoVel
         private ref short pageDirection => ref _PageDirection;
 
         /// <summary>The tool mainForm picks (LabelObjectModel); DesignPanel_MouseDown reads it.</summary>
-        private ref int SvKBDQoCak => ref _LabelObjectModel;
         private ref int toolMode => ref _LabelObjectModel;
 
         // ---- object ids -----------------------------------------------------------------------------
@@ -179,13 +173,11 @@ namespace LannoVel
 
         // ---- mouse points ---------------------------------------------------------------------------
         private ref Point selectionEndPoint => ref _lastPoint;
-        private ref Point NwuBWpxFJI => ref _mouseDownPoint;
         private ref Point lastMousePoint => ref _mouseDownPoint;
         private int activeHandle;
 
         // ---- snapshots taken when the mouse goes down on an object ----------------------------------
         private Rectangle origBounds;
-        private ref Rectangle CdDBsULxoD => ref origBounds;
         private float origBarcodeHeight;
         private float origBarcodeScale;
         private float origFontSize;
@@ -225,8 +217,6 @@ namespace LannoVel
         private ref PrintDocument labelprintdocument => ref printDocument1;
 
         // ---- toolbar, context menu, scroll bars (created in InitializeComponent) --------------------
-        private ref ToolStripButton XAHcnoxyMx => ref toolStripButton4;
-        private ref ContextMenuStrip rCWclgFTCZ => ref contextMenuStrip1;
         private ref VScrollBar designPanelVScrollBar => ref vScrollBar1;
         private ref HScrollBar designPanelHScrollBar => ref hScrollBar1;
 

@@ -246,7 +246,7 @@ namespace LannoVel
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void PageRotate_leftToolButton1(bool b)
         {
-            XAHcnoxyMx.Enabled = b;
+            toolStripButton4.Enabled = b;
             toolStripButton5.Enabled = b;
         }
 
@@ -262,9 +262,9 @@ namespace LannoVel
         {
             string text = toolStripComboBox1.Text;
             // Empty text or an empty selection does nothing.
-            if (text != null && text.Length > 0 && WyOBESaIjv.Count > 0)
+            if (text != null && text.Length > 0 && _selectedObjects.Count > 0)
             {
-                foreach (LabelObject selectObject in WyOBESaIjv)
+                foreach (LabelObject selectObject in _selectedObjects)
                 {
                     // Objects with a null textfont are skipped. UndoArray runs once for each
                     // object that will change, just before it changes. If every object already
@@ -300,9 +300,9 @@ namespace LannoVel
                 }
                 // TextChanged fires on every edit, so sizes apply as they are typed. For example,
                 // typing "12" first applies 1 and then 12, with an undo snapshot for each.
-                if (WyOBESaIjv.Count > 0)
+                if (_selectedObjects.Count > 0)
                 {
-                    foreach (LabelObject selectObject in WyOBESaIjv)
+                    foreach (LabelObject selectObject in _selectedObjects)
                     {
                         if (selectObject.fontsize != num)
                         {
@@ -480,47 +480,47 @@ namespace LannoVel
             // Every item is disabled first and then re-enabled from the current state, so nothing
             // enabled at an earlier opening stays enabled. Items are looked up by Name. If one is
             // renamed, the indexer returns null and the line throws.
-            rCWclgFTCZ.Items["CutObjectToolStripMenuItem"].Enabled = false;
-            rCWclgFTCZ.Items["CopyObjectToolStripMenuItem"].Enabled = false;
-            rCWclgFTCZ.Items["PasteObjectToolStripMenuItem"].Enabled = false;
-            rCWclgFTCZ.Items["deleteObjectToolStripMenuItem"].Enabled = false;
-            rCWclgFTCZ.Items["selectAllObjectToolStripMenuItem"].Enabled = false;
-            rCWclgFTCZ.Items["broughtToTopToolStripMenuItem"].Enabled = false;
-            rCWclgFTCZ.Items["sendToBackToolStripMenuItem"].Enabled = false;
-            rCWclgFTCZ.Items["forwardToolStripMenuItem"].Enabled = false;
-            rCWclgFTCZ.Items["backToolStripMenuItem"].Enabled = false;
-            rCWclgFTCZ.Items["objectPropertyToolStripMenuItem"].Enabled = false;
-            rCWclgFTCZ.Items["editObjectToolStripMenuItem"].Enabled = false;
+            contextMenuStrip1.Items["CutObjectToolStripMenuItem"].Enabled = false;
+            contextMenuStrip1.Items["CopyObjectToolStripMenuItem"].Enabled = false;
+            contextMenuStrip1.Items["PasteObjectToolStripMenuItem"].Enabled = false;
+            contextMenuStrip1.Items["deleteObjectToolStripMenuItem"].Enabled = false;
+            contextMenuStrip1.Items["selectAllObjectToolStripMenuItem"].Enabled = false;
+            contextMenuStrip1.Items["broughtToTopToolStripMenuItem"].Enabled = false;
+            contextMenuStrip1.Items["sendToBackToolStripMenuItem"].Enabled = false;
+            contextMenuStrip1.Items["forwardToolStripMenuItem"].Enabled = false;
+            contextMenuStrip1.Items["backToolStripMenuItem"].Enabled = false;
+            contextMenuStrip1.Items["objectPropertyToolStripMenuItem"].Enabled = false;
+            contextMenuStrip1.Items["editObjectToolStripMenuItem"].Enabled = false;
             // Select all needs at least one object on the label.
-            if (BvyBMilNGe.Count > 0)
+            if (_labelObjects.Count > 0)
             {
-                rCWclgFTCZ.Items["selectAllObjectToolStripMenuItem"].Enabled = true;
+                contextMenuStrip1.Items["selectAllObjectToolStripMenuItem"].Enabled = true;
             }
-            if (WyOBESaIjv.Count > 0)
+            if (_selectedObjects.Count > 0)
             {
-                rCWclgFTCZ.Items["CutObjectToolStripMenuItem"].Enabled = true;
-                rCWclgFTCZ.Items["CopyObjectToolStripMenuItem"].Enabled = true;
-                rCWclgFTCZ.Items["deleteObjectToolStripMenuItem"].Enabled = true;
+                contextMenuStrip1.Items["CutObjectToolStripMenuItem"].Enabled = true;
+                contextMenuStrip1.Items["CopyObjectToolStripMenuItem"].Enabled = true;
+                contextMenuStrip1.Items["deleteObjectToolStripMenuItem"].Enabled = true;
                 // Properties, edit and the stacking items need exactly one selected object. This
                 // matches the handlers below, which act only on a single selection; the property
                 // handler uses only the first element.
-                if (WyOBESaIjv.Count == 1)
+                if (_selectedObjects.Count == 1)
                 {
-                    rCWclgFTCZ.Items["objectPropertyToolStripMenuItem"].Enabled = true;
+                    contextMenuStrip1.Items["objectPropertyToolStripMenuItem"].Enabled = true;
                     // Only image, line and rectangle objects get the edit item. The test here is
                     // StartsWith, while the property dispatch uses IndexOf.
-                    if (WyOBESaIjv[0].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(22582)) || WyOBESaIjv[0].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258)) || WyOBESaIjv[0].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270)))
+                    if (_selectedObjects[0].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(22582)) || _selectedObjects[0].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258)) || _selectedObjects[0].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270)))
                     {
-                        rCWclgFTCZ.Items["editObjectToolStripMenuItem"].Enabled = true;
+                        contextMenuStrip1.Items["editObjectToolStripMenuItem"].Enabled = true;
                     }
                     // Reordering is offered only when there is at least one other object on the
                     // label.
-                    if (BvyBMilNGe.Count > 1)
+                    if (_labelObjects.Count > 1)
                     {
-                        rCWclgFTCZ.Items["broughtToTopToolStripMenuItem"].Enabled = true;
-                        rCWclgFTCZ.Items["sendToBackToolStripMenuItem"].Enabled = true;
-                        rCWclgFTCZ.Items["forwardToolStripMenuItem"].Enabled = true;
-                        rCWclgFTCZ.Items["backToolStripMenuItem"].Enabled = true;
+                        contextMenuStrip1.Items["broughtToTopToolStripMenuItem"].Enabled = true;
+                        contextMenuStrip1.Items["sendToBackToolStripMenuItem"].Enabled = true;
+                        contextMenuStrip1.Items["forwardToolStripMenuItem"].Enabled = true;
+                        contextMenuStrip1.Items["backToolStripMenuItem"].Enabled = true;
                     }
                 }
             }
@@ -528,7 +528,7 @@ namespace LannoVel
             // selection.
             if (CommonClass.NeedCopyLabelObjectList.Count > 0)
             {
-                rCWclgFTCZ.Items["PasteObjectToolStripMenuItem"].Enabled = true;
+                contextMenuStrip1.Items["PasteObjectToolStripMenuItem"].Enabled = true;
             }
         }
 
@@ -565,13 +565,13 @@ namespace LannoVel
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void broughtToTopToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (WyOBESaIjv.Count == 1)
+            if (_selectedObjects.Count == 1)
             {
-                LabelObject labelObject = WyOBESaIjv[0];
+                LabelObject labelObject = _selectedObjects[0];
                 int num = -1;
-                for (int i = 0; i < BvyBMilNGe.Count; i++)
+                for (int i = 0; i < _labelObjects.Count; i++)
                 {
-                    if (labelObject == BvyBMilNGe[i])
+                    if (labelObject == _labelObjects[i])
                     {
                         num = i;
                         break;
@@ -580,12 +580,12 @@ namespace LannoVel
                 if (num > -1)
                 {
                     UndoArray();
-                    // Remove followed by Add moves the object to the end of BvyBMilNGe. These
+                    // Remove followed by Add moves the object to the end of _labelObjects. These
                     // handlers treat the end as the top and index 0 as the bottom. The num > -1
                     // check ensures the object is in the list, and UndoArray runs only when a move
                     // will happen.
-                    BvyBMilNGe.Remove(labelObject);
-                    BvyBMilNGe.Add(labelObject);
+                    _labelObjects.Remove(labelObject);
+                    _labelObjects.Add(labelObject);
                     _labelDesignPanel.Invalidate();
                 }
             }
@@ -594,27 +594,27 @@ namespace LannoVel
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void forwardToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (WyOBESaIjv.Count == 1)
+            if (_selectedObjects.Count == 1)
             {
-                LabelObject labelObject = WyOBESaIjv[0];
+                LabelObject labelObject = _selectedObjects[0];
                 int num = -1;
-                for (int i = 0; i < BvyBMilNGe.Count; i++)
+                for (int i = 0; i < _labelObjects.Count; i++)
                 {
-                    if (labelObject == BvyBMilNGe[i])
+                    if (labelObject == _labelObjects[i])
                     {
                         num = i;
                         break;
                     }
                 }
                 // When the object is already last, nothing moves and no undo snapshot is taken.
-                if (num < BvyBMilNGe.Count - 1)
+                if (num < _labelObjects.Count - 1)
                 {
                     UndoArray();
-                    BvyBMilNGe.Remove(labelObject);
+                    _labelObjects.Remove(labelObject);
                     // Example: [A, B, C] with B selected gives num 1. After Remove the list is [A,
                     // C], and Insert(2) gives [A, C, B]. Removal shifts later items down by one,
                     // so num + 1 lands just past the former next neighbour.
-                    BvyBMilNGe.Insert(num + 1, labelObject);
+                    _labelObjects.Insert(num + 1, labelObject);
                     _labelDesignPanel.Invalidate();
                 }
             }
@@ -623,13 +623,13 @@ namespace LannoVel
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (WyOBESaIjv.Count == 1)
+            if (_selectedObjects.Count == 1)
             {
-                LabelObject labelObject = WyOBESaIjv[0];
+                LabelObject labelObject = _selectedObjects[0];
                 int num = -1;
-                for (int i = 0; i < BvyBMilNGe.Count; i++)
+                for (int i = 0; i < _labelObjects.Count; i++)
                 {
-                    if (labelObject == BvyBMilNGe[i])
+                    if (labelObject == _labelObjects[i])
                     {
                         num = i;
                         break;
@@ -640,11 +640,11 @@ namespace LannoVel
                 if (num > 0)
                 {
                     UndoArray();
-                    BvyBMilNGe.Remove(labelObject);
+                    _labelObjects.Remove(labelObject);
                     // Removal does not shift the items before num, so num - 1 is the slot of the
                     // former previous neighbour. For example, [A, B, C] with C at 2 becomes [A, C,
                     // B].
-                    BvyBMilNGe.Insert(num - 1, labelObject);
+                    _labelObjects.Insert(num - 1, labelObject);
                     _labelDesignPanel.Invalidate();
                 }
             }
@@ -653,13 +653,13 @@ namespace LannoVel
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void sendToBackToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (WyOBESaIjv.Count == 1)
+            if (_selectedObjects.Count == 1)
             {
-                LabelObject labelObject = WyOBESaIjv[0];
+                LabelObject labelObject = _selectedObjects[0];
                 int num = -1;
-                for (int i = 0; i < BvyBMilNGe.Count; i++)
+                for (int i = 0; i < _labelObjects.Count; i++)
                 {
-                    if (labelObject == BvyBMilNGe[i])
+                    if (labelObject == _labelObjects[i])
                     {
                         num = i;
                         break;
@@ -668,9 +668,9 @@ namespace LannoVel
                 if (num > -1)
                 {
                     UndoArray();
-                    BvyBMilNGe.Remove(labelObject);
+                    _labelObjects.Remove(labelObject);
                     // Inserting at index 0 puts the object at the bottom.
-                    BvyBMilNGe.Insert(0, labelObject);
+                    _labelObjects.Insert(0, labelObject);
                     _labelDesignPanel.Invalidate();
                 }
             }
@@ -679,9 +679,9 @@ namespace LannoVel
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void objectPropertyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (WyOBESaIjv.Count > 0)
+            if (_selectedObjects.Count > 0)
             {
-                LabelObject labelObject = WyOBESaIjv[0];
+                LabelObject labelObject = _selectedObjects[0];
                 if (labelObject != null)
                 {
                     // This snapshot is taken before any dialog can change the object. Every branch
@@ -696,7 +696,7 @@ namespace LannoVel
                         BarcodePropertyForm barcodePropertyForm = new BarcodePropertyForm();
                         barcodePropertyForm.PrinterDpi = _PrinterDpi;
                         barcodePropertyForm.BarcodeNewSet = false;
-                        barcodePropertyForm.LabelObjectList = BvyBMilNGe;
+                        barcodePropertyForm.LabelObjectList = _labelObjects;
                         barcodePropertyForm.BarcodeObject = labelObject;
                         barcodePropertyForm.LabelDatabase = _printDataTable;
                         barcodePropertyForm.CurrentDatabaseRecordIndex = _currentRow;
@@ -715,7 +715,7 @@ namespace LannoVel
                     {
                         TextPropertyForm textPropertyForm = new TextPropertyForm();
                         textPropertyForm.TextNewSet = false;
-                        textPropertyForm.LabelObjectList = BvyBMilNGe;
+                        textPropertyForm.LabelObjectList = _labelObjects;
                         textPropertyForm.TextObject = labelObject;
                         textPropertyForm.LabelDatabase = _printDataTable;
                         textPropertyForm.CurrentDatabaseRecordIndex = _currentRow;
@@ -738,7 +738,7 @@ namespace LannoVel
                         if (linePropertyForm.DialogResult == DialogResult.Yes)
                         {
                             _redoStack.Clear();
-                            SvKBDQoCak = 0;
+                            _LabelObjectModel = 0;
                         }
                         else
                         {
@@ -755,7 +755,7 @@ namespace LannoVel
                         if (linePropertyForm2.DialogResult == DialogResult.Yes)
                         {
                             _redoStack.Clear();
-                            SvKBDQoCak = 0;
+                            _LabelObjectModel = 0;
                             labelObject.ForeColor = linePropertyForm2.LineRectObject.lineColor;
                             // Converts millimetres (25.4 per inch) to pixels at GraphicsDpi,
                             // scales by _scale, then adds 0.5 before truncating, which rounds
@@ -816,7 +816,7 @@ namespace LannoVel
                     {
                         RFIDPropertyForm rFIDPropertyForm = new RFIDPropertyForm();
                         rFIDPropertyForm.RfidNewSet = false;
-                        rFIDPropertyForm.LabelObjectList = BvyBMilNGe;
+                        rFIDPropertyForm.LabelObjectList = _labelObjects;
                         rFIDPropertyForm.RFIDObject = labelObject;
                         rFIDPropertyForm.LabelDatabase = _printDataTable;
                         rFIDPropertyForm.CurrentDatabaseRecordIndex = _currentRow;
@@ -874,9 +874,9 @@ namespace LannoVel
                         MessageBox.Show("输入的字号格式错误", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
-                    if (WyOBESaIjv.Count > 0)
+                    if (_selectedObjects.Count > 0)
                     {
-                        foreach (LabelObject selectObject in WyOBESaIjv)
+                        foreach (LabelObject selectObject in _selectedObjects)
                         {
                             if (selectObject.fontsize != num)
                             {

@@ -12,7 +12,7 @@ namespace LannoVel
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void tsbExportImage_Click(object sender, EventArgs e)
         {
-            LabelObject imageobject = WyOBESaIjv[0];
+            LabelObject imageobject = _selectedObjects[0];
             // LastIndexOf gives -1 when there is no backslash, so +1 yields an empty folder, and
             // the desktop is used instead; "C:\labels\a.lab" keeps "C:\labels\".
             string saveimagefolderpath = savefilepathname.Substring(0, savefilepathname.LastIndexOf(@"\") + 1);

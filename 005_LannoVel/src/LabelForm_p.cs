@@ -25,7 +25,7 @@ namespace LannoVel
             }
 
             //ラベルオブジェクトを描画
-            foreach (LabelObject labelobj in BvyBMilNGe)
+            foreach (LabelObject labelobj in _labelObjects)
             {
                 //動的変数
                 for (int i = 0; i < labelobj.Variables.Count; i++)
@@ -182,89 +182,89 @@ namespace LannoVel
             }
             // Counts read-ID markers so each one gets its own slot beside the sheet.
             int _cnt = 0;
-            for (int i = 0; i < this.BvyBMilNGe.Count; i++)
+            for (int i = 0; i < this._labelObjects.Count; i++)
             {
                 // Object kind is chosen by name prefix. Drawing returns the on-screen bounds,
                 // which are saved with SetBound.
-                if (this.BvyBMilNGe[i].ObjectName.StartsWith("QRCODEOBJECT"))
+                if (this._labelObjects[i].ObjectName.StartsWith("QRCODEOBJECT"))
                 {
                     Rectangle objBounds = new Rectangle();
                     DrawQRcode(e.Graphics, new PointF(this._drawRectangle.Left,
                                 this._drawRectangle.Top),
-                                this.BvyBMilNGe[i], this._scale, out objBounds);
-                    this.BvyBMilNGe[i].SetBound(objBounds);
+                                this._labelObjects[i], this._scale, out objBounds);
+                    this._labelObjects[i].SetBound(objBounds);
                 }
-                else if (this.BvyBMilNGe[i].ObjectName.StartsWith("MATRIXCODEOBJECT"))
+                else if (this._labelObjects[i].ObjectName.StartsWith("MATRIXCODEOBJECT"))
                 {
                     Rectangle objBounds = new Rectangle();
                     // texttype 0 is a plain matrix code, 1 is Micro QR, and 2 is GS1 DataMatrix.
                     // Any other value stores an empty bound.
-                    if (BvyBMilNGe[i].texttype == 0)
+                    if (_labelObjects[i].texttype == 0)
                     {
                         DrawMatrixCode(e.Graphics, new PointF(this._drawRectangle.Left,
                                 this._drawRectangle.Top),
-                                this.BvyBMilNGe[i], this._scale, out objBounds);
+                                this._labelObjects[i], this._scale, out objBounds);
                     }
-                    else if (BvyBMilNGe[i].texttype == 1)
+                    else if (_labelObjects[i].texttype == 1)
                     {
                         DrawMicroQRCode(e.Graphics, new PointF(this._drawRectangle.Left,
                                 this._drawRectangle.Top),
-                                this.BvyBMilNGe[i], this._scale, out objBounds);
+                                this._labelObjects[i], this._scale, out objBounds);
                     }
-                    else if (BvyBMilNGe[i].texttype == 2)
+                    else if (_labelObjects[i].texttype == 2)
                     {
                          DrawGS1DatamatrixCode(e.Graphics, new PointF(this._drawRectangle.Left,
                                 this._drawRectangle.Top),
-                                this.BvyBMilNGe[i], this._scale, out objBounds);
+                                this._labelObjects[i], this._scale, out objBounds);
                     }
-                    this.BvyBMilNGe[i].SetBound(objBounds);
+                    this._labelObjects[i].SetBound(objBounds);
                 }
-                else if (this.BvyBMilNGe[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73240)))
+                else if (this._labelObjects[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73240)))
                 {
                     Rectangle objBounds = new Rectangle();
-                    DrawBarcodes(e.Graphics, new PointF(this._drawRectangle.Left, this._drawRectangle.Top), this.BvyBMilNGe[i], this._scale, out objBounds);
-                    this.BvyBMilNGe[i].SetBound(objBounds);
+                    DrawBarcodes(e.Graphics, new PointF(this._drawRectangle.Left, this._drawRectangle.Top), this._labelObjects[i], this._scale, out objBounds);
+                    this._labelObjects[i].SetBound(objBounds);
                 }
-                else if (this.BvyBMilNGe[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(60826)))
+                else if (this._labelObjects[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(60826)))
                 {
                     Rectangle objBounds = new Rectangle();
                     // texttype 0 is single-line, 1 multi-line in a fixed width, 2 text on an arc.
-                    if (this.BvyBMilNGe[i].texttype == 0)
-                        DrawTextObject(e.Graphics, new PointF(this._drawRectangle.Left, this._drawRectangle.Top), this.BvyBMilNGe[i], this._scale, out objBounds);
-                    else if (this.BvyBMilNGe[i].texttype == 1)
-                        DrawTextObject2(e.Graphics, new PointF(this._drawRectangle.Left, this._drawRectangle.Top), this.BvyBMilNGe[i], this._scale, out objBounds);
-                    else if (this.BvyBMilNGe[i].texttype == 2)
-                        DrawTextObject3(e.Graphics, new PointF(this._drawRectangle.Left, this._drawRectangle.Top), this.BvyBMilNGe[i], this._scale, out objBounds);
-                    this.BvyBMilNGe[i].SetBound(objBounds);
+                    if (this._labelObjects[i].texttype == 0)
+                        DrawTextObject(e.Graphics, new PointF(this._drawRectangle.Left, this._drawRectangle.Top), this._labelObjects[i], this._scale, out objBounds);
+                    else if (this._labelObjects[i].texttype == 1)
+                        DrawTextObject2(e.Graphics, new PointF(this._drawRectangle.Left, this._drawRectangle.Top), this._labelObjects[i], this._scale, out objBounds);
+                    else if (this._labelObjects[i].texttype == 2)
+                        DrawTextObject3(e.Graphics, new PointF(this._drawRectangle.Left, this._drawRectangle.Top), this._labelObjects[i], this._scale, out objBounds);
+                    this._labelObjects[i].SetBound(objBounds);
                 }
-                else if (this.BvyBMilNGe[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258)))
+                else if (this._labelObjects[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73258)))
                 {
                     // Millimetres become pixels as mm * DpiX / 25.4 * zoom. For example, 10 mm at
                     // 96 dpi and zoom 1 gives about 37.8 px.
                     float startx = this._drawRectangle.Left +
-                            this.BvyBMilNGe[i].startXposition * e.Graphics.DpiX / 25.4f * this._scale;
+                            this._labelObjects[i].startXposition * e.Graphics.DpiX / 25.4f * this._scale;
                     float starty = this._drawRectangle.Top +
-                        this.BvyBMilNGe[i].startYposition * e.Graphics.DpiX / 25.4f * this._scale;
+                        this._labelObjects[i].startYposition * e.Graphics.DpiX / 25.4f * this._scale;
 
                     float endx = this._drawRectangle.Left +
-                        this.BvyBMilNGe[i].endXposition * e.Graphics.DpiX / 25.4f * this._scale;
+                        this._labelObjects[i].endXposition * e.Graphics.DpiX / 25.4f * this._scale;
                     float endy = this._drawRectangle.Top +
-                        this.BvyBMilNGe[i].endYposition * e.Graphics.DpiX / 25.4f * this._scale;
+                        this._labelObjects[i].endYposition * e.Graphics.DpiX / 25.4f * this._scale;
 
-                    float linewidth = this.BvyBMilNGe[i].lineWidth * e.Graphics.DpiX / 25.4f * this._scale;
+                    float linewidth = this._labelObjects[i].lineWidth * e.Graphics.DpiX / 25.4f * this._scale;
 
-                    using (Pen linepen = new Pen(this.BvyBMilNGe[i].lineColor, linewidth))
+                    using (Pen linepen = new Pen(this._labelObjects[i].lineColor, linewidth))
                     {
                         // Dash values outside 0 to 4 leave the pen at its default solid style.
-                        if (this.BvyBMilNGe[i].lineDashStyle == 0)
+                        if (this._labelObjects[i].lineDashStyle == 0)
                             linepen.DashStyle = DashStyle.Solid;
-                        else if (this.BvyBMilNGe[i].lineDashStyle == 1)
+                        else if (this._labelObjects[i].lineDashStyle == 1)
                             linepen.DashStyle = DashStyle.Dash;
-                        else if (this.BvyBMilNGe[i].lineDashStyle == 2)
+                        else if (this._labelObjects[i].lineDashStyle == 2)
                             linepen.DashStyle = DashStyle.DashDot;
-                        else if (this.BvyBMilNGe[i].lineDashStyle == 3)
+                        else if (this._labelObjects[i].lineDashStyle == 3)
                             linepen.DashStyle = DashStyle.DashDotDot;
-                        else if (this.BvyBMilNGe[i].lineDashStyle == 4)
+                        else if (this._labelObjects[i].lineDashStyle == 4)
                             linepen.DashStyle = DashStyle.Dot;
 
                         e.Graphics.DrawLine(linepen,
@@ -273,23 +273,23 @@ namespace LannoVel
                     }
 
                     // Line end points are stored in drawing order, rounded to the nearest pixel.
-                    this.BvyBMilNGe[i].StartPoint = new Point((int)(startx + 0.5f), (int)(starty + 0.5f));
-                    this.BvyBMilNGe[i].EndPoint = new Point((int)(endx + 0.5f), (int)(endy + 0.5f));
-                    this.BvyBMilNGe[i].LineWidth = (int)(linewidth + 0.5f);
+                    this._labelObjects[i].StartPoint = new Point((int)(startx + 0.5f), (int)(starty + 0.5f));
+                    this._labelObjects[i].EndPoint = new Point((int)(endx + 0.5f), (int)(endy + 0.5f));
+                    this._labelObjects[i].LineWidth = (int)(linewidth + 0.5f);
                 }
-                else if (this.BvyBMilNGe[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270)))
+                else if (this._labelObjects[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73270)))
                 {
                     float startx = this._drawRectangle.Left +
-                            this.BvyBMilNGe[i].startXposition * e.Graphics.DpiX / 25.4f * this._scale;
+                            this._labelObjects[i].startXposition * e.Graphics.DpiX / 25.4f * this._scale;
                     float starty = this._drawRectangle.Top +
-                        this.BvyBMilNGe[i].startYposition * e.Graphics.DpiX / 25.4f * this._scale;
+                        this._labelObjects[i].startYposition * e.Graphics.DpiX / 25.4f * this._scale;
 
                     float endx = this._drawRectangle.Left +
-                        this.BvyBMilNGe[i].endXposition * e.Graphics.DpiX / 25.4f * this._scale;
+                        this._labelObjects[i].endXposition * e.Graphics.DpiX / 25.4f * this._scale;
                     float endy = this._drawRectangle.Top +
-                        this.BvyBMilNGe[i].endYposition * e.Graphics.DpiX / 25.4f * this._scale;
+                        this._labelObjects[i].endYposition * e.Graphics.DpiX / 25.4f * this._scale;
 
-                    float linewidth = this.BvyBMilNGe[i].lineWidth * e.Graphics.DpiX / 25.4f * this._scale;
+                    float linewidth = this._labelObjects[i].lineWidth * e.Graphics.DpiX / 25.4f * this._scale;
 
                     // Start and end are swapped so the rectangle is built top-left to bottom-right
                     // with non-negative size. The stored StartPoint and EndPoint are therefore
@@ -312,51 +312,51 @@ namespace LannoVel
 
                     DashStyle linedashstyle;
                     // Unlike the line case, any value outside 0 to 3 falls to Dot here.
-                    if (this.BvyBMilNGe[i].lineDashStyle == 0)
+                    if (this._labelObjects[i].lineDashStyle == 0)
                         linedashstyle = DashStyle.Solid;
-                    else if (this.BvyBMilNGe[i].lineDashStyle == 1)
+                    else if (this._labelObjects[i].lineDashStyle == 1)
                         linedashstyle = DashStyle.Dash;
-                    else if (this.BvyBMilNGe[i].lineDashStyle == 2)
+                    else if (this._labelObjects[i].lineDashStyle == 2)
                         linedashstyle = DashStyle.DashDot;
-                    else if (this.BvyBMilNGe[i].lineDashStyle == 3)
+                    else if (this._labelObjects[i].lineDashStyle == 3)
                         linedashstyle = DashStyle.DashDotDot;
                     else
                         linedashstyle = DashStyle.Dot;
 
                     // Filled shapes use lineColor as the fill and ignore the dash style and line
                     // width.
-                    if (this.BvyBMilNGe[i].fillRectangle)
+                    if (this._labelObjects[i].fillRectangle)
                     {
                         // rectangleclass 0 is a plain rectangle, 1 is a rounded rectangle, and any
                         // other value is an ellipse.
-                        if (this.BvyBMilNGe[i].rectangleclass == 0)
+                        if (this._labelObjects[i].rectangleclass == 0)
                         {
-                            using (SolidBrush brush = new SolidBrush(this.BvyBMilNGe[i].lineColor))
+                            using (SolidBrush brush = new SolidBrush(this._labelObjects[i].lineColor))
                             {
                                 e.Graphics.FillRectangle(brush, rect);
                             }
                         }
-                        else if (this.BvyBMilNGe[i].rectangleclass == 1)
+                        else if (this._labelObjects[i].rectangleclass == 1)
                         {
                             // The corner radius is in millimetres, converted like the coordinates
                             // and rounded to whole pixels.
-                            int cornerRadius = (int)(this.BvyBMilNGe[i].cornerRadius * e.Graphics.DpiX / 25.4f * this._scale + 0.5f);
-                            using (SolidBrush brush = new SolidBrush(this.BvyBMilNGe[i].lineColor))
+                            int cornerRadius = (int)(this._labelObjects[i].cornerRadius * e.Graphics.DpiX / 25.4f * this._scale + 0.5f);
+                            using (SolidBrush brush = new SolidBrush(this._labelObjects[i].lineColor))
                             {
                                 DrawRoundedRectangle(e.Graphics, brush, rect, cornerRadius);
                             }
                         }
                         else
                         {
-                            using (SolidBrush brush = new SolidBrush(this.BvyBMilNGe[i].lineColor))
+                            using (SolidBrush brush = new SolidBrush(this._labelObjects[i].lineColor))
                             {
                                 e.Graphics.FillEllipse(brush, rect);
                             }
                         }
                     }
-                    else if (this.BvyBMilNGe[i].rectangleclass == 0)
+                    else if (this._labelObjects[i].rectangleclass == 0)
                     {
-                        using (Pen linepen = new Pen(this.BvyBMilNGe[i].lineColor, linewidth))
+                        using (Pen linepen = new Pen(this._labelObjects[i].lineColor, linewidth))
                         {
                             linepen.DashStyle = linedashstyle;
 
@@ -365,10 +365,10 @@ namespace LannoVel
                             e.Graphics.DrawRectangle(linepen, startx, starty, endx - startx + 1.0f, endy - starty + 1.0f);
                         }
                     }
-                    else if (this.BvyBMilNGe[i].rectangleclass == 1)
+                    else if (this._labelObjects[i].rectangleclass == 1)
                     {
-                        int cornerRadius = (int)(this.BvyBMilNGe[i].cornerRadius * e.Graphics.DpiX / 25.4f * this._scale + 0.5f);
-                        using (Pen linepen = new Pen(this.BvyBMilNGe[i].lineColor, linewidth))
+                        int cornerRadius = (int)(this._labelObjects[i].cornerRadius * e.Graphics.DpiX / 25.4f * this._scale + 0.5f);
+                        using (Pen linepen = new Pen(this._labelObjects[i].lineColor, linewidth))
                         {
                             linepen.DashStyle = linedashstyle;
 
@@ -377,7 +377,7 @@ namespace LannoVel
                     }
                     else
                     {
-                        using (Pen linepen = new Pen(this.BvyBMilNGe[i].lineColor, linewidth))
+                        using (Pen linepen = new Pen(this._labelObjects[i].lineColor, linewidth))
                         {
                             linepen.DashStyle = linedashstyle;
 
@@ -385,19 +385,19 @@ namespace LannoVel
                         }
                     }
 
-                    this.BvyBMilNGe[i].StartPoint = new Point((int)(startx + 0.5f), (int)(starty + 0.5f));
-                    this.BvyBMilNGe[i].EndPoint = new Point((int)(endx + 0.5f), (int)(endy + 0.5f));
-                    this.BvyBMilNGe[i].LineWidth = (int)(linewidth + 0.5f);
+                    this._labelObjects[i].StartPoint = new Point((int)(startx + 0.5f), (int)(starty + 0.5f));
+                    this._labelObjects[i].EndPoint = new Point((int)(endx + 0.5f), (int)(endy + 0.5f));
+                    this._labelObjects[i].LineWidth = (int)(linewidth + 0.5f);
                 }                
-                else if (this.BvyBMilNGe[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(22582)))
+                else if (this._labelObjects[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(22582)))
                 {
                     Rectangle objBounds = new Rectangle();
                     DrawPicture(e.Graphics, new PointF(this._drawRectangle.Left,
                                 this._drawRectangle.Top),
-                                this.BvyBMilNGe[i], e.Graphics.DpiX, this._scale, out objBounds);
-                    this.BvyBMilNGe[i].SetBound(objBounds);
+                                this._labelObjects[i], e.Graphics.DpiX, this._scale, out objBounds);
+                    this._labelObjects[i].SetBound(objBounds);
                 }
-                else if (this.BvyBMilNGe[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73292)))
+                else if (this._labelObjects[i].ObjectName.StartsWith(agyHIOYVD3lpFiW5DP5.QVwjNIY2J9swxskaBbg.EXAOZS3vjV(73292)))
                 {
                     Rectangle objBounds = new Rectangle();
                     // Read-ID markers stack in columns of ten to the left of the sheet. For
@@ -407,8 +407,8 @@ namespace LannoVel
                     int cw = _cnt % 10;
                     DrawReadID(e.Graphics, new PointF(this._drawRectangle.Left - 90*ch,
                                 this._drawRectangle.Top + 10 + this.rSV4ogQW5m*cw),
-                                e.Graphics.DpiX, this._scale, this.BvyBMilNGe[i].ReadIDOnly, out objBounds);
-                    this.BvyBMilNGe[i].SetBound(objBounds);
+                                e.Graphics.DpiX, this._scale, this._labelObjects[i].ReadIDOnly, out objBounds);
+                    this._labelObjects[i].SetBound(objBounds);
                     _cnt++;
                 }
             }
@@ -416,13 +416,13 @@ namespace LannoVel
             // Keeps how many read-ID markers were drawn on this pass.
             this.j5o4xE8EIa = _cnt;
 
-            // WyOBESaIjv holds the selected objects. When it is non-empty, frames are drawn and
+            // _selectedObjects holds the selected objects. When it is non-empty, frames are drawn and
             // the selection toolbar buttons are enabled.
-            if (this.WyOBESaIjv.Count > 0)
+            if (this._selectedObjects.Count > 0)
             {
                 bool freethin = false;
 
-                foreach (LabelObject tmpobj in this.WyOBESaIjv)
+                foreach (LabelObject tmpobj in this._selectedObjects)
                 {
                     Rectangle rect = tmpobj.GetBound();
                     tmpobj.DrawBound(e.Graphics, rect);
@@ -438,12 +438,12 @@ namespace LannoVel
                 // Text strip buttons receive the selection only when a matrix or QR code is among
                 // it.
                 if (freethin)
-                    this.manageTextStripButtons(this.WyOBESaIjv);
+                    this.manageTextStripButtons(this._selectedObjects);
                 else
                     this.manageTextStripButtons(null);
 
                 // Multi-object buttons are enabled only when two or more objects are selected.
-                if (this.WyOBESaIjv.Count > 1)
+                if (this._selectedObjects.Count > 1)
                     this.Manage2stripbuttons(true);
                 else
                     this.Manage2stripbuttons(false);
@@ -462,7 +462,7 @@ namespace LannoVel
 
                 // Drag guides are drawn only when nothing is selected and exactly one anchor point
                 // exists in _points.
-                if (this.SvKBDQoCak == (int)PointingDevice.RECTANGLE && this._points.Count == 1)
+                if (this._LabelObjectModel == (int)PointingDevice.RECTANGLE && this._points.Count == 1)
                 {
                     using (Pen pen = new Pen(Color.Blue, 2.0f))
                     {
@@ -490,7 +490,7 @@ namespace LannoVel
                         e.Graphics.DrawLine(pen, this._points[0], point);
                     }
                 }
-                else if (this.SvKBDQoCak == (int)PointingDevice.LINE && this._points.Count == 1)
+                else if (this._LabelObjectModel == (int)PointingDevice.LINE && this._points.Count == 1)
                 {
                     using (Pen pen = new Pen(Color.Blue, 2.0f))
                     {
@@ -498,7 +498,7 @@ namespace LannoVel
                         e.Graphics.DrawLine(pen, this._points[0], this._lastPoint);
                     }
                 }
-                else if (this.SvKBDQoCak == (int)PointingDevice.ELLIPSE && this._points.Count == 1)
+                else if (this._LabelObjectModel == (int)PointingDevice.ELLIPSE && this._points.Count == 1)
                 {
                     using (Pen pen = new Pen(Color.Blue, 2.0f))
                     {
