@@ -973,11 +973,7 @@ namespace LannoVel
 				// transform they had before.
 				g.ResetTransform();
 				// All four corners are compared, so the box spans the turned barcode at any angle.
-				int left = Math.Min(Math.Min(corners[0].X, corners[1].X), Math.Min(corners[2].X, corners[3].X));
-				int top = Math.Min(Math.Min(corners[0].Y, corners[1].Y), Math.Min(corners[2].Y, corners[3].Y));
-				int right = Math.Max(Math.Max(corners[0].X, corners[1].X), Math.Max(corners[2].X, corners[3].X));
-				int bottom = Math.Max(Math.Max(corners[0].Y, corners[1].Y), Math.Max(corners[2].Y, corners[3].Y));
-				actsize = Rectangle.FromLTRB(left, top, right, bottom);
+				actsize = CornerBounds(corners);
 			}
 			catch (Exception ex)
 			{

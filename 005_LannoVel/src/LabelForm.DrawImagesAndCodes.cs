@@ -229,11 +229,7 @@ namespace LannoVel
 				// All four corners are compared, so the box spans the whole turned rectangle at
 				// any angle: a 40×20 bitmap at (100,100) turned 270 has corners (100,100) and
 				// (120,60) among others, so bounds is (100,60)-(120,100).
-				int left = Math.Min(Math.Min(corners[0].X, corners[1].X), Math.Min(corners[2].X, corners[3].X));
-				int top = Math.Min(Math.Min(corners[0].Y, corners[1].Y), Math.Min(corners[2].Y, corners[3].Y));
-				int right = Math.Max(Math.Max(corners[0].X, corners[1].X), Math.Max(corners[2].X, corners[3].X));
-				int bottom = Math.Max(Math.Max(corners[0].Y, corners[1].Y), Math.Max(corners[2].Y, corners[3].Y));
-				bounds = Rectangle.FromLTRB(left, top, right, bottom);
+				bounds = CornerBounds(corners);
 			}
 			catch (Exception ex)
 			{

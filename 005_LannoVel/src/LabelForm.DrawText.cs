@@ -296,11 +296,7 @@ namespace LannoVel
                 // Callers always get the Graphics back with an identity transform, whatever it
                 // held on entry.
                 g.ResetTransform();
-                int l = Math.Min(Math.Min(pts[0].X, pts[1].X), Math.Min(pts[2].X, pts[3].X));
-                int t = Math.Min(Math.Min(pts[0].Y, pts[1].Y), Math.Min(pts[2].Y, pts[3].Y));
-                int r = Math.Max(Math.Max(pts[0].X, pts[1].X), Math.Max(pts[2].X, pts[3].X));
-                int b = Math.Max(Math.Max(pts[0].Y, pts[1].Y), Math.Max(pts[2].Y, pts[3].Y));
-                rcBound = Rectangle.FromLTRB(l, t, r, b);
+                rcBound = CornerBounds(pts);
             }
             catch (Exception ex)
             {
@@ -704,11 +700,7 @@ namespace LannoVel
 			};
             g.Transform.TransformPoints(pts);
             g.ResetTransform();
-            int l = Math.Min(Math.Min(pts[0].X, pts[1].X), Math.Min(pts[2].X, pts[3].X));
-            int t = Math.Min(Math.Min(pts[0].Y, pts[1].Y), Math.Min(pts[2].Y, pts[3].Y));
-            int r = Math.Max(Math.Max(pts[0].X, pts[1].X), Math.Max(pts[2].X, pts[3].X));
-            int b = Math.Max(Math.Max(pts[0].Y, pts[1].Y), Math.Max(pts[2].Y, pts[3].Y));
-            rcBound = Rectangle.FromLTRB(l, t, r, b);
+            rcBound = CornerBounds(pts);
         }
 
         //文字环形区域
@@ -926,11 +918,7 @@ namespace LannoVel
 			};
             // The Graphics is handed back with an identity transform.
             g.ResetTransform();
-            int l = Math.Min(Math.Min(pts[0].X, pts[1].X), Math.Min(pts[2].X, pts[3].X));
-            int t = Math.Min(Math.Min(pts[0].Y, pts[1].Y), Math.Min(pts[2].Y, pts[3].Y));
-            int r = Math.Max(Math.Max(pts[0].X, pts[1].X), Math.Max(pts[2].X, pts[3].X));
-            int b = Math.Max(Math.Max(pts[0].Y, pts[1].Y), Math.Max(pts[2].Y, pts[3].Y));
-            rcBound = Rectangle.FromLTRB(l, t, r, b);
+            rcBound = CornerBounds(pts);
         }
 
 		/// <summary>

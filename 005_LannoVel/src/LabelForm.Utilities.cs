@@ -190,6 +190,17 @@ namespace LannoVel
             return builder.ToString().ToLower();
         }
 
+        // The box around four turned corners: every corner is compared, so it spans the turned
+        // rectangle at any angle.
+        private static Rectangle CornerBounds(Point[] corners)
+        {
+            int left = Math.Min(Math.Min(corners[0].X, corners[1].X), Math.Min(corners[2].X, corners[3].X));
+            int top = Math.Min(Math.Min(corners[0].Y, corners[1].Y), Math.Min(corners[2].Y, corners[3].Y));
+            int right = Math.Max(Math.Max(corners[0].X, corners[1].X), Math.Max(corners[2].X, corners[3].X));
+            int bottom = Math.Max(Math.Max(corners[0].Y, corners[1].Y), Math.Max(corners[2].Y, corners[3].Y));
+            return Rectangle.FromLTRB(left, top, right, bottom);
+        }
+
         // 将字符串的每个字节转换为十六进制拼接
         private string StringToHexString(string text, Encoding encoding)
         {
