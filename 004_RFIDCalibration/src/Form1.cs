@@ -200,13 +200,26 @@ namespace RFIDCalibration
 		}
 
 		/// <summary>
-		/// Wired to btcalibtest; prints a fixed sample label.
+		/// False, after saying "Device initialization failed!", when no USB printer is listed: the jobs
+		/// that send to usbprinterslist[0] ask this first.
 		/// </summary>
-		private void btprinttest_Click(object sender, EventArgs e)
+		private bool UsbPrinterListed()
 		{
 			if (CommonClass.usbprinterslist.Count == 0)
 			{
 				MessageBox.Show(CommonClass.systemlanguage.StartsWith("zh") ? "设备初始化失败!" : "Device initialization failed!", "RFID calibration", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return false;
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Wired to btcalibtest; prints a fixed sample label.
+		/// </summary>
+		private void btprinttest_Click(object sender, EventArgs e)
+		{
+			if (!UsbPrinterListed())
+			{
 				return;
 			}
 			// Encoding.Default is the system ANSI code page on .NET Framework, so how the
@@ -841,9 +854,8 @@ namespace RFIDCalibration
 
 		private void btsendcmd_Click(object sender, EventArgs e)
 		{
-			if (CommonClass.usbprinterslist.Count == 0)
+			if (!UsbPrinterListed())
 			{
-				MessageBox.Show(CommonClass.systemlanguage.StartsWith("zh") ? "设备初始化失败!" : "Device initialization failed!", "RFID calibration", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 			if (MessageBox.Show(CommonClass.systemlanguage.StartsWith("zh") ? StringLookup.LocalizedStrings.rknkMnl7PN(4582) : StringLookup.LocalizedStrings.rknkMnl7PN(4486), "RFID calibration", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
@@ -887,9 +899,8 @@ namespace RFIDCalibration
 
 		private void btsendlbl_Click(object sender, EventArgs e)
 		{
-			if (CommonClass.usbprinterslist.Count == 0)
+			if (!UsbPrinterListed())
 			{
-				MessageBox.Show(CommonClass.systemlanguage.StartsWith("zh") ? "设备初始化失败!" : "Device initialization failed!", "RFID calibration", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 			string text = txtlbl.Text;
@@ -922,9 +933,8 @@ namespace RFIDCalibration
 		/// </summary>
 		private void btrestartdevice_Click(object sender, EventArgs e)
 		{
-			if (CommonClass.usbprinterslist.Count == 0)
+			if (!UsbPrinterListed())
 			{
-				MessageBox.Show(CommonClass.systemlanguage.StartsWith("zh") ? "设备初始化失败!" : "Device initialization failed!", "RFID calibration", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 			if (MessageBox.Show(CommonClass.systemlanguage.StartsWith("zh") ? "这将重新启动锁具。确定要启动吗?" : "This will restart the lock,Are you sure you want to restart it?", "RFID calibration", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
