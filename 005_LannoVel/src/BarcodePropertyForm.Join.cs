@@ -53,7 +53,7 @@ namespace LannoVel
 		private TextBox textBox9 => textbox_refY;
 		#endregion
 
-		#region Obfuscated names of BarcodePropertyForm.Variables.cs, .3.cs and .5.cs
+		#region Obfuscated names of BarcodePropertyForm.Variables.cs, .VariableEvents.cs and .Commands.cs
 		private ListView C1fV2PAmyg => listview1;
 		private List<CommonClass.Variable> Pt7NqeVXfD => variablelist;
 		private ComboBox H36N7SNkQo => combobox_variabletype;

@@ -104,12 +104,12 @@ namespace cyriZa.DLL
                 {
                     continue;
                 }
-                row.Cells[2].Value = mCharacterNames[i].Lqx_in;
-                row.Cells[3].Value = mCharacterNames[i].Lqx_up;
-                row.Cells[4].Value = mCharacterNames[i].Lqx_de;
-                row.Cells[5].Value = mCharacterNames[i].Lqx_cx;
-                row.Cells[6].Value = mCharacterNames[i].Lqx_sh;
-                row.Cells[7].Value = mCharacterNames[i].Lqx_fsh;
+                row.Cells[2].Value = item.Lqx_in;
+                row.Cells[3].Value = item.Lqx_up;
+                row.Cells[4].Value = item.Lqx_de;
+                row.Cells[5].Value = item.Lqx_cx;
+                row.Cells[6].Value = item.Lqx_sh;
+                row.Cells[7].Value = item.Lqx_fsh;
             }
 
             return dataGridViewX1;
