@@ -147,10 +147,10 @@ BEGIN
 END //
 DELIMITER ;
 
--- seed: the administrator (password admin, stored as AppEncryption.GetMD5Hash), a role with every menu right, the menu names
+-- seed: the administrator (password admin, stored as AppEncryption.GetPasswordHash), a role with every menu right, the menu names
 -- (FrmMain's captions; 3 and 12 are the ids the forms ask GetQXKZ for), the system settings and the warning days
 INSERT INTO lt_User_Character (Luid, Lname, LEnabled, LDescription) VALUES (1, '系统管理员', 1, '全部权限');
-INSERT INTO lt_Users (Ltid, Lno, Lrose, Lname, Lpwd, LRemark, LStatus) VALUES ('', 'U0001', 1, 'admin', '21232f297a57a5a743894a0e4a801fc3', '', 1);
+INSERT INTO lt_Users (Ltid, Lno, Lrose, Lname, Lpwd, LRemark, LStatus) VALUES ('', 'U0001', 1, 'admin', 'FSTyNir1a2vJ6R7qCuQOhw==:b7XOsBfYYVnHMhT89kSVdR7opSN2FGhF', '', 1);
 INSERT INTO lt_User_Character_Names (Luid, Lnames) VALUES (1, '用户管理'), (2, '角色管理'), (3, '供应商管理'), (4, '货位管理'), (5, '仓库管理'),
   (6, '货区管理'), (7, '物资采购'), (8, '物资批量导入'), (9, '批量发卡'), (10, '出库通知'), (11, '即时库存'), (12, '盘点单管理'), (13, '归还记录'),
   (14, '领用记录'), (15, '报警记录查询'), (16, '同步数据'), (17, '系统配置'), (18, '微信用户');

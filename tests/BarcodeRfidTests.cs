@@ -181,7 +181,7 @@ namespace cyriZa.Tests
         }
 
         [Fact]
-        public void Empty_data_and_UPCA_data_that_is_short_or_not_digits_are_refused()
+        public void Empty_data_UPCA_data_that_is_short_or_not_digits_and_an_emptied_number_box_are_refused()
         {
             using (LannoVelUi ui = new LannoVelUi())
             {
@@ -197,7 +197,15 @@ namespace cyriZa.Tests
                 Assert.Equal(new[] { "Barcode data connot be null! Please input again!", "UPCA barcode data can't less 12 Byte! Please input again!", "UPCA can't support alpha data! Please input again!" }, ui.Messages);
                 Assert.Null(barcode.barcodekind);
 
+                // an emptied height leaves the object as it was and shows the height's page
                 data.Text = "036000291452";
+                LannoVelUi.Get<TextBox>(form, "textbox_height").Text = "";
+                LannoVelUi.Click(form, "UpDown13_ValueChanged");
+                Assert.Null(barcode.barcodekind);
+                Assert.NotEqual(DialogResult.Yes, form.DialogResult);
+                Assert.Same(LannoVelUi.Get<TextBox>(form, "textbox_height").Parent, LannoVelUi.Get<TabControl>(form, "tabControl1").SelectedTab);
+
+                LannoVelUi.Get<TextBox>(form, "textbox_height").Text = "12.5";
                 LannoVelUi.Click(form, "UpDown13_ValueChanged");
 
                 Assert.Equal(3, ui.Messages.Count);
@@ -301,6 +309,10 @@ namespace cyriZa.Tests
                 Layout(form, "CODE39", "1");
                 LannoVelUi.Click(form, "cmdBarspaceScale_Click");
                 Assert.Single(ui.Messages);
+                // an emptied scale, as while a new one is typed, is refused the same way
+                LannoVelUi.Get<ComboBox>(form, "combobox_scale").Text = "";
+                LannoVelUi.Click(form, "cmdBarspaceScale_Click");
+                Assert.Equal(2, ui.Messages.Count);
 
                 LannoVelUi.Get<ComboBox>(form, "combobox_scale").Text = "3";
                 // The adjust dialog opens modal; the user picks "plus 2" in it and clicks OK.
@@ -316,7 +328,7 @@ namespace cyriZa.Tests
                 Assert.Equal(2, maximum);
                 LannoVelUi.Click(form, "UpDown13_ValueChanged");
 
-                Assert.Single(ui.Messages);
+                Assert.Equal(2, ui.Messages.Count);
                 Assert.Equal(2, barcode.baradjustvalue);
                 Assert.Equal(3f, barcode.barcodescale);
             }
@@ -415,6 +427,19 @@ namespace cyriZa.Tests
                 Assert.Equal(2, tag.RFIDusercontrol);
                 Assert.Equal("CAFEF00D", tag.RFIDaccessoldpwd);
                 Assert.Equal("1234ABCD", tag.RFIDaccessnewpwd);
+
+                // The print's instructions for it on a UHF encoder: one whole CONFIGURATION entry,
+                // with the kill password and without it.
+                tag.RFIDEncodertype = 0;
+                foreach (bool kill in new[] { true, false })
+                {
+                    tag.usekillpwd = kill;
+                    object[] args = { Graphics.FromImage(new Bitmap(600, 400)), null };
+                    typeof(LabelForm).GetMethod("validateAndDrawing", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(ui.Form, args);
+                    System.Xml.Linq.XElement entry = System.Xml.Linq.XElement.Parse((string)args[1]);
+                    Assert.Equal("CONFIGURATION", entry.Name.LocalName);
+                    Assert.Equal(kill ? "0000BEEF" : null, (string)entry.Element("KEY_KILL"));
+                }
             }
         }
 

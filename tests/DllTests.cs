@@ -177,6 +177,9 @@ namespace cyriZa.Tests
             int userId = users.GetUsers().Single(x => x.Lname == user).Luid;
 
             Assert.True(users.GetLogoResult(user, "pw", out msg));
+            // the MD5 stored before salting is stored salted from this sign-in on, and still signs in
+            Assert.NotEqual(AppEncryption.GetMD5Hash("pw"), users.GetUsers().Single(x => x.Luid == userId).Lpwd);
+            Assert.True(users.GetLogoResult(user, "pw", out msg));
             Assert.Equal(role, AppConfig.UserRole);
             Assert.Equal(new[] { "供应商管理" }, AppCommon.GetQXMenu());
             ToolStrip toolStrip = new ToolStrip();

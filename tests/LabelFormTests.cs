@@ -105,6 +105,50 @@ namespace cyriZa.Tests
             }
         }
 
+        /// <summary>The barcode drawn alone by LabelForm's painter on a white 600 x 300 bitmap.</summary>
+        static Bitmap Drawn(LabelFormUi ui, LabelObject code)
+        {
+            Bitmap image = new Bitmap(600, 300);
+            using (Graphics g = Graphics.FromImage(image))
+            {
+                g.Clear(Color.White);
+                object[] args = { g, new PointF(10, 10), code, 1f, null };
+                typeof(LabelForm).GetMethod("DrawBarcodes", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ui.Form, args);
+            }
+            return image;
+        }
+
+        [Fact]
+        public void The_caption_keeps_its_place_with_adjusted_bars_and_a_V_template_formats_it_as_a_number()
+        {
+            using (LabelFormUi ui = new LabelFormUi())
+            {
+                ui.Place(11, ui.At(3, 5), LabelFormUi.Barcode("EAN-13", "590123412345", "2"));
+                LabelObject code = ui.Objects[0];
+                ui.Objects.Clear();
+                Bitmap plain = Drawn(ui, code);
+                code.baradjustvalue = 1;
+                Bitmap adjusted = Drawn(ui, code);
+                // the digits' lowest rows, below the longer guard bars
+                int bottom = Enumerable.Range(0, plain.Height).Last(y => Enumerable.Range(0, plain.Width).Any(x => LabelFormUi.Dark(plain.GetPixel(x, y))));
+                for (int y = bottom - 2; y <= bottom; y++)
+                {
+                    Assert.Equal(Enumerable.Range(0, plain.Width).Where(x => LabelFormUi.Dark(plain.GetPixel(x, y))), Enumerable.Range(0, plain.Width).Where(x => LabelFormUi.Dark(adjusted.GetPixel(x, y))));
+                }
+
+                // "V,0" shows 1250 as 1250, as no template does
+                ui.Place(11, ui.At(3, 5), LabelFormUi.Barcode("CODE128", "1250", "2"));
+                code = ui.Objects[0];
+                ui.Objects.Clear();
+                plain = Drawn(ui, code);
+                code.textusetemplate = true;
+                code.texttemplate = "V,0";
+                Bitmap templated = Drawn(ui, code);
+                Assert.Equal(0, Enumerable.Range(0, plain.Width * plain.Height).Count(i => plain.GetPixel(i % plain.Width, i / plain.Width) != templated.GetPixel(i % plain.Width, i / plain.Width)));
+                Assert.Empty(ui.Messages);
+            }
+        }
+
         [Fact]
         public void A_codablock_takes_the_painters_path_for_a_kind_it_cannot_draw()
         {
@@ -501,6 +545,12 @@ namespace cyriZa.Tests
                 ui.Form.SetLabelsize(0);
                 Assert.Equal(fitted, ui.Get<float>("_scale"));
                 Assert.Equal(width, ui.Label.Width);
+
+                // a label too long for the margin the fit takes off still gets a scale and a width
+                ui.Form.LabelHeight = 5000;
+                ui.Form.SetLabelsize(0);
+                Assert.True(ui.Get<float>("_scale") > 0f);
+                Assert.True(ui.Label.Width > 0);
             }
         }
     }

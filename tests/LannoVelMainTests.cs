@@ -286,7 +286,11 @@ namespace cyriZa.Tests
                 ui.Button("Zoom Out");
                 Assert.True(LannoVelMainUi.Get<float>(ui.Active, "_scale") < larger);
                 ui.Button("Zoom In");
+                Assert.True(LannoVelMainUi.Get<float>(ui.Active, "_scale") > start);
                 ui.Menu("View", "Default Size");
+                Assert.Equal(start, LannoVelMainUi.Get<float>(ui.Active, "_scale"));
+                ui.Button("Zoom In");
+                ui.Button("Default Size");
                 Assert.Equal(start, LannoVelMainUi.Get<float>(ui.Active, "_scale"));
             }
         }

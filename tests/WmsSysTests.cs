@@ -119,6 +119,8 @@ namespace cyriZa.Tests
                 Assert.Equal(role, WmsFormsUi.Get<ComboBox>(add, "cbo_Lrose").Text);
                 WmsFormsUi.Click(add, "QXSave_Click");
                 Assert.Equal("新增成功", ui.LastMessage);
+                // stored salted, not as the password's MD5; the sign-in below takes it
+                Assert.NotEqual(AppEncryption.GetMD5Hash("pw1"), new UsersComm().GetUsers().Single(u => u.Lname == user).Lpwd);
                 ListViewItem row = WmsFormsUi.Get<ListView>(users, "lv_Users").Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == user);
                 Assert.Equal(new[] { "U-T1", user, role, "", "在职" }, row.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Take(5).Select(s => s.Text));
 

@@ -14,6 +14,10 @@ namespace cyriZa.DAL
             TableName = _tableName;
         }
         private string TableName = "";
+        /// <summary>
+        /// 本对象最近一次 GetInsert / UpdateSql 插入行的自增 Luid（同一连接上取得，不受他人同时插入的影响）
+        /// </summary>
+        public long LastInsertedId { get; private set; }
 
         /// <summary>
       /// 泛型中各个不同的对象查询单表的返回数据列表
@@ -233,6 +237,7 @@ namespace cyriZa.DAL
                 if (conn.State == ConnectionState.Broken || conn.State == ConnectionState.Closed)
                 { conn.Open(); }
                 result = cmd.ExecuteNonQuery();
+                LastInsertedId = cmd.LastInsertedId;
             }
             catch (Exception ex)
             {
@@ -411,6 +416,7 @@ namespace cyriZa.DAL
                     if (conn.State == ConnectionState.Broken || conn.State == ConnectionState.Closed)
                     { conn.Open(); }
                     result = cmd.ExecuteNonQuery();
+                    LastInsertedId = cmd.LastInsertedId;
 
                 }
                 catch (Exception ex)

@@ -115,9 +115,10 @@ namespace LannoVel
         // ---- Floating point check on the bar scale / protect ratio value ----
         private void cboBarcodeScale_TextChanged(object sender, EventArgs e)
         {
-            // The text must parse as a float under the current culture; empty or non-numeric text
-            // makes float.Parse throw.
-            float value = float.Parse(YV2NXAHt2M.Text);
+            // The text is read as a float under the current culture; empty or non-numeric text, as
+            // while a new value is typed, reads as 0 and hides x23VAjRHka.
+            float value;
+            float.TryParse(YV2NXAHt2M.Text, out value);
             // The cast truncates, so this tests for a fractional part: 2.5 gives 0.5 and shows
             // x23VAjRHka, while 3.0 gives 0 and hides it.
             if (value - (int)value != 0f)
@@ -134,8 +135,10 @@ namespace LannoVel
         private void cmdBarspaceScale_Click(object sender, EventArgs e)
         {
             // The cast truncates the scale, so 2.7 becomes 2 and passes the check below, while 1.9
-            // becomes 1 and is rejected.
-            int dot = (int)float.Parse(YV2NXAHt2M.Text);
+            // becomes 1 and is rejected. Empty or non-numeric text reads as 0 and is rejected too.
+            float scale;
+            float.TryParse(YV2NXAHt2M.Text, out scale);
+            int dot = (int)scale;
 
             // Only integer scales of 2 or more may open the spacing-adjust dialog.
             if (dot < 2)

@@ -10,8 +10,8 @@ namespace LannoVel
 	{
 		/// <summary>
 		/// Validates the data, test-encodes it for the chosen kind, then copies every setting onto
-		/// BarcodeObject and closes with DialogResult.Yes. Each failed check shows a message and
-		/// returns early, so the dialog stays open and BarcodeObject is not changed.
+		/// BarcodeObject and closes with DialogResult.Yes. Each failed check shows a message (a box
+		/// without a number: its page and the focus) and returns early, so the dialog stays open and BarcodeObject is not changed.
 		/// </summary>
 		private void UpDown13_ValueChanged(object sender, System.EventArgs e)
 		{
@@ -432,6 +432,20 @@ namespace LannoVel
 					return;
 				}
 			}
+			// Every box that a setting below reads as a number is checked before anything is
+			// changed: one that holds no number gets its page shown and the focus, and the dialog
+			// stays open with BarcodeObject and the other label objects as they were.
+			float number;
+			int ratio;
+			foreach (Control box in new Control[]{textBox18,textBox6,textBox3,textBox7,HeightUpDown17,numericUpDown4,textBox8,textBox9})
+			{
+				if(!float.TryParse(box.Text,out number)||(box==textBox6&&!int.TryParse(box.Text,out ratio)))
+				{
+					toolBox1.SelectedTab = box.Parent as TabPage ?? (TabPage)box.Parent.Parent;
+					box.Focus();
+					return;
+				}
+			}
 			if(addportprint)
 			{
 				BarcodeObject.enable = true;
@@ -494,8 +508,7 @@ namespace LannoVel
 					}
 				}
 			}
-			// From here on the settings are written. Each Parse needs its text box to hold a
-			// number in the current culture's format, or it throws.
+			// From here on the settings are written. Each Parse reads a box checked above.
 			BarcodeObject.Variables = Variable;
 			// The stored string keeps its trailing separator, as built above.
 			BarcodeObject.datachild_IDs = variable;

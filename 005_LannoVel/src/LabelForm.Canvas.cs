@@ -101,8 +101,14 @@ namespace LannoVel
 
                     // Takes 0.1 off the fitted scale and rounds it to one decimal, so the fit
                     // always leaves some margin. For example, 0.87 becomes 0.77, which rounds to
-                    // 0.8.
+                    // 0.8. A fit below about 0.15 (a long label) would come to 0 or less, so it
+                    // is kept as fitted.
+                    float fittedScale = scale;
                     scale = float.Parse((Math.Round((double)(scale - 0.1f), 1, MidpointRounding.AwayFromZero)).ToString());
+                    if (scale <= 0f)
+                    {
+                        scale = fittedScale;
+                    }
                 }
                 else
                 {

@@ -222,11 +222,11 @@ namespace LannoVel
 					string template = label.texttemplate;
 					if (template.Length > 0)
 					{
-						// A "V," template is a numeric format string. A caption that is not a
-						// number throws and ends in the error message below.
+						// A "V," template is a numeric format string after its marker. A caption
+						// that is not a number throws and ends in the error message below.
 						if (template.StartsWith("V,"))
 						{
-							formatted = Convert.ToDouble(caption).ToString(template);
+							formatted = Convert.ToDouble(caption).ToString(template.Substring(2));
 						}
 						else if (template.IndexOf("A") == -1 && template.IndexOf("N") == -1)
 						{
@@ -750,6 +750,8 @@ namespace LannoVel
 							x += moduleWidth;
 						}
 					}
+					// The text below is laid out on the unadjusted module width.
+					moduleWidth = baseModuleWidth;
 				}
 				// Undoes the bar offset so the text offsets are measured from the label origin.
 				g.TranslateTransform(0f - barOffset.X, 0f - barOffset.Y);

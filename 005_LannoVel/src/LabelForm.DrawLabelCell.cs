@@ -670,12 +670,12 @@ namespace LannoVel
                                     rfidXml = rfidXml + "<LENGTH>" + dataLength + "</LENGTH>";
                                     rfidXml = rfidXml + "<BLOCK>" + blockNumber + "</BLOCK>";
                                     rfidXml = rfidXml + "<DATA>" + hexData + "</DATA>";
-                                    rfidXml += "<TYPE>ECS</TYPE><WRITE_MODE>NONE</WRITE_MODE></WRITE>";
+                                    rfidXml += "<TYPE>ECS</TYPE><WRITE_MODE>NONE</WRITE_MODE></WRITE></POST_OP>";
 
                                     if (this.labelObjects[index].usekillpwd)
                                     {
                                         // killPassword is used only when usekillpwd is set.
-                                        rfidXml = rfidXml + "</POST_OP><KEY_KILL>" + killPassword + "</KEY_KILL>";
+                                        rfidXml = rfidXml + "<KEY_KILL>" + killPassword + "</KEY_KILL>";
                                     }
 
                                     // After the write, codes 1 and 5 add a non-permanent lock with
@@ -724,6 +724,7 @@ namespace LannoVel
                                     {
                                         rfidXml = rfidXml + "<KEY_LOCK_PERMALOCK_KILL_NEW>" + newPassword + "</KEY_LOCK_PERMALOCK_KILL_NEW>";
                                     }
+                                    rfidXml += "</CONFIGURATION>";
 
                                 }
 

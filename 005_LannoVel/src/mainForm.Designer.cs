@@ -466,11 +466,11 @@ namespace LannoVel
             this.toolStripSeparator10.Name = "toolStripSeparator10";
             this.toolStripButton13.Name = "toolStripButton13";
             this.toolStripButton13.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton13.Text = "Default Size";
+            this.toolStripButton13.Text = "Zoom In";
             this.toolStripButton13.Click += new System.EventHandler(this.ZoomAddtoolStripButton_Click);
             this.toolStripButton14.Name = "toolStripButton14";
             this.toolStripButton14.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton14.Text = "Zoom In";
+            this.toolStripButton14.Text = "Default Size";
             this.toolStripButton14.Click += new System.EventHandler(this.ZoomsettoolStripButton_Click);
             this.toolStripButton15.Name = "toolStripButton15";
             this.toolStripButton15.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;

@@ -705,18 +705,18 @@ namespace LannoVel
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ZoomAddtoolStripButton_Click(object sender, System.EventArgs e)
         {
-            // Passes 0, and ZoomsettoolStripButton passes 1. The pairing is the reverse of
-            // LabelsizeAdd_Click and LabelSizeset_Click.
+            // Passes 1, and ZoomsettoolStripButton passes 0, as LabelsizeAdd_Click and
+            // LabelSizeset_Click do.
             LabelForm tmpForm = (LabelForm)(this.ActiveMdiChild);
             if (tmpForm != null)
-                tmpForm.SetLabelsize(0);
+                tmpForm.SetLabelsize(1);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ZoomsettoolStripButton_Click(object sender, System.EventArgs e)
         {
             LabelForm tmpForm = (LabelForm)(this.ActiveMdiChild);
             if (tmpForm != null)
-                tmpForm.SetLabelsize(1);
+                tmpForm.SetLabelsize(0);
         }
         //缩小
         [MethodImpl(MethodImplOptions.NoInlining)]

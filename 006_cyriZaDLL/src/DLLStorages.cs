@@ -60,7 +60,7 @@ namespace cyriZa.DLL
                     mWmsdata.LRKDate = mWmsdata.LNewDate;
                     warehouseBase.GetInsert(mWmsdata);
 
-                    NewLuid = GetNewMWmsdata().Luid;
+                    NewLuid = (int)warehouseBase.LastInsertedId;
                     msg = "新增成功！";
 
                     //向lt_stock表中插入数据
@@ -159,7 +159,7 @@ namespace cyriZa.DLL
                     }
                     string s = string.Format(@"insert into lt_wmsdata ({0}LStatus,LSYStatus,LCID,LWID,LPID) values ({1}1,0,0,0,0)", strColumns, strVales, AppConfig.UserName);
                     warehouseBase.UpdateSql(s);
-                    int NewLuid = GetNewMWmsdata().Luid;
+                    int NewLuid = (int)warehouseBase.LastInsertedId;
 
                     //向lt_stock表中插入数据
                     List<MStock> mStocks = new List<MStock>();

@@ -30,7 +30,7 @@ namespace cyriZa.DLL
                 if (NewLuid == 0)
                 {
                     warehouseBase.GetInsert(mTemplate);
-                    NewLuid = GetNewLuid().Luid;
+                    NewLuid = (int)warehouseBase.LastInsertedId;
                     msg = "新增成功！";
                 }
                 else

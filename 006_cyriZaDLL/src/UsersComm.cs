@@ -47,9 +47,14 @@ namespace cyriZa.DLL
 
                 if (m != null)
                 {
-                    string passw = AppEncryption.GetMD5Hash(UserPwd);
-                    if (passw.Equals(m.Lpwd))
+                    if (AppEncryption.CheckPassword(UserPwd, m.Lpwd))
                     {
+                        // 加盐以前存下的 MD5 密码，登录成功时改存为加盐散列
+                        if (m.Lpwd.IndexOf(':') == -1)
+                        {
+                            m.Lpwd = AppEncryption.GetPasswordHash(UserPwd);
+                            User_Rep.GetUpdate(m, false);
+                        }
                         DLLCharacter dLLCharacter =new DLLCharacter();
                        MCharacters characters=dLLCharacter.GetCharacterName(m.Lrose);
 

@@ -93,7 +93,7 @@ namespace cyriZa.sys
 			};
 			if (this.Val_Luid == 0 || this.txt_Lpwd.Text != "")
 			{
-				mUsers.Lpwd = AppEncryption.GetMD5Hash(AppConfig.GetSymbol(this.txt_Lpwd.Text));
+				mUsers.Lpwd = AppEncryption.GetPasswordHash(AppConfig.GetSymbol(this.txt_Lpwd.Text));
 			}
 			string msg;
 			this.usersComm.SaveUser(mUsers, out msg);
