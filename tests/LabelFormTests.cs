@@ -105,8 +105,17 @@ namespace cyriZa.Tests
             }
         }
 
-        /// <summary>The barcode drawn alone by LabelForm's painter on a white 600 x 300 bitmap.</summary>
-        static Bitmap Drawn(LabelFormUi ui, LabelObject code)
+        /// <summary>A barcode made through its dialog and taken off the canvas again, to be drawn alone.</summary>
+        static LabelObject OffCanvas(LabelFormUi ui, string kind, string value)
+        {
+            ui.Place(11, ui.At(3, 5), LabelFormUi.Barcode(kind, value, "2"));
+            LabelObject code = ui.Objects[0];
+            ui.Objects.Clear();
+            return code;
+        }
+
+        /// <summary>The barcode drawn alone by LabelForm's painter on a white 600 x 300 bitmap; bound is the size it reports.</summary>
+        static Bitmap Drawn(LabelFormUi ui, LabelObject code, out Rectangle bound)
         {
             Bitmap image = new Bitmap(600, 300);
             using (Graphics g = Graphics.FromImage(image))
@@ -114,6 +123,7 @@ namespace cyriZa.Tests
                 g.Clear(Color.White);
                 object[] args = { g, new PointF(10, 10), code, 1f, null };
                 typeof(LabelForm).GetMethod("DrawBarcodes", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ui.Form, args);
+                bound = (Rectangle)args[4];
             }
             return image;
         }
@@ -123,12 +133,11 @@ namespace cyriZa.Tests
         {
             using (LabelFormUi ui = new LabelFormUi())
             {
-                ui.Place(11, ui.At(3, 5), LabelFormUi.Barcode("EAN-13", "590123412345", "2"));
-                LabelObject code = ui.Objects[0];
-                ui.Objects.Clear();
-                Bitmap plain = Drawn(ui, code);
+                Rectangle bound;
+                LabelObject code = OffCanvas(ui, "EAN-13", "590123412345");
+                Bitmap plain = Drawn(ui, code, out bound);
                 code.baradjustvalue = 1;
-                Bitmap adjusted = Drawn(ui, code);
+                Bitmap adjusted = Drawn(ui, code, out bound);
                 // the digits' lowest rows, below the longer guard bars
                 int bottom = Enumerable.Range(0, plain.Height).Last(y => Enumerable.Range(0, plain.Width).Any(x => LabelFormUi.Dark(plain.GetPixel(x, y))));
                 for (int y = bottom - 2; y <= bottom; y++)
@@ -137,13 +146,11 @@ namespace cyriZa.Tests
                 }
 
                 // "V,0" shows 1250 as 1250, as no template does
-                ui.Place(11, ui.At(3, 5), LabelFormUi.Barcode("CODE128", "1250", "2"));
-                code = ui.Objects[0];
-                ui.Objects.Clear();
-                plain = Drawn(ui, code);
+                code = OffCanvas(ui, "CODE128", "1250");
+                plain = Drawn(ui, code, out bound);
                 code.textusetemplate = true;
                 code.texttemplate = "V,0";
-                Bitmap templated = Drawn(ui, code);
+                Bitmap templated = Drawn(ui, code, out bound);
                 Assert.Equal(0, Enumerable.Range(0, plain.Width * plain.Height).Count(i => plain.GetPixel(i % plain.Width, i / plain.Width) != templated.GetPixel(i % plain.Width, i / plain.Width)));
                 Assert.Empty(ui.Messages);
             }
@@ -156,15 +163,13 @@ namespace cyriZa.Tests
             {
                 // No dialog offers the kind (a label file may hold it); no package encodes it here.
                 // Painted once, off the canvas: on it the message would come back with every repaint.
-                ui.Place(11, ui.At(3, 10), LabelFormUi.Barcode("CODE128", "LV-42", "2"));
-                LabelObject code = ui.Objects[0];
-                ui.Objects.Clear();
+                LabelObject code = OffCanvas(ui, "CODE128", "LV-42");
                 code.barcodekind = "CodaBlock";
-                object[] args = { Graphics.FromImage(new Bitmap(400, 200)), new PointF(0, 0), code, 1f, null };
-                typeof(LabelForm).GetMethod("DrawBarcodes", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ui.Form, args);
+                Rectangle bound;
+                Drawn(ui, code, out bound);
 
                 Assert.Equal("Unsupported Barcode Type.", Assert.Single(ui.Messages));
-                Assert.True(((Rectangle)args[4]).IsEmpty);
+                Assert.True(bound.IsEmpty);
             }
         }
 

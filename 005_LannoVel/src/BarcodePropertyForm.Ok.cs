@@ -11,7 +11,8 @@ namespace LannoVel
 		/// <summary>
 		/// Validates the data, test-encodes it for the chosen kind, then copies every setting onto
 		/// BarcodeObject and closes with DialogResult.Yes. Each failed check shows a message (a box
-		/// without a number: its page and the focus) and returns early, so the dialog stays open and BarcodeObject is not changed.
+		/// without a number: its page and the focus) and returns early, so the dialog stays open
+		/// and BarcodeObject is not changed.
 		/// </summary>
 		private void UpDown13_ValueChanged(object sender, System.EventArgs e)
 		{
